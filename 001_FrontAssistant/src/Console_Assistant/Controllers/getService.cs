@@ -1,0 +1,28 @@
+using Console_Assistant.PortalSpeedDialService;
+using FrontResources;
+using Console_Assistant;
+
+namespace Console_Assistant.Controllers
+{
+    public class getService
+    {
+
+
+        public string getSpeedDial(string phone)
+        {
+            var result = "";
+           
+            // A new client per call; its Url is not set here.
+            PortalSpeedDialBinding objService = new PortalSpeedDialBinding();
+            
+           
+            
+          // The "1" picks the first speed-dial slot; a null record from the service makes
+          // .phoneNumber throw NullReferenceException.
+          result = objService.getSpeedDialRecordByID(phone,"1").phoneNumber;
+            return result;
+            
+        }    
+    }
+
+}
