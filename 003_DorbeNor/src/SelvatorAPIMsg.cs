@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Message = DorbeNor.SelvatorAPIConst;
 
 namespace DorbeNor {
 	/// <summary>
@@ -126,6 +127,16 @@ namespace DorbeNor {
 		private uint m_dwType;
 		private uint m_dwSeq;
 		private uint m_dwInvokeID;
+
+		public const uint SELVATOR_MSG_BYE = SelvatorAPIConst.SELVATOR_DISCONNECT;
+		public const uint SELVATOR_MSG_ACK = SelvatorAPIConst.SELVATOR_ACK;
+		public const uint SELVATOR_MSG_KA = SelvatorAPIConst.SELVATOR_PING;
+		public const uint SELVATOR_MSG_HELLO = SelvatorAPIConst.SELVATOR_LOGIN_REQ;
+		public const uint SELVATOR_MSG_HELLO_REPLY = SelvatorAPIConst.SELVATOR_LOGIN_RSP;
+		/// <summary>
+		/// Invoke id that makes the constructor write no invoke id (header-only messages).
+		/// </summary>
+		public const uint SELVATOR_FROM_INTERFACE = System.UInt32.MaxValue;
 
 		/// <summary>
 		/// Construct An Empty Selvator Message
