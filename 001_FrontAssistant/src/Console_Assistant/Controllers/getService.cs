@@ -12,8 +12,9 @@ namespace Console_Assistant.Controllers
         {
             var result = "";
            
-            // A new client per call; its Url is not set here.
+            // A new client per call, pointed at the portal by the PortalSpeedDialUrl setting.
             PortalSpeedDialBinding objService = new PortalSpeedDialBinding();
+            objService.Url = System.Configuration.ConfigurationManager.AppSettings["PortalSpeedDialUrl"];
             
            
             
