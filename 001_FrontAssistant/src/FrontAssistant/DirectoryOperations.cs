@@ -3,6 +3,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Collections;
 using System.Resources;
+using Front;
 
 namespace FrontAssistant
 {

@@ -13,6 +13,8 @@ using FrontResources;
 using FrontSDK;
 
 using DorbeNor;
+using SOLTENOConsoleApp.VoiceMail;
+using Vocalmodule_AC.CallLogWebRef;
 
 namespace FrontAssistant
 {

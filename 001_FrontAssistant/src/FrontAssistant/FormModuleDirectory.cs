@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using DorbeNor;
+using Front;
 
  
  namespace FrontAssistant

@@ -1,4 +1,7 @@
 using System;
+using Front;
+using SOLTENOConsoleApp.VoiceMail;
+using Vocalmodule_AC.CallLogWebRef;
 
 namespace FrontAssistant
 {

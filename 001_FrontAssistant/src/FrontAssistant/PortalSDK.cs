@@ -1,5 +1,8 @@
 using System;
 using System.Xml;
+using Front;
+using SOLTENOConsoleApp.VoiceMail;
+using Vocalmodule_AC.CallLogWebRef;
 
 namespace FrontAssistant
 {
