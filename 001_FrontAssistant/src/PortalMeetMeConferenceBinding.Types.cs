@@ -430,8 +430,10 @@ public partial class MeetMeConferenceRecord : Record {
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/MeetMeConference")]
-public enum MeetMeConferenceReservationStatus {
+public partial class MeetMeConferenceReservationStatus {
 }
 
 /// <remarks/>
@@ -446,8 +448,10 @@ public partial class MeetMeConferenceSearchCriteria {
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/MeetMeConference")]
-public enum MeetMeConferenceSortCriteria {
+public partial class MeetMeConferenceSortCriteria {
 }
 
 /// <remarks/>

@@ -45,8 +45,8 @@ public class PortalUtilitiesBinding : System.Web.Services.Protocols.SoapHttpClie
     [return: System.Xml.Serialization.XmlElementAttribute("result")]
     public string[] getFullNumberForUsers([System.Xml.Serialization.XmlElementAttribute("userOIDs")] string[] userOIDs, [System.Xml.Serialization.XmlElementAttribute("ext")] string[] ext) {
         object[] results = this.Invoke("getFullNumberForUsers", new object[] {
-                    stringuserOIDs,
-                    stringext});
+                    userOIDs,
+                    ext});
         return ((string[])(results[0]));
     }
     

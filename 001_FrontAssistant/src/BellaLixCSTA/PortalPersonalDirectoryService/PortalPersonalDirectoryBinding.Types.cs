@@ -708,7 +708,9 @@ namespace BellaLixCSTA.PortalPersonalDirectoryService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/PersonalDirectory")]
-    public enum PersonalDirectorySortCriteria {
+    public partial class PersonalDirectorySortCriteria {
     }
 }

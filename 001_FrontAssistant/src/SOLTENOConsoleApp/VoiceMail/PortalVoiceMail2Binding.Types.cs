@@ -580,15 +580,19 @@ namespace SOLTENOConsoleApp.VoiceMail {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/VoiceMail2")]
-    public enum VoiceMailPagingMode {
+    public partial class VoiceMailPagingMode {
     }
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/VoiceMail2")]
-    public enum VoiceMailPagingType {
+    public partial class VoiceMailPagingType {
     }
 
     /// <remarks/>

@@ -752,8 +752,10 @@ namespace SelvatorApi.SolrinexServiceReference {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/CallTreatment2")]
-    public enum CallTreatmentSortCriteria {
+    public partial class CallTreatmentSortCriteria {
     }
 
     /// <remarks/>

@@ -113,7 +113,9 @@ namespace TheAssistant.PortalCallControl {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solrinex.com/CallControl")]
-    public enum VoiceMailFolder {
+    public partial class VoiceMailFolder {
     }
 }

@@ -128,8 +128,10 @@ namespace VoiceMailAssistant.VM_DistributionList_WS {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.voiceportal.example/VMDistributionList")]
-    public enum DistributionListEntrySortCriteria {
+    public partial class DistributionListEntrySortCriteria {
     }
 
     /// <remarks/>
@@ -144,7 +146,9 @@ namespace VoiceMailAssistant.VM_DistributionList_WS {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.voiceportal.example/VMDistributionList")]
-    public enum DistributionListSortCriteria {
+    public partial class DistributionListSortCriteria {
     }
 }
