@@ -137,6 +137,10 @@ namespace FrontAssistant
 		public const Int32 BUTTON_ID_QD_EDIT = 2;
 		public const Int32 BUTTON_ID_QD_REMOVE = 3;
 
+		// Quick Dial double-click actions, in the order of the options combo (0 dials).
+		public const Int32 QUICKDIAL_EDIT = 1;
+		public const Int32 QUICKDIAL_REMOVE = 2;
+
 		/**
 		 * Application sizes, heights.
 		 */

@@ -34,6 +34,13 @@ namespace FrontAssistant
         public const int STATUS_COMPLETED = 4;
         public const int STATUS_CANCELLED = 5;
         public const int STATUS_FAILED = 6;
+        // Names the Directory module reads; a failed run counts as drained.
+        public const int C_STATUS_WAITING_TO_RUN = STATUS_NONE;
+        public const int C_STATUS_DOWNLOADING = STATUS_STARTING;
+        public const int C_STATUS_CONNECTING = STATUS_CONNECTING;
+        public const int C_STATUS_READING = STATUS_READING;
+        public const int C_STATUS_OK = STATUS_COMPLETED;
+        public const int C_STATUS_DRAINED = STATUS_FAILED;
 
         private PortalSDK m_portalSDK = null;
         private PortalSDKUser m_primeUser = null;

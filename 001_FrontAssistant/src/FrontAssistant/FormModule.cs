@@ -931,7 +931,7 @@ namespace FrontAssistant
 		//
 		// Build a detailed function tracing text and return the calling method name
 		//
-		public string LogDebug(string strText, bool bLogParams, object[] paramValues)
+		public string LogDebug(string strText, bool bLogParams, params object[] paramValues)
 		{
 			// Gets method name and parameters
 			StackFrame frame = new StackFrame(1, false);
@@ -975,10 +975,15 @@ namespace FrontAssistant
 			return strMethodName;
 		}
 
-		public void LogDebug(string strMethodName, string strText)
+		//
+		// Also the parameter-values form; returns the calling method name
+		//
+		public string LogDebug(string strMethodName, params object[] paramValues)
 		{
+			string strCaller = new StackFrame(1, false).GetMethod().Name;
 			if (m_EventLog == null || !m_EventLog.Active)
-				return;
+				return strCaller;
+			return strCaller;
 		}
 
 		//

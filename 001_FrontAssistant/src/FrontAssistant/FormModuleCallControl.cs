@@ -4161,7 +4161,7 @@ namespace FrontAssistant
 				// unless the same call is still selected.
 				if(SelectedCall() == monitored)
 					{
-					string	strPhone		= dlg.cbPhoneNumber.Text;
+					string	strTarget		= dlg.cbPhoneNumber.Text;
 					uint		dwOptions	= 0;
 					bool	bBlindTransfer	= false;
 					bool	bSendXfer			= true;
@@ -4179,9 +4179,9 @@ namespace FrontAssistant
 						bBlindTransfer		= false;
 
 					if(bSendXfer)
-						m_vapi.SetupTransfer(0, monitored.Device, monitored.OidCall, strPhone, dwOptions, bBlindTransfer);
+						m_vapi.SetupTransfer(0, monitored.Device, monitored.OidCall, strTarget, dwOptions, bBlindTransfer);
 					else
-						m_vapi.RedirectCall(0, monitored.Device, monitored.OidCall, strPhone, SelvatorAPIConst.VOISSWT_CALL_TARGET_MAILBOX, dwOptions);
+						m_vapi.RedirectCall(0, monitored.Device, monitored.OidCall, strTarget, SelvatorAPIConst.VOISSWT_CALL_TARGET_MAILBOX, dwOptions);
 					}
 				}
 
