@@ -302,6 +302,23 @@ public class SelvatorAPIConst
 	public const uint SELVATOR_ERROR_INVALID_PASSWORD_SEQUENTIAL = 0x3B;
 
     //
+    // Error names the console compares LastError and Error with
+    //
+    public const uint SELVATOR_SUCCESS = SELVATOR_ERROR_NONE;
+    public const uint SELVATOR_AUTHEN_REQUIRED = SELVATOR_ERROR_AUTHENTICATION_REQUIRED;
+    public const uint VOISSAPI_RECEIVE_ERROR = SELVATOR_ERROR_TIMEOUT;
+    public const uint VOISSAPI_DUPLICATE_MONITOR = SELVATOR_ERROR_DUPLICATE_MONITOR;
+    public const uint VOISSAPI_SECURITY_TIMEOUT = SELVATOR_ERROR_STALE_NONCE;
+    public const uint VOISSAPI_SECURITY_ERROR = SELVATOR_ERROR_INVALID_NONCE;
+    public const uint VOISSAPI_AUTHEN_REJECT = SELVATOR_ERROR_INVALID_PASSWORD;
+    public const uint VOISSAPI_WRONG_PHONE_STATE = SELVATOR_ERROR_INVALID_STATE;
+    public const uint VOISSAPI_VERSION_REJECT = SELVATOR_ERROR_INVALID_CLIENT;
+    /// <summary>
+    /// Not a server error code: the value lies outside the range the server sends.
+    /// </summary>
+    public const uint VOISSAPI_NO_CONNECTION = 0xFFFFFFFF;
+
+    //
     // Selvator API data type keywords
     //
 
@@ -424,6 +441,11 @@ public class SelvatorAPIConst
     public const uint CALL_OPTION_USER_DIALED =  0x010;
     public const uint CALL_OPTION_CAMPED =  0x020;
 
+    public const uint TVP_IMMEDIATE = CALL_OPTION_NONE;
+    public const uint TVP_URGENT = CALL_OPTION_URGENT;
+    public const uint TVP_INTERCOM = CALL_OPTION_INTERCOM;
+    public const uint TVP_DONTSHOW = CALL_OPTION_BLOCK_CALLERID;
+
     //
     // Phone State Features
     //
@@ -455,6 +477,28 @@ public class SelvatorAPIConst
     public const uint PHONE_FEATURES_SETUP_CONFERENCE          = 0x10000000;
     public const uint PHONE_FEATURES_VIRTUAL_RING              = 0x00100000;
     public const uint PHONE_FEATURES_VIDEO                     = 0x20000000;
+
+    //
+    // Feature bits of SelvatorPhoneConfig.dwFeatures under the console's names
+    //
+    public const uint PCF_GETDND = PHONE_FEATURES_DO_NOT_DISTURB;
+    public const uint PCF_GROUP_PICKUP = PHONE_FEATURES_PICKUP_CALL;
+    public const uint PCF_HOLD = PHONE_FEATURES_HOLD_CALL;
+    public const uint PCF_REDIRECT = PHONE_FEATURES_REDIRECT_CALL;
+    public const uint PCF_XFER_COMPLETE = PHONE_FEATURES_TRANSFER;
+    public const uint PCF_CONF_COMPLETE = PHONE_FEATURES_CONFERENCE;
+    public const uint PCF_XFER_IMMEDIATE = PHONE_FEATURES_SINGLE_STEP_TRANSFER;
+    public const uint PCF_CONF_IMMEDIATE = PHONE_FEATURES_SINGLE_STEP_CONFERENCE;
+    public const uint PCF_INIT_SUPVSD_XFER = PHONE_FEATURES_SETUP_TRANSFER;
+    public const uint PCF_INIT_SUPVSD_CONF = PHONE_FEATURES_SETUP_CONFERENCE;
+    public const uint PCF_PARK = PHONE_FEATURES_PARK;
+    public const uint PCF_REDIRECTTOVRING = PHONE_FEATURES_VIRTUAL_RING;
+    public const uint PCF_REDIRECTTOVMAIL = PHONE_FEATURES_VOICE_MAIL;
+    public const uint PCF_SWAP = PHONE_FEATURES_RETRIEVE_CALL;
+    public const uint PCF_ALTERNATE = PHONE_FEATURES_ALTERNATE_CALL;
+    public const uint PCF_MAKECALL = PHONE_FEATURES_MAKE_CALL;
+    public const uint PCF_DROP = PHONE_FEATURES_DROP_CONNECTION;
+    public const uint PCF_ANSWER = PHONE_FEATURES_ANSWER_CALL;
 
     //
     // Event codes
@@ -501,6 +545,10 @@ public class SelvatorAPIConst
     public const uint REDIRECT_TO_ANNOUNCEMENT = 0x004;
     public const uint REDIRECT_TO_OID = 0x005;
     public const uint REDIRECT_TO_MEETME = 0x006;
+
+    public const uint VOISSWT_CALL_TARGET_LINE = REDIRECT_TO_NUMBER;
+    public const uint VOISSWT_CALL_TARGET_MAILBOX = REDIRECT_TO_VOICEMAIL;
+    public const uint VOISSWT_CALL_TARGET_SLOT = REDIRECT_TO_VIRTUAL_RING;
 
     //
     // Phone State type 

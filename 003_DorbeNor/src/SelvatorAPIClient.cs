@@ -1060,7 +1060,7 @@ namespace DorbeNor
 				if(!evPending.WaitOne(nWait, true))
 					return false;
 			
-				if(evPending.Status == 0)
+				if(evPending.Status != ResetEvent.esWaiting)
 				{
 					if(evResponse != null && evPending.ResponseData != null)
 					{
@@ -2305,7 +2305,7 @@ namespace DorbeNor
 			msg.AddString(strNumber);
 			msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 283, 0, null);
+			return _sendSelvatorAPIMsg(msg, 295, 0, null);
 		}
 		
 		public bool RedirectCall(uint dwInvokeID, string strDevice, string oidCall, string strNumber, uint dwRedirectOptions, uint dwCallOptions)

@@ -789,9 +789,10 @@ namespace DorbeNor
 
             default: {
                 SelvatorEvent e = new SelvatorEvent();
+                e.InvokeID = msg.InvokeID;
                 e.MsgType = msg.MsgType;
                 e.MsgSeq = msg.MsgSeq;
-                e.Error = 0;
+                e.Error = msg.ReadDword();
                 e.Data = msg.ToArray();
                 m_Owner.NotifyDispatch(e);
             } break;
