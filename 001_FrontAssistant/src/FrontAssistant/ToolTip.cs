@@ -1,50 +1,47 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace FrontAssistant
 {
 	/// <summary>
-	/// Tool tip window: a small borderless form showing its Text. Registered controls show their
-	/// tip while the mouse hovers over them; ShowToolTip shows any text at a point.
+	/// Tool tips over System.Windows.Forms.ToolTip: registered controls show their tip on hover,
+	/// ShowToolTip shows a text at a point until Hide. Show() shows the last such tip again.
 	/// </summary>
-	public class ToolTip : System.Windows.Forms.Form
+	public class ToolTip : IDisposable
 	{
-		private Hashtable m_htTips = new Hashtable();
+		private System.Windows.Forms.ToolTip m_Tip = new System.Windows.Forms.ToolTip();
+		private Control				m_ctrlShown;
+		private Point				m_ptShown;
+		private string				m_strText = "";
+		private bool				m_bVisible;
+		private object				m_Tag;
 
-		public ToolTip()
+		public string Text
 		{
-			this.BackColor = System.Drawing.SystemColors.Info;
-			this.ForeColor = System.Drawing.SystemColors.InfoText;
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			this.TopMost = true;
+			get { return m_strText; }
+			set { m_strText = value; }
 		}
 
-		protected override bool ShowWithoutActivation
+		public bool Visible
 		{
-			get { return true; }
+			get { return m_bVisible; }
 		}
 
-		/// <summary>
-		/// Sets the tip of a control; registering it again only replaces the text.
-		/// </summary>
+		public object Tag
+		{
+			get { return m_Tag; }
+			set { m_Tag = value; }
+		}
+
 		public void RegisterToolTip(Control ctrl, string strText)
 		{
-			if (!m_htTips.ContainsKey(ctrl))
-			{
-				ctrl.MouseHover += new EventHandler(Control_MouseHover);
-				ctrl.MouseLeave += new EventHandler(Control_MouseLeave);
-				ctrl.MouseDown += new MouseEventHandler(Control_MouseDown);
-			}
-			m_htTips[ctrl] = strText;
+			m_Tip.SetToolTip(ctrl, strText);
 		}
 
 		public void SetToolTip(Control ctrl, string strText)
 		{
-			RegisterToolTip(ctrl, strText);
+			m_Tip.SetToolTip(ctrl, strText);
 		}
 
 		/// <summary>
@@ -52,37 +49,30 @@ namespace FrontAssistant
 		/// </summary>
 		public void ShowToolTip(Control ctrl, Point pt, string strText)
 		{
-			Text = strText;
-			Size size = TextRenderer.MeasureText(strText, Font);
-			Bounds = new Rectangle(ctrl.PointToScreen(pt), new Size(size.Width + 8, size.Height + 6));
+			m_strText = strText;
+			m_ctrlShown = ctrl;
+			m_ptShown = pt;
 			Show();
-			Invalidate();
 		}
 
-		protected override void OnPaint(PaintEventArgs e)
+		public void Show()
 		{
-			e.Graphics.DrawRectangle(SystemPens.WindowFrame, 0, 0, Width - 1, Height - 1);
-			TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 3), ForeColor);
-		}
-
-		private void Control_MouseHover(object sender, EventArgs e)
-		{
-			Control ctrl = (Control)sender;
-			string strText = (string)m_htTips[ctrl];
-			if (strText == null || strText.Length == 0)
+			if (m_ctrlShown == null)
 				return;
-			Point pt = ctrl.PointToClient(Cursor.Position);
-			ShowToolTip(ctrl, new Point(pt.X, pt.Y + 20), strText);
+			m_Tip.Show(m_strText, m_ctrlShown, m_ptShown);
+			m_bVisible = true;
 		}
 
-		private void Control_MouseLeave(object sender, EventArgs e)
+		public void Hide()
 		{
-			Hide();
+			if (m_ctrlShown != null)
+				m_Tip.Hide(m_ctrlShown);
+			m_bVisible = false;
 		}
 
-		private void Control_MouseDown(object sender, MouseEventArgs e)
+		public void Dispose()
 		{
-			Hide();
+			m_Tip.Dispose();
 		}
 	}
 }

@@ -88,6 +88,14 @@ namespace FrontAssistant
 		}
 
 		/// <summary>
+		/// The popup leaves the focus where it is, so call control keys keep reaching the main window.
+		/// </summary>
+		protected override bool ShowWithoutActivation
+		{
+			get { return true; }
+		}
+
+		/// <summary>
 		/// Shows the popup at place nIndex: 0 is the bottom right corner, each next one sits
 		/// above the previous one and the column starts again when it reaches the top.
 		/// </summary>
