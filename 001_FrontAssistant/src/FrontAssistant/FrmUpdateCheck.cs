@@ -113,42 +113,39 @@ namespace FrontAssistant
 				ShowResult(m_updater);
 				return;
 			}
-			m_thread = new WebUpdaterThread(m_strAppName, m_strVersion, m_strIp, this, new WebUpdaterThread.OnWebUpdater(OnWebUpdate), m_bSSL);
+			m_thread = new WebUpdaterThread(m_strAppName, m_strVersion, m_strIp, this, new WebUpdaterThread.OnWebUpdater(ShowResult), m_bSSL);
 			m_thread.Start();
 		}
 
-		private void OnWebUpdate(WebUpdater updater)
-		{
-			if (IsDisposed)
-				return;
-			if (InvokeRequired)
-			{
-				BeginInvoke(new WebUpdaterThread.OnWebUpdater(OnWebUpdate), new object[] { updater });
-				return;
-			}
-			ShowResult(updater);
-		}
-
 		/// <summary>
-		/// The server answered, so its address is kept; a required update is reported to the
-		/// owner and offers to close the application.
+		/// Runs on the UI thread. When the server answered its address is kept; a required update
+		/// is reported to the owner and offers to close the application.
 		/// </summary>
 		private void ShowResult(WebUpdater updater)
 		{
+			switch (updater.Status)
+			{
+				case WebUpdater.WebUpdateStatus.FAILED:
+					txtStatus.Text = "Unable to connect to the update server " + m_strIp + ".";
+					return;
+				case WebUpdater.WebUpdateStatus.CURRENT:
+					txtStatus.Text = "The application is up to date.";
+					break;
+				case WebUpdater.WebUpdateStatus.AVAILABLE:
+					txtStatus.Text = "Version " + updater.NewestVersion + " is available.";
+					break;
+				case WebUpdater.WebUpdateStatus.REQUIRED:
+					if (m_evRequired != null)
+						m_evRequired();
+					txtStatus.Text = MultiLang.ml.ml_string(307, "Application is not running minimum version, update is required.") +
+						"\nClose the application to install the update.";
+					btOk.Text = "Close application";
+					btOk.Left = 45;
+					btLater.Visible = true;
+					break;
+			}
 			if (m_evConnected != null)
 				m_evConnected(m_strIp, m_bSSL);
-			if (updater.Status != WebUpdater.WebUpdateStatus.REQUIRED)
-			{
-				txtStatus.Text = "Update check finished: " + updater.Status.ToString();
-				return;
-			}
-			if (m_evRequired != null)
-				m_evRequired();
-			txtStatus.Text = MultiLang.ml.ml_string(307, "Application is not running minimum version, update is required.") +
-				"\nClose the application to install the update.";
-			btOk.Text = "Close application";
-			btOk.Left = 45;
-			btLater.Visible = true;
 		}
 
 		private void btOk_Click(object sender, System.EventArgs e)
