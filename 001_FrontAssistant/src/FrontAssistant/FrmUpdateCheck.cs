@@ -15,7 +15,6 @@ namespace FrontAssistant
 		public delegate void successfulUpdateServerConection(string updateServerIP, bool bUseSSL);
 
 		private WebUpdater							m_updater;
-		private WebUpdaterThread					m_thread;
 		private requiredUpdateDetected				m_evRequired;
 		private successfulUpdateServerConection		m_evConnected;
 		private string								m_strIp;
@@ -113,8 +112,7 @@ namespace FrontAssistant
 				ShowResult(m_updater);
 				return;
 			}
-			m_thread = new WebUpdaterThread(m_strAppName, m_strVersion, m_strIp, this, new WebUpdaterThread.OnWebUpdater(ShowResult), m_bSSL);
-			m_thread.Start();
+			new WebUpdaterThread(m_strAppName, m_strVersion, m_strIp, this, new WebUpdaterThread.OnWebUpdater(ShowResult), m_bSSL).Start();
 		}
 
 		/// <summary>
