@@ -673,6 +673,9 @@ namespace FrontAssistant
 			// handler is attached to the table's DefaultView, the same view the mouse and key
 			// handlers index.
 			base.OnDataSourceChanged(e);
+			// Mono raises this on binding-context changes too, before any source is set.
+			if (this.DataSource == null)
+				return;
 			((DataTable)this.DataSource).DefaultView.ListChanged
                 += new System.ComponentModel.ListChangedEventHandler(dv_ListChanged);
 		}

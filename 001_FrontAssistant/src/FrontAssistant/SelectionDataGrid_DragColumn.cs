@@ -104,6 +104,9 @@ namespace FrontAssistant
         protected override void OnDataSourceChanged(EventArgs e)
         {
             base.OnDataSourceChanged(e);
+            // Mono raises this on binding-context changes too, before any source is set.
+            if (DataSource == null)
+                return;
 
             ((DataTable)DataSource).DefaultView.ListChanged += new ListChangedEventHandler(dv_ListChanged);
 
