@@ -77,6 +77,7 @@ namespace FrontAssistant
 			FormModuleCallControl		fmCallControl			= null;
 			FormModulePhones			fmPhones				= null;
 			FormModuleDirectory			fmDirectory				= null;
+			FormModuleAccess			fmAccess				= null;
 			FormModuleQuickDial			fmQuickDial				= null;
 			private Panel btScrollModulesUp;
 			Bitmap						m_bmpLogo				= null;
@@ -994,6 +995,13 @@ namespace FrontAssistant
 				fmPhones.Order					= 1;
 				m_Modules.Add(fmPhones);
 
+				fmAccess						= new FormModuleAccess("Access", m_EventLog, fmDirectory, fmCallControl);
+				fmAccess.Buttons				= FormModuleButtons.Expand | FormModuleButtons.Options;
+				fmAccess.Text					= ml.ml_string(202, "VM / Logs");
+				fmAccess.SelvatorAPI			= fmCallControl.SelvatorAPI;
+				fmAccess.Order					= 3;
+				m_Modules.Add(fmAccess);
+
 				fmQuickDial						= new FormModuleQuickDial("QuickDial", m_EventLog, fmCallControl, fmDirectory);
 				fmQuickDial.Buttons				= FormModuleButtons.Expand | FormModuleButtons.Options;
 				fmQuickDial.Text				= ml.ml_string(299, "QuickDial");
@@ -1040,6 +1048,7 @@ namespace FrontAssistant
 				m_AppOptions.ModuleCallControl	= fmCallControl;
 				m_AppOptions.ModuleDirectory	= fmDirectory;
 				m_AppOptions.ModulePhones		= fmPhones;
+				m_AppOptions.ModuleAccess		= fmAccess;
 				m_AppOptions.ModuleQuickDial	= fmQuickDial;
 				m_AppOptions.Config			= Settings.IniReader;
 				// Options are loaded after every module reference has been assigned, because Load
@@ -1801,14 +1810,13 @@ namespace FrontAssistant
 					// Get the correct module
 					FormModule module = null;
 					// The inner switch is keyed on the offset from VIEW_CALLCONTROL, so case 1 is
-					// Directory, case 2 is Phones and case 4 is QuickDial. Offset 3 (VIEW_ACCESS)
-					// matches no case, so module stays null and SetActiveModule returns without
-					// doing anything.
+					// Directory, case 2 is Phones, case 3 is Access and case 4 is QuickDial.
 					switch (nModule - VIEW_CALLCONTROL)
 					{
 						case 0:	module = this.fmCallControl;	break;
 						case 1:	module = this.fmDirectory;		break;
 						case 2:	module = this.fmPhones;			break;
+						case 3:	module = this.fmAccess;			break;
 						case 4:	module = this.fmQuickDial;		break;
 					}
 
