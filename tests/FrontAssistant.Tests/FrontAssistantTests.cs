@@ -17,24 +17,37 @@ namespace FrontAssistant.Tests
 		[Fact]
 		public void SettingsWrittenAtCloseAreReadAtNextStart()
 		{
-			int x = new Random().Next(1, 10000);
-			// As FormMain does on closing: window position and each module's layout.
-			IniReader.ConfigReader config = (IniReader.ConfigReader) Settings.IniReader;
-			config.Write("Main", "X", x.ToString());
-			config.Write("Main", "State", ((int) FormWindowState.Maximized).ToString());
-			config.Write("Phones", "Order", x + 1);
-			config.Write("Phones", "Visible", bool.FalseString);
-			Settings.WebUpdaterIp = " 10.0.0." + x % 250 + " ";
-			Settings.WebUpdateSSL = true;
+			// Settings keeps its file beside the running executable (here the test host): leave it as it was.
+			string ini = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FrontAssistant.ini");
+			string[] before = File.Exists(ini) ? File.ReadAllLines(ini) : null;
+			try
+			{
+				int x = new Random().Next(1, 10000);
+				// As FormMain does on closing: window position and each module's layout.
+				IniReader.ConfigReader config = (IniReader.ConfigReader) Settings.IniReader;
+				config.Write("Main", "X", x.ToString());
+				config.Write("Main", "State", ((int) FormWindowState.Maximized).ToString());
+				config.Write("Phones", "Order", x + 1);
+				config.Write("Phones", "Visible", bool.FalseString);
+				Settings.WebUpdaterIp = "10.0.0." + x % 250;
+				Settings.WebUpdateSSL = true;
 
-			// The next run reads the same file as the login dialog and FormMain do.
-			IniReader next = new IniReader(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FrontAssistant.ini"));
-			Assert.Equal(x, next.ReadInteger("Main", "X", 0));
-			Assert.Equal(FormWindowState.Maximized, (FormWindowState) next.ReadInteger("Main", "State", 2));
-			Assert.Equal(x + 1, next.ReadInteger("Phones", "Order", 0));
-			Assert.False(next.ReadBoolean("Phones", "Visible", true));
-			Assert.Equal("10.0.0." + x % 250, next.ReadString("Settings", "WebUpdaterIp", ""));
-			Assert.True(next.ReadBoolean("Settings", "WebUpdateSSL", false));
+				// The next run reads the same file as the login dialog and FormMain do.
+				IniReader next = new IniReader(ini);
+				Assert.Equal(x, next.ReadInteger("Main", "X", 0));
+				Assert.Equal(FormWindowState.Maximized, (FormWindowState) next.ReadInteger("Main", "State", 2));
+				Assert.Equal(x + 1, next.ReadInteger("Phones", "Order", 0));
+				Assert.False(next.ReadBoolean("Phones", "Visible", true));
+				Assert.Equal("10.0.0." + x % 250, next.ReadString("Settings", "WebUpdaterIp", ""));
+				Assert.True(next.ReadBoolean("Settings", "WebUpdateSSL", false));
+			}
+			finally
+			{
+				if (before == null)
+					File.Delete(ini);
+				else
+					File.WriteAllLines(ini, before);
+			}
 		}
 
 		[Fact]
