@@ -12,6 +12,8 @@ using Xunit;
 
 namespace FrontAssistant.Tests
 {
+	// Shares FrontAssistant.ini beside the test host with StartTests.
+	[Collection(CallControlPort.Name)]
 	public class FrontAssistantTests
 	{
 		[Fact]
