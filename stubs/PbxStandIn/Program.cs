@@ -22,6 +22,7 @@ namespace PbxStandIn
 			}
 			PbxData data = PbxData.Load(dataFile);
 			new PortalServer(data, port).Start();
+			new CallControlServer(data).Start();
 			Console.WriteLine("Phone system stand-in: portal on http://127.0.0.1:{0}/dbagent/jaxrpc/, {1} users from {2}", port, data.Users.Count, dataFile);
 			Thread.Sleep(Timeout.Infinite);
 		}
