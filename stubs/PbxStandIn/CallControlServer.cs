@@ -48,7 +48,10 @@ namespace PbxStandIn
 
 		public void Start()
 		{
-			m_udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));
+			m_udp = new UdpClient(AddressFamily.InterNetwork);
+			// Mono binds with SO_REUSEADDR by default, which would let a second process share (and take) the port.
+			m_udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+			m_udp.Client.Bind(new IPEndPoint(IPAddress.Loopback, Port));
 			new Thread(Run) { IsBackground = true }.Start();
 			Console.WriteLine("Phone system stand-in: call control on udp 127.0.0.1:{0}", Port);
 		}

@@ -114,7 +114,11 @@ namespace PbxStandIn
 
 		public uint Alternate(string device, string activeOid, string otherOid)
 		{
-			uint err = Hold(device, activeOid);
+			PbxCall call;
+			PbxParty me;
+			uint err = Find(device, otherOid, C.CS_HELD, out call, out me);
+			if (err == 0)
+				err = Hold(device, activeOid);
 			return err != 0 ? err : Retrieve(device, otherOid);
 		}
 
@@ -164,7 +168,8 @@ namespace PbxStandIn
 					held.Parties.Add(p.Clone());
 				p.State = C.CS_IDLE;
 			}
-			meActive.Event = conference ? C.CALL_CONNECTION_CONFERENCED : C.CALL_CONNECTION_TRANSFERRED;
+			if (!conference)
+				meActive.Event = C.CALL_CONNECTION_TRANSFERRED;
 			Notify(active, C.EC_NONE);
 			held.Related = "";
 			if (!conference)
@@ -210,6 +215,7 @@ namespace PbxStandIn
 			call.Parties.Insert(0, new PbxParty { Device = (700 + ++m_nextPark % 100).ToString(), Name = me.Name, DeviceType = C.DEVICE_TYPE_PARK, State = C.CS_CONNECTED });
 			call.Related = call.Id;
 			Leave(call, me, C.CALL_CONNECTION_TRANSFERRED, C.EC_PARK);
+			call.Related = "";
 			return 0;
 		}
 
