@@ -66,7 +66,7 @@ namespace PbxStandIn
 		}
 
 		#region Actions (each returns a SELVATOR_ERROR_*)
-		public uint MakeCall(string device, string number, string reqPhone, out string oid)
+		public uint MakeCall(string device, string number, string reqPhone, out string oid, string related = "")
 		{
 			oid = "";
 			PbxUser user = Resolve(device);
@@ -74,17 +74,17 @@ namespace PbxStandIn
 				return C.SELVATOR_ERROR_INVALID_DEVICE;
 			if (number.Length == 0)
 				return C.SELVATOR_ERROR_INVALID_NUMBER;
-			PbxCall call = new PbxCall { Id = (++m_nextCall).ToString("X24"), Dialed = number };
-			PbxParty me = Party(user, C.CS_ATTEMPTING);
+			PbxCall call = new PbxCall { Id = (++m_nextCall).ToString("X24"), Dialed = number, Related = related };
+			PbxParty me = Party(user, C.CS_DIALING);
 			me.ActivePhone = Extension(reqPhone);
 			call.Parties.Add(me);
 			m_calls.Add(call);
 			oid = call.Id;
+			Notify(call, C.EC_NONE);
 			PbxParty target;
 			uint cause = Target(number, out target);
 			call.Parties.Add(target);
-			if (cause != C.EC_NONE)
-				me.State = C.CS_FAILED;
+			me.State = cause != C.EC_NONE ? C.CS_FAILED : C.CS_ATTEMPTING;
 			Ring(call, target, cause);
 			return 0;
 		}
@@ -143,12 +143,9 @@ namespace PbxStandIn
 			if (err == 0 && me.State == C.CS_CONNECTED)
 				err = Hold(device, oid);
 			if (err == 0)
-				err = MakeCall(device, number, device, out newOid);
+				err = MakeCall(device, number, device, out newOid, oid);
 			if (err == 0)
-			{
 				call.Related = newOid;
-				m_calls[m_calls.Count - 1].Related = oid;
-			}
 			return err;
 		}
 
