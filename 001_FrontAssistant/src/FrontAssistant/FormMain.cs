@@ -925,12 +925,15 @@ namespace FrontAssistant
 			{
 				System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess();
 				System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName(current.ProcessName);
+				// Mono names the other processes after the runtime: those started with this exe are found by their command line
+				if (File.Exists("/proc/self/cmdline"))
+					processes = Array.FindAll(System.Diagnostics.Process.GetProcesses(), p => { try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Path.GetFileName(Application.ExecutablePath)); } catch (Exception) { return false; } });
 
 				//Loop through the running processes in with the same name
 				foreach (System.Diagnostics.Process process in processes)
 				{
 					//Ignore the current process
-					if ((process.Id != current.Id) && (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName))
+					if ((process.Id != current.Id) && (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == Application.ExecutablePath.Replace("/", "\\")))
 					{
 						//Make sure that the process is running from the exe file.
 						return process;
