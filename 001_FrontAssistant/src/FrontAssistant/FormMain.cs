@@ -927,7 +927,7 @@ namespace FrontAssistant
 				System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName(current.ProcessName);
 				// Mono names the other processes after the runtime: those started with this exe are found by their command line
 				if (File.Exists("/proc/self/cmdline"))
-					processes = Array.FindAll(System.Diagnostics.Process.GetProcesses(), p => { try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Path.GetFileName(Application.ExecutablePath)); } catch (Exception) { return false; } });
+					processes = Array.FindAll(System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(current.MainModule.FileName)), p => { try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Path.GetFileName(Application.ExecutablePath)); } catch (Exception) { return false; } });
 
 				//Loop through the running processes in with the same name
 				foreach (System.Diagnostics.Process process in processes)
