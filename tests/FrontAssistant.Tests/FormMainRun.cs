@@ -1,0 +1,77 @@
+// Runs FormMain.Main as a user starts it, on an STA thread of its own (under Xvfb), until disposed.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace FrontAssistant.Tests
+{
+	public sealed class FormMainRun : IDisposable
+	{
+		private readonly Thread m_ui;
+
+		public FormMainRun(params string[] args)
+		{
+			MethodInfo main = typeof(FormMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+			m_ui = new Thread(() =>
+			{
+				Application.ThreadException += (s, e) => Error = Error ?? e.Exception;
+				try { main.Invoke(null, new object[] { args }); }
+				catch (Exception e) { Error = Error ?? e; }
+			});
+			m_ui.SetApartmentState(ApartmentState.STA);
+			m_ui.IsBackground = true;
+			m_ui.Start();
+			Login = WaitForForm("dlgLogin");
+			Form = Application.OpenForms.OfType<FormMain>().SingleOrDefault();
+		}
+
+		public Form Login { get; }
+		public FormMain Form { get; }
+		/// <summary>The first exception the UI thread met (BeginInvoke drops them, so Open catches them here).</summary>
+		public Exception Error { get; set; }
+
+		public static Form WaitForForm(string typeName, int ms = 20000)
+		{
+			for (int t = 0; t < ms; t += 100)
+			{
+				Thread.Sleep(100);
+				try
+				{
+					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+					if (form != null)
+						return form;
+				}
+				catch (InvalidOperationException)
+				{
+					// the UI thread changed the list while it was read
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Runs a (modal) action on the UI thread and waits for the dialog it opens.</summary>
+		public Form Open(Action action, string dialog)
+		{
+			Form.BeginInvoke((MethodInvoker)(() => { try { action(); } catch (Exception e) { Error = e; } }));
+			Form dlg = WaitForForm(dialog);
+			if (dlg == null)
+				throw new Exception(dialog + " did not open: " + Error);
+			return dlg;
+		}
+
+		public T OnUi<T>(Func<T> f) => (T)Form.Invoke(f);
+
+		public static object Field(object o, string name) =>
+			o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+		public void Dispose()
+		{
+			if (Form != null)
+				Form.BeginInvoke((MethodInvoker)(() => Application.Exit()));
+			if (!m_ui.Join(10000))
+				m_ui.Abort();
+		}
+	}
+}

@@ -1,0 +1,120 @@
+// The main window's jobs as a user runs them (before login): rearrange panels, options, event log, help, about,
+// update check, "don't ask again" confirmations and the crash log.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Utility;
+using Xunit;
+
+namespace FrontAssistant.Tests
+{
+	[Collection(CallControlPort.Name)]
+	public class MainWindowTests
+	{
+		private static void Click(Form dlg, string button) =>
+			dlg.Invoke((MethodInvoker)(() => ((Button)FormMainRun.Field(dlg, button)).PerformClick()));
+
+		private static string Ini => File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FrontAssistant.ini"));
+
+		[Fact]
+		public void RearrangeOptionsAndEventLog()
+		{
+			using (FormMainRun run = new FormMainRun())
+			{
+				FormMain form = run.Form;
+				ButtonList links = (ButtonList)FormMainRun.Field(form, "btLinks");
+				Func<string> firstLinks = () => run.OnUi(() => string.Join(",", links.Items.Cast<object>().Take(2).Select(b => ((FormMainRun.Field(b, "Caption") ?? b).ToString()))));
+
+				// Rearrange Panels: the second panel moved up comes first, in the modules and the nav bar
+				Form dlg = run.Open(() => form.ShowModule(FormMain.VIEW_REARRANGE), "dlgRearrangeModules");
+				string second = dlg.Invoke((Func<string>)(() => { ListBox lb = (ListBox)FormMainRun.Field(dlg, "lbModules"); lb.SelectedIndex = 1; return lb.Items[1].ToString(); })).ToString();
+				Click(dlg, "btMoveUp");
+				Click(dlg, "btOk");
+				Thread.Sleep(500);
+				FormModule top = run.OnUi(() => ((ArrayList)FormMainRun.Field(form, "m_Modules")).Cast<FormModule>().Single(m => m.Order == 0));
+				Assert.Equal(second, top.ToString());
+				Assert.Equal("Phones,Call control", firstLinks());
+
+				// Options: OK saves every tab's section to the INI
+				dlg = run.Open(() => form.ShowModule(FormMain.VIEW_OPTIONS), "dlgApplicationOptions");
+				Click(dlg, "btOk");
+				Thread.Sleep(500);
+				foreach (string section in new[] { "[CallControl]", "[Directory]", "[Phones]", "[Access]", "[QuickDial]" })
+					Assert.Contains(section, Ini);
+
+				// Event Log: the rows the modules logged, filtered by module
+				run.OnUi(() => { ((TEventLog)FormMainRun.Field(form, "m_EventLog")).Add(EventLogRecordType.Error, "Phones", "phones test record"); return 0; });
+				dlg = run.Open(() => form.ShowModule(FormMain.VIEW_EVENTLOG), "dlgEventLog");
+				Func<string[]> rows = () => (string[])dlg.Invoke((Func<string[]>)(() =>
+					((System.Data.DataTable)FormMainRun.Field(dlg, "m_table")).Rows.Cast<System.Data.DataRow>().Select(r => r["_Module"] + ":" + r["_Text"]).ToArray()));
+				Assert.Contains("Phones:phones test record", rows());
+				Assert.Contains(rows(), r => r.StartsWith("VersionInfo:"));
+				dlg.Invoke((MethodInvoker)(() => { ComboBox cb = ((dlgEventLog)dlg).cbModules; cb.SelectedIndex = cb.Items.Cast<ModuleFiltering>().ToList().FindIndex(m => m.Name == "Phones"); }));
+				Assert.Equal(new[] { "Phones:phones test record" }, rows());
+				dlg.Invoke((MethodInvoker)dlg.Close);
+				Assert.Null(run.Error);
+			}
+		}
+
+		[Fact]
+		public void HelpAboutAndUpdateCheck()
+		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
+			using (FormMainRun run = new FormMainRun())
+			{
+				FormMain form = run.Form;
+				Func<int, Action> menu = i => () => ((ContextMenu)FormMainRun.Field(form, "aboutContextMenu")).MenuItems[i].PerformClick();
+
+				// Help opens the help file beside the exe
+				run.OnUi(() => { menu(0)(); return 0; });
+				Assert.True(File.Exists(form.getHelpFilePath()));
+
+				// About shows name and version
+				Form dlg = run.Open(menu(2), "dlgAbout");
+				Assert.Equal("Console Assistant", ((Label)FormMainRun.Field(dlg, "txtAppName")).Text);
+				Assert.Contains(form.ProductVersion, ((Label)FormMainRun.Field(dlg, "txtVersion")).Text);
+				dlg.Invoke((MethodInvoker)dlg.Close);
+
+				// Check for Updates asks the stand-in (newest 2.1.0.0), then an unreachable server
+				foreach (var server in new[] { Tuple.Create("127.0.0.1:" + pbx.Port, "Version 2.1.0.0 is available."), Tuple.Create("127.0.0.1:1", "Unable to connect to the update server 127.0.0.1:1.") })
+				{
+					Settings.WebUpdaterIp = server.Item1;
+					dlg = run.Open(menu(1), "FrmUpdateCheck");
+					Label status = (Label)FormMainRun.Field(dlg, "txtStatus");
+					for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
+						Thread.Sleep(100);
+					Assert.Equal(server.Item2, status.Text);
+					dlg.Invoke((MethodInvoker)dlg.Close);
+				}
+				Assert.Null(run.Error);
+			}
+		}
+
+		[Fact]
+		public void DontAskAgainAndCrashLog()
+		{
+			using (FormMainRun run = new FormMainRun())
+			{
+				FormMain form = run.Form;
+				string key = "Ask" + Guid.NewGuid().ToString("N");
+				Func<DialogResult> ask = () => MessageAlert.Show("Main", key, form, "Sure?", "Test", MessageBoxButtons.YesNo, DialogResult.No);
+				Form dlg = run.Open(() => ask(), "MessageAlert");
+				dlg.Invoke((MethodInvoker)(() => ((CheckBox)FormMainRun.Field(dlg, "ckDontAsk")).Checked = true));
+				Click(dlg, "btYes");
+				Thread.Sleep(500);
+				Assert.Contains(key + "=False", Ini);
+				Assert.Equal(DialogResult.No, run.OnUi(ask));
+
+				// an exception on the UI thread is written to <exe>.log
+				string log = form.getLogFile();
+				form.BeginInvoke((MethodInvoker)(() => throw new InvalidOperationException("crash test " + key)));
+				for (int t = 0; t < 50 && !(File.Exists(log) && File.ReadAllText(log).Contains("crash test " + key)); t++)
+					Thread.Sleep(100);
+				Assert.Contains("crash test " + key, File.ReadAllText(log));
+			}
+		}
+	}
+}
