@@ -10,6 +10,7 @@ namespace FrontAssistant.Tests
 	public sealed class FormMainRun : IDisposable
 	{
 		private readonly Thread m_ui;
+		private readonly Form[] m_before = Application.OpenForms.Cast<Form>().ToArray();
 
 		public FormMainRun(params string[] args)
 		{
@@ -24,7 +25,7 @@ namespace FrontAssistant.Tests
 			m_ui.IsBackground = true;
 			m_ui.Start();
 			Login = WaitForForm("dlgLogin");
-			Form = Application.OpenForms.OfType<FormMain>().SingleOrDefault();
+			Form = Application.OpenForms.Cast<Form>().Except(m_before).OfType<FormMain>().SingleOrDefault();
 		}
 
 		public Form Login { get; }
@@ -32,14 +33,14 @@ namespace FrontAssistant.Tests
 		/// <summary>The first exception the UI thread met (BeginInvoke drops them, so Open catches them here).</summary>
 		public Exception Error { get; set; }
 
-		public static Form WaitForForm(string typeName, int ms = 20000)
+		public Form WaitForForm(string typeName, int ms = 20000)
 		{
 			for (int t = 0; t < ms; t += 100)
 			{
 				Thread.Sleep(100);
 				try
 				{
-					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && !m_before.Contains(f));
 					if (form != null)
 						return form;
 				}
@@ -61,6 +62,20 @@ namespace FrontAssistant.Tests
 			return dlg;
 		}
 
+		/// <summary>Types a user's phone, password and the stand-in's addresses into the login dialog and presses Login.</summary>
+		public void LogIn(PbxStandInProcess pbx, string phone = "5551001", string password = "1234")
+		{
+			dlgLogin login = (dlgLogin)Login;
+			login.Invoke((MethodInvoker)(() =>
+			{
+				login.cbPhoneNum.Text = phone;
+				login.edPhonePass.Text = password;
+				login.cbServerA.Text = "127.0.0.1";
+				login.cbDBAgentA.Text = "127.0.0.1:" + pbx.Port;
+				((Button)Field(login, "btLogin")).PerformClick();
+			}));
+		}
+
 		public T OnUi<T>(Func<T> f) => (T)Form.Invoke(f);
 
 		public static object Field(object o, string name) =>
@@ -69,7 +84,12 @@ namespace FrontAssistant.Tests
 		public void Dispose()
 		{
 			if (Form != null)
-				Form.BeginInvoke((MethodInvoker)(() => Application.Exit()));
+				Form.BeginInvoke((MethodInvoker)(() =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Except(m_before).ToArray())
+						f.Dispose();
+					Application.Exit();
+				}));
 			if (!m_ui.Join(10000))
 				m_ui.Abort();
 		}

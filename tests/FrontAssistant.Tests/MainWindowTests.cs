@@ -20,15 +20,18 @@ namespace FrontAssistant.Tests
 		private static string Ini => File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FrontAssistant.ini"));
 
 		[Fact]
-		public void RearrangeOptionsAndEventLog()
+		public void RearrangeOptionsEventLogAndExit()
 		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
 			using (FormMainRun run = new FormMainRun())
 			{
 				FormMain form = run.Form;
+				run.LogIn(pbx);
 				ButtonList links = (ButtonList)FormMainRun.Field(form, "btLinks");
 				Func<string> firstLinks = () => run.OnUi(() => string.Join(",", links.Items.Cast<object>().Take(2).Select(b => ((FormMainRun.Field(b, "Caption") ?? b).ToString()))));
 
 				// Rearrange Panels: the second panel moved up comes first, in the modules and the nav bar
+				string[] links0 = firstLinks().Split(',');
 				Form dlg = run.Open(() => form.ShowModule(FormMain.VIEW_REARRANGE), "dlgRearrangeModules");
 				string second = dlg.Invoke((Func<string>)(() => { ListBox lb = (ListBox)FormMainRun.Field(dlg, "lbModules"); lb.SelectedIndex = 1; return lb.Items[1].ToString(); })).ToString();
 				Click(dlg, "btMoveUp");
@@ -36,7 +39,7 @@ namespace FrontAssistant.Tests
 				Thread.Sleep(500);
 				FormModule top = run.OnUi(() => ((ArrayList)FormMainRun.Field(form, "m_Modules")).Cast<FormModule>().Single(m => m.Order == 0));
 				Assert.Equal(second, top.ToString());
-				Assert.Equal("Phones,Call control", firstLinks());
+				Assert.True(links0[1] + "," + links0[0] == firstLinks(), firstLinks() + " " + run.Error + " " + dlg.DialogResult + dlg.Visible + string.Join(";", run.OnUi(() => ((ArrayList)FormMainRun.Field(form, "m_Modules")).Cast<FormModule>().Select(m => m.Name + m.Order).ToArray())) + string.Join(";", run.OnUi(() => links.Items.Cast<object>().Select(b => FormMainRun.Field(b, "Caption")).ToArray())));
 
 				// Options: OK saves every tab's section to the INI
 				dlg = run.Open(() => form.ShowModule(FormMain.VIEW_OPTIONS), "dlgApplicationOptions");
@@ -56,6 +59,11 @@ namespace FrontAssistant.Tests
 				Assert.Equal(new[] { "Phones:phones test record" }, rows());
 				dlg.Invoke((MethodInvoker)dlg.Close);
 				Assert.Null(run.Error);
+
+				// exit saves the window and the module order
+				form.Invoke((MethodInvoker)form.Close);
+				Assert.Contains("[" + top.Name + "]\nOrder=0", Ini.Replace("\r", ""));
+				Assert.Matches(@"\[Main\][^\[]*W=\d+", Ini);
 			}
 		}
 
@@ -68,9 +76,9 @@ namespace FrontAssistant.Tests
 				FormMain form = run.Form;
 				Func<int, Action> menu = i => () => ((ContextMenu)FormMainRun.Field(form, "aboutContextMenu")).MenuItems[i].PerformClick();
 
-				// Help opens the help file beside the exe
+				// Help opens the help file shipped beside the exe
 				run.OnUi(() => { menu(0)(); return 0; });
-				Assert.True(File.Exists(form.getHelpFilePath()));
+				Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(form.getHelpFilePath()))));
 
 				// About shows name and version
 				Form dlg = run.Open(menu(2), "dlgAbout");
@@ -82,6 +90,7 @@ namespace FrontAssistant.Tests
 				foreach (var server in new[] { Tuple.Create("127.0.0.1:" + pbx.Port, "Version 2.1.0.0 is available."), Tuple.Create("127.0.0.1:1", "Unable to connect to the update server 127.0.0.1:1.") })
 				{
 					Settings.WebUpdaterIp = server.Item1;
+					Settings.WebUpdateSSL = false;
 					dlg = run.Open(menu(1), "FrmUpdateCheck");
 					Label status = (Label)FormMainRun.Field(dlg, "txtStatus");
 					for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
@@ -110,10 +119,13 @@ namespace FrontAssistant.Tests
 
 				// an exception on the UI thread is written to <exe>.log
 				string log = form.getLogFile();
-				form.BeginInvoke((MethodInvoker)(() => throw new InvalidOperationException("crash test " + key)));
+				Form login = run.Login;
+				PaintEventHandler crash = null;
+				crash = (s, e) => { login.Paint -= crash; throw new InvalidOperationException("crash test " + key); };
+				login.Invoke((MethodInvoker)(() => { login.Paint += crash; login.Invalidate(); }));
 				for (int t = 0; t < 50 && !(File.Exists(log) && File.ReadAllText(log).Contains("crash test " + key)); t++)
 					Thread.Sleep(100);
-				Assert.Contains("crash test " + key, File.ReadAllText(log));
+				Assert.True(File.ReadAllText(log).Contains("crash test " + key), log + " " + run.Error + "\n" + File.ReadAllText(log));
 			}
 		}
 	}

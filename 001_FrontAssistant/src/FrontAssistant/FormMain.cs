@@ -952,6 +952,9 @@ namespace FrontAssistant
 			/// </summary>
 			private void FormMain_Load(object sender, System.EventArgs e)
 			{
+				// Mono raises Load again when the handle is recreated (ShowInTaskbar at login): the modules exist already
+				if (m_Modules.Count > 0)
+					return;
 				// Load logo bitmap
 				try
 				{
