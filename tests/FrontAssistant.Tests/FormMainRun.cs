@@ -83,7 +83,7 @@ namespace FrontAssistant.Tests
 
 		public void Dispose()
 		{
-			if (Form != null)
+			if (Form != null && Form.IsHandleCreated)
 				Form.BeginInvoke((MethodInvoker)(() =>
 				{
 					foreach (Form f in Application.OpenForms.Cast<Form>().Except(m_before).ToArray())

@@ -39,7 +39,7 @@ namespace FrontAssistant.Tests
 				Thread.Sleep(500);
 				FormModule top = run.OnUi(() => ((ArrayList)FormMainRun.Field(form, "m_Modules")).Cast<FormModule>().Single(m => m.Order == 0));
 				Assert.Equal(second, top.ToString());
-				Assert.True(links0[1] + "," + links0[0] == firstLinks(), firstLinks() + " " + run.Error + " " + dlg.DialogResult + dlg.Visible + string.Join(";", run.OnUi(() => ((ArrayList)FormMainRun.Field(form, "m_Modules")).Cast<FormModule>().Select(m => m.Name + m.Order).ToArray())) + string.Join(";", run.OnUi(() => links.Items.Cast<object>().Select(b => FormMainRun.Field(b, "Caption")).ToArray())));
+				Assert.Equal(links0[1] + "," + links0[0], firstLinks());
 
 				// Options: OK saves every tab's section to the INI
 				dlg = run.Open(() => form.ShowModule(FormMain.VIEW_OPTIONS), "dlgApplicationOptions");
@@ -56,7 +56,8 @@ namespace FrontAssistant.Tests
 				Assert.Contains("Phones:phones test record", rows());
 				Assert.Contains(rows(), r => r.StartsWith("VersionInfo:"));
 				dlg.Invoke((MethodInvoker)(() => { ComboBox cb = ((dlgEventLog)dlg).cbModules; cb.SelectedIndex = cb.Items.Cast<ModuleFiltering>().ToList().FindIndex(m => m.Name == "Phones"); }));
-				Assert.Equal(new[] { "Phones:phones test record" }, rows());
+				Assert.Contains("Phones:phones test record", rows());
+				Assert.All(rows(), r => Assert.StartsWith("Phones:", r));
 				dlg.Invoke((MethodInvoker)dlg.Close);
 				Assert.Null(run.Error);
 

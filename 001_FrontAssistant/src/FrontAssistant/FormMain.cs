@@ -1996,6 +1996,12 @@ namespace FrontAssistant
 						e.Status = ml.ml_string(303, "Initializing Quick Dial...");
 						fmQuickDial.Init("");
 					}
+
+					if ((fmAccess != null) && !fmAccess.IsInitialized)
+					{
+						e.Status = ml.ml_string(304, "Initializing VM/Logs...");
+						fmAccess.Init("");
+					}
                 }
 
                 if (bLogged)
