@@ -81,6 +81,14 @@ namespace FrontAssistant.Tests
 		public static object Field(object o, string name) =>
 			o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
+		public static object Call(object o, string name, params object[] args)
+		{
+			Type t = o.GetType();
+			while (t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+				t = t.BaseType;
+			return t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+		}
+
 		public void Dispose()
 		{
 			if (Form != null && Form.IsHandleCreated)

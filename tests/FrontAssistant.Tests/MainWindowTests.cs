@@ -69,6 +69,63 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void NavigateAndSplitterSizeComesBack()
+		{
+			int size;
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
+			{
+				using (FormMainRun run = new FormMainRun())
+				{
+					FormMain form = run.Form;
+					run.LogIn(pbx);
+					FormModule[] modules = run.OnUi(() => ((ArrayList)FormMainRun.Field(form, "m_Modules")).Cast<FormModule>().OrderBy(m => m.Order).ToArray());
+					FormModule last = modules.Last(), first = modules.First(), active = null;
+					Func<FormModule> activeModule = () => run.OnUi(() => modules.Single(m => m.IsActive));
+					Func<int> scroll = () => run.OnUi(() => ((FrontAssistant.ScrollBar)FormMainRun.Field(form, "sbModules")).Value);
+					Func<int> top = () => run.OnUi(() => ((Panel)FormMainRun.Field(form, "pnModules")).Top);
+
+					// nav bar: the last panel becomes active and is scrolled into view
+					int view = new[] { typeof(FormModuleCallControl), typeof(FormModuleDirectory), typeof(FormModulePhones), typeof(FormModuleAccess), typeof(FormModuleQuickDial) }.ToList().IndexOf(last.GetType()) + FormMain.VIEW_CALLCONTROL;
+					run.OnUi(() => { ((ButtonList)FormMainRun.Field(form, "btLinks")).ClickButton(view); return 0; });
+					Assert.Same(last, activeModule());
+					Assert.True(scroll() > 0);
+					Assert.Equal(-scroll(), top());
+
+					// scroll-up button: the panel above; title click on the first; its second click collapses it
+					run.OnUi(() => FormMainRun.Call(form, "btScrollModulesUp_MouseDown", null, null));
+					Assert.Same(modules[modules.Length - 2], activeModule());
+					run.OnUi(() => FormMainRun.Call(first, "pbModTitle_Click", null, null));
+					Assert.Same(first, activeModule());
+					run.OnUi(() => FormMainRun.Call(first, "pbModTitle_Click", null, null));
+					Assert.False(first.IsExpanded);
+					run.OnUi(() => FormMainRun.Call(first, "btExpandCollapse_Click", null, null));
+					Assert.True(first.IsExpanded);
+
+					// scrollbar back to the top
+					run.OnUi(() => { ((FrontAssistant.ScrollBar)FormMainRun.Field(form, "sbModules")).Value = 0; return 0; });
+					Assert.Equal(0, top());
+
+					// splitter dragged 40 px down
+					size = run.OnUi(() =>
+					{
+						Panel split = (Panel)first.Tag;
+						int before = first.YSize;
+						FormMainRun.Call(form, "split_MouseDown", split, new MouseEventArgs(MouseButtons.Left, 1, 100, 2, 0));
+						FormMainRun.Call(form, "split_MouseMove", split, new MouseEventArgs(MouseButtons.Left, 0, 100, 42, 0));
+						FormMainRun.Call(form, "split_MouseUp", split, new MouseEventArgs(MouseButtons.Left, 1, 100, 42, 0));
+						return first.YSize - before == 40 ? first.YSize : -1;
+					});
+					Assert.NotEqual(-1, size);
+					Assert.Null(run.Error);
+					form.Invoke((MethodInvoker)form.Close);
+				}
+			}
+			// the size comes back after a restart
+			using (FormMainRun run = new FormMainRun())
+				Assert.Contains(size, run.OnUi(() => ((ArrayList)FormMainRun.Field(run.Form, "m_Modules")).Cast<FormModule>().Where(m => m.Order == 0).Select(m => m.YSize).ToArray()));
+		}
+
+		[Fact]
 		public void HelpAboutAndUpdateCheck()
 		{
 			using (PbxStandInProcess pbx = new PbxStandInProcess())
