@@ -41,12 +41,23 @@ namespace FrontAssistant.Tests
 				Assert.Equal(second, top.ToString());
 				Assert.Equal(links0[1] + "," + links0[0], firstLinks());
 
-				// Options: OK saves every tab's section to the INI
+				// Options (buttons on hidden tab pages are clicked through their handlers): a virtual-ring number and the line greeting (dlgCallControlLineGreeting); OK saves every tab's section to the INI
 				dlg = run.Open(() => form.ShowModule(FormMain.VIEW_OPTIONS), "dlgApplicationOptions");
+				string ring = "555" + new Random().Next(1000, 9999);
+				dlg.Invoke((MethodInvoker)(() => ((TextBox)FormMainRun.Field(dlg, "edVRingNumber")).Text = ring));
+				dlg.Invoke((MethodInvoker)(() => FormMainRun.Call(dlg, "btAddVRing_Click", null, EventArgs.Empty)));
+				dlg.Invoke((MethodInvoker)(() => ((dlgApplicationOptions)dlg).lbGreetings.SelectedIndex = 0));
+				Form greeting = run.Open(() => FormMainRun.Call(dlg, "btEditGreeting_Click", null, EventArgs.Empty), "dlgCallControlLineGreeting");
+				greeting.Invoke((MethodInvoker)(() => ((dlgCallControlLineGreeting)greeting).edGreeting.Text = "Hello " + ring));
+				Click(greeting, "btOk");
+				Thread.Sleep(300);
 				Click(dlg, "btOk");
 				Thread.Sleep(500);
 				foreach (string section in new[] { "[CallControl]", "[Directory]", "[Phones]", "[Access]", "[QuickDial]" })
 					Assert.Contains(section, Ini);
+				Assert.Matches("VirtualRing=([0-9;]*;)?" + ring, Ini);
+				Assert.Contains("=Hello " + ring, Ini);
+				Assert.Contains(ring, run.OnUi(() => ((TApplicationOptions)FormMainRun.Field(form, "m_AppOptions")).CallControl.VRingNumbers.Cast<string>().ToArray()));
 
 				// Event Log: the rows the modules logged, filtered by module
 				run.OnUi(() => { ((TEventLog)FormMainRun.Field(form, "m_EventLog")).Add(EventLogRecordType.Error, "Phones", "phones test record"); return 0; });
