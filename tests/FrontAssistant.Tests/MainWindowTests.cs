@@ -172,6 +172,24 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void RequiredUpdateFoundAfterLogin()
+		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess(0, d => d.Replace("minimum=\"1.0.0.0\"", "minimum=\"9.0.0.0\"")))
+			using (FormMainRun run = new FormMainRun())
+			{
+				Settings.WebUpdaterIp = "127.0.0.1:" + pbx.Port;
+				Settings.WebUpdateSSL = false;
+				run.LogIn(pbx);
+				Form dlg = run.WaitForForm("FrmUpdateCheck");
+				Assert.NotNull(dlg);
+				Assert.StartsWith("Application is not running minimum version", ((Label)FormMainRun.Field(dlg, "txtStatus")).Text);
+				Click(dlg, "btLater");
+				Assert.Equal("Application is not running minimum version, update is required.", run.OnUi(() => ((Label)FormMainRun.Field(run.Form, "txtStatus")).Text));
+				Assert.Null(run.Error);
+			}
+		}
+
+		[Fact]
 		public void DontAskAgainAndCrashLog()
 		{
 			using (FormMainRun run = new FormMainRun())

@@ -14,11 +14,11 @@ namespace FrontAssistant.Tests
 		private readonly Process m_process;
 		private readonly string m_dataFile = Path.Combine(Path.GetTempPath(), "pbx-data-" + Guid.NewGuid().ToString("N") + ".xml");
 
-		/// <summary>Starts the stand-in on the given port (0: a free one) and waits until its HTTP port answers.</summary>
-		public PbxStandInProcess(int port = 0)
+		/// <summary>Starts the stand-in on the given port (0: a free one), on its data file as editData changes it, and waits until its HTTP port answers.</summary>
+		public PbxStandInProcess(int port = 0, Func<string, string> editData = null)
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			File.Copy(Path.Combine(dir, "pbx-data.xml"), m_dataFile);
+			File.WriteAllText(m_dataFile, (editData ?? (d => d))(File.ReadAllText(Path.Combine(dir, "pbx-data.xml"))));
 			Port = port != 0 ? port : FreePort();
 			m_process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "PbxStandIn.exe") + "\" --port " + Port + " --data \"" + m_dataFile + "\"")
 			{
