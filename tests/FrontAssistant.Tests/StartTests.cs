@@ -1,6 +1,8 @@
 // Starts FormMain as FormMain.Main does, on an STA thread of its own, and looks at what the user sees first.
 using System;
 using System.Collections;
+using System.Diagnostics;
+using System.IO;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -33,6 +35,33 @@ namespace FrontAssistant.Tests
 					dlg.Invoke((MethodInvoker)dlg.Close);
 				}
 				Assert.Null(run.Error);
+			}
+		}
+
+		[Fact]
+		public void SecondStartSaysAlreadyRunning()
+		{
+			Func<string, Process> start = args => Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrontAssistant.exe") + "\"" + args) { UseShellExecute = false });
+			// the message box is the only visible window titled so (the main window stays hidden until login)
+			Func<string> box = () =>
+			{
+				using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --onlyvisible --name \"^Console Assistant$\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+					return xdotool.StandardOutput.ReadToEnd().Trim();
+			};
+			using (Process first = start(""))
+			{
+				Thread.Sleep(5000);
+				Assert.Equal("", box());
+				using (Process second = start(" DebugLevel=1"))
+				{
+					string shown = "";
+					for (int t = 0; t < 100 && shown == ""; t++, Thread.Sleep(100))
+						shown = box();
+					Assert.NotEqual("", shown);
+					Assert.False(first.HasExited);
+					second.Kill();
+				}
+				first.Kill();
 			}
 		}
 	}
