@@ -980,10 +980,7 @@ namespace FrontAssistant
 		//
 		public string LogDebug(string strMethodName, params object[] paramValues)
 		{
-			string strCaller = new StackFrame(1, false).GetMethod().Name;
-			if (m_EventLog == null || !m_EventLog.Active)
-				return strCaller;
-			return strCaller;
+			return new StackFrame(1, false).GetMethod().Name;
 		}
 
 		//
