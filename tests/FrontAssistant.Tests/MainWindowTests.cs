@@ -59,7 +59,7 @@ namespace FrontAssistant.Tests
 				Assert.Contains("=Hello " + ring, Ini);
 				Assert.Contains(ring, run.OnUi(() => ((TApplicationOptions)FormMainRun.Field(form, "m_AppOptions")).CallControl.VRingNumbers.Cast<string>().ToArray()));
 
-				// Event Log: the rows the modules logged, filtered by module
+				// Event Log: the rows the modules logged, filtered by module and type
 				run.OnUi(() => { ((TEventLog)FormMainRun.Field(form, "m_EventLog")).Add(EventLogRecordType.Error, "Phones", "phones test record"); return 0; });
 				dlg = run.Open(() => form.ShowModule(FormMain.VIEW_EVENTLOG), "dlgEventLog");
 				Func<string[]> rows = () => (string[])dlg.Invoke((Func<string[]>)(() =>
@@ -69,6 +69,9 @@ namespace FrontAssistant.Tests
 				dlg.Invoke((MethodInvoker)(() => { ComboBox cb = ((dlgEventLog)dlg).cbModules; cb.SelectedIndex = cb.Items.Cast<ModuleFiltering>().ToList().FindIndex(m => m.Name == "Phones"); }));
 				Assert.Contains("Phones:phones test record", rows());
 				Assert.All(rows(), r => Assert.StartsWith("Phones:", r));
+				// and by type: the error record is not among the debug rows
+				dlg.Invoke((MethodInvoker)(() => { ComboBox cb = (ComboBox)FormMainRun.Field(dlg, "cbTypes"); cb.SelectedIndex = cb.Items.Cast<EventLogRecordTypeItem>().ToList().FindIndex(t => t.EventLogRecordType == EventLogRecordType.Debug); }));
+				Assert.DoesNotContain("Phones:phones test record", rows());
 				dlg.Invoke((MethodInvoker)dlg.Close);
 				Assert.Null(run.Error);
 
