@@ -31,7 +31,7 @@ namespace FrontAssistant.Tests
 				config.Write("Main", "State", ((int) FormWindowState.Maximized).ToString());
 				config.Write("Phones", "Order", x + 1);
 				config.Write("Phones", "Visible", bool.FalseString);
-				Settings.WebUpdaterIp = "10.0.0." + x % 250;
+				Settings.WebUpdaterIp = "127.0.0." + x % 250;
 				Settings.WebUpdateSSL = true;
 
 				// The next run reads the same file as the login dialog and FormMain do.
@@ -40,7 +40,7 @@ namespace FrontAssistant.Tests
 				Assert.Equal(FormWindowState.Maximized, (FormWindowState) next.ReadInteger("Main", "State", 2));
 				Assert.Equal(x + 1, next.ReadInteger("Phones", "Order", 0));
 				Assert.False(next.ReadBoolean("Phones", "Visible", true));
-				Assert.Equal("10.0.0." + x % 250, next.ReadString("Settings", "WebUpdaterIp", ""));
+				Assert.Equal("127.0.0." + x % 250, next.ReadString("Settings", "WebUpdaterIp", ""));
 				Assert.True(next.ReadBoolean("Settings", "WebUpdateSSL", false));
 			}
 			finally
