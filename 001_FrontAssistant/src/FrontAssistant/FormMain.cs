@@ -949,6 +949,10 @@ namespace FrontAssistant
 			/// </summary>
 			private void FormMain_Load(object sender, System.EventArgs e)
 			{
+				// Mono raises Load again when the handle is recreated (ShowInTaskbar set at login)
+				if (fmCallControl != null)
+					return;
+
 				// Load logo bitmap
 				try
 				{
@@ -1989,6 +1993,12 @@ namespace FrontAssistant
 					{
 						e.Status = ml.ml_string(303, "Initializing Quick Dial...");
 						fmQuickDial.Init("");
+					}
+
+					if ((fmAccess != null) && !fmAccess.IsInitialized)
+					{
+						e.Status = ml.ml_string(304, "Initializing VM/Logs...");
+						fmAccess.Init("");
 					}
                 }
 

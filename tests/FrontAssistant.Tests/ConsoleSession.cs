@@ -1,0 +1,127 @@
+// Runs the console as a user does: the stand-in, FormMain.Main on an STA thread, the login dialog filled in and Login
+// pressed. Tests using it belong to the CallControlPort collection.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace FrontAssistant.Tests
+{
+	public sealed class ConsoleSession : IDisposable
+	{
+		private readonly Thread m_ui;
+
+		/// <summary>Starts the stand-in and the console; logs the user in unless phone is null. The remembered password
+		/// (auto-login when not empty) and the stand-in's DB agent are stored in the INI first.</summary>
+		public ConsoleSession(string phone = "5551001", string password = "1234", string rememberedPassword = "")
+		{
+			StandIn = new PbxStandInProcess();
+			Utility.Settings.IniReader.Write("Login", "PhonePwd", Utils.EncryptText(rememberedPassword));
+			Utility.Settings.IniReader.Write("Login", "DbAgentIP", "127.0.0.1:" + StandIn.Port);
+			Utility.Settings.WebUpdaterIp = "";	// no update server: no update check after login
+			Form[] before = OpenForms();
+			MethodInfo main = typeof(FormMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+			m_ui = new Thread(() =>
+			{
+				Application.ThreadException += (s, e) => Error = Error ?? e.Exception;
+				try { main.Invoke(null, new object[] { new string[0] }); }
+				catch (Exception e) { Error = Error ?? e; }
+			});
+			m_ui.SetApartmentState(ApartmentState.STA);
+			m_ui.IsBackground = true;
+			m_ui.Start();
+			try
+			{
+				Login = (dlgLogin) WaitForForm("dlgLogin", before);
+				Main = (FormMain) Field(Login, "m_Owner");
+				if (phone != null && !LogIn(phone, password))
+					throw new InvalidOperationException("login failed: " + Invoke(() => Login.Status) + " " + Error);
+			}
+			catch
+			{
+				Dispose();
+				throw;
+			}
+		}
+
+		public PbxStandInProcess StandIn { get; }
+		public FormMain Main { get; }
+		public dlgLogin Login { get; }
+		/// <summary>The first exception the UI thread did not handle.</summary>
+		public Exception Error { get; private set; }
+
+		public FormModuleCallControl CallControl => Module<FormModuleCallControl>("fmCallControl");
+		public T Module<T>(string field) => (T) Field(Main, field);
+
+		/// <summary>A private field of a form or control (the grids, buttons and labels the user sees).</summary>
+		public static object Field(object owner, string name) =>
+			owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+
+		/// <summary>Types the phone, password and agents into the login dialog and presses Login; true once the main
+		/// window shows.</summary>
+		public bool LogIn(string phone, string password)
+		{
+			Main.BeginInvoke((MethodInvoker) (() =>
+			{
+				Login.cbPhoneNum.Text = phone;
+				Login.edPhonePass.Text = password;
+				Login.cbServerA.Text = "127.0.0.1";
+				Login.cbDBAgentA.Text = "127.0.0.1:" + StandIn.Port;
+				((Button) Field(Login, "btLogin")).PerformClick();
+			}));
+			return WaitForLogin();
+		}
+
+		/// <summary>Waits until the login dialog is done (its button enabled again, or waiting for a new password);
+		/// true when the main window shows, logged in.</summary>
+		public bool WaitForLogin(int ms = 30000)
+		{
+			Button button = (Button) Field(Login, "btLogin");
+			Thread.Sleep(300);
+			WaitFor(() => Invoke(() => button.Enabled || button.Name == "btReset"), ms);
+			return Invoke(() => Main.Visible && !Login.Visible && CallControl.Logged);
+		}
+
+		public T Invoke<T>(Func<T> f) => (T) Main.Invoke(f);
+		public void Invoke(Action a) => Main.Invoke(a);
+
+		/// <summary>Polls the condition every 100 ms; false if it never held.</summary>
+		public static bool WaitFor(Func<bool> condition, int ms = 10000)
+		{
+			for (int t = 0; t < ms; t += 100)
+			{
+				if (condition())
+					return true;
+				Thread.Sleep(100);
+			}
+			return condition();
+		}
+
+		/// <summary>Waits for a visible open form of that type (modal dialogs included) not among those given; null if none.</summary>
+		public static Form WaitForForm(string typeName, Form[] except = null, int ms = 20000)
+		{
+			Form form = null;
+			WaitFor(() => (form = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && (except == null || !except.Contains(f)))) != null, ms);
+			return form;
+		}
+
+		public static Form[] OpenForms()
+		{
+			for (;;)
+			{
+				try { return Application.OpenForms.Cast<Form>().ToArray(); }
+				catch (InvalidOperationException) { }	// the UI thread changed the list while it was read
+			}
+		}
+
+		public void Dispose()
+		{
+			if (Main != null)
+				Main.BeginInvoke((MethodInvoker) Main.Close);
+			if (!m_ui.Join(5000))
+				m_ui.Abort();
+			StandIn.Dispose();
+		}
+	}
+}
