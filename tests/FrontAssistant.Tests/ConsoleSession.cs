@@ -83,8 +83,45 @@ namespace FrontAssistant.Tests
 			return Invoke(() => Main.Visible && !Login.Visible && CallControl.Logged);
 		}
 
-		public T Invoke<T>(Func<T> f) => (T) Main.Invoke(f);
-		public void Invoke(Action a) => Main.Invoke(a);
+		/// <summary>Presses a call-control action (SelvatorWTConst.VOISSWT_*) in the "I want to" list; dialogs it opens
+		/// stay open (the call returns at once).</summary>
+		public void Press(int action) =>
+			Main.BeginInvoke((MethodInvoker) (() => typeof(FormModuleCallControl).GetMethod("blWantTo_OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(CallControl, new object[] { Field(CallControl, "blWantTo"), new ButtonListEventArgs(action) })));
+
+		/// <summary>Waits for the dialog, lets the test fill it on the UI thread, then presses its OK button.</summary>
+		public void Confirm<TDialog>(Action<TDialog> fill = null, string button = "btOk") where TDialog : Form
+		{
+			TDialog dlg = (TDialog) WaitForForm(typeof(TDialog).Name);
+			if (dlg == null)
+				throw new InvalidOperationException(typeof(TDialog).Name + " did not open " + Error);
+			Invoke(() =>
+			{
+				fill?.Invoke(dlg);
+				((Button) Field(dlg, button)).PerformClick();
+			});
+		}
+
+		/// <summary>The calls grid as the user sees it: "name|number|state" per row.</summary>
+		public string[] Calls() => Invoke(() => ((System.Data.DataTable) Field(CallControl, "m_tableCalls")).Rows.Cast<System.Data.DataRow>()
+			.Select(r => r["_Name"] + "|" + r["_Number"] + "|" + r["_State"]).ToArray());
+
+		/// <summary>Waits until some row of the calls grid contains each text; false if none did.</summary>
+		public bool WaitForCall(params string[] texts) => WaitFor(() => Calls().Any(c => texts.All(c.Contains)));
+
+		/// <summary>Presses a button (btYes, btNo...) of the confirmation box (MessageAlert) when it opens.</summary>
+		public void Answer(string button) => Confirm<MessageAlert>(null, button);
+
+		/// <summary>Runs on the UI thread; fails after 15 s rather than hang when the UI thread died or is stuck.</summary>
+		public T Invoke<T>(Func<T> f)
+		{
+			IAsyncResult r = Main.BeginInvoke(f);
+			if (!r.AsyncWaitHandle.WaitOne(15000))
+				throw new TimeoutException("the UI thread does not answer " + Error);
+			return (T) Main.EndInvoke(r);
+		}
+
+		public void Invoke(Action a) => Invoke(() => { a(); return 0; });
 
 		/// <summary>Polls the condition every 100 ms; false if it never held.</summary>
 		public static bool WaitFor(Func<bool> condition, int ms = 10000)

@@ -3591,6 +3591,8 @@ namespace FrontAssistant
 			finally
 				{
 				m_tableCalls.EndLoadData();
+				// Mono's grid rebuilds its rows only on this reset
+				((CurrencyManager)grdCalls.BindingContext[grdCalls.DataSource, grdCalls.DataMember]).Refresh();
 				}
 
 			m_lastSelectedRow	= -1;
