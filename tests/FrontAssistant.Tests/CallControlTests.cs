@@ -1,5 +1,6 @@
 // Log-in and call-control jobs, run through the console as FormMain joins its modules, against the stand-in.
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DorbeNor;
@@ -10,12 +11,89 @@ namespace FrontAssistant.Tests
 	[Collection(CallControlPort.Name)]
 	public class CallControlTests
 	{
+		/// <summary>A second phone (another client on its own local port) logged in securely, as the README shows.</summary>
+		private static SelvatorAPIClient Phone(string ext, string password)
+		{
+			SelvatorAPIClient api = new SelvatorAPIClient();
+			api.Open();
+			api.RegisterServer("127.0.0.1");
+			Assert.True(api.Connect());
+			string nonce = "";
+			api.LoginSecure(ext, ref nonce, "", 5000);
+			Assert.True(api.LoginSecure(ext, ref nonce, SelvatorAPIClient.MD5EncryptPassword(password, nonce), new SelvatorSecureMonitorStartEvent(), 5000));
+			return api;
+		}
+
+		private static void Click(Form form, string button) => ((Button) ConsoleSession.Field(form, button)).PerformClick();
+
 		[Fact]
-		public void LoginShowsMainWindow()
+		public void WrongPasswordRefusedThenEnterLogsInAndLogoutShowsLogin()
+		{
+			using (ConsoleSession s = new ConsoleSession(null))
+			{
+				Assert.False(s.LogIn("5551001", "9999"));
+				Assert.Contains("password", s.Invoke(() => s.Login.Status), StringComparison.OrdinalIgnoreCase);
+				s.Invoke(() =>
+				{
+					s.Login.edPhonePass.Text = "1234";
+					typeof(dlgLogin).GetMethod("edPhonePass_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s.Login, new object[] { s.Login.edPhonePass, new KeyPressEventArgs('\r') });
+				});
+				Assert.True(s.WaitForLogin(), s.Invoke(() => s.Login.Status));
+				Assert.True(s.Invoke(() => s.Main.Visible && !s.Login.Visible));
+
+				s.Invoke(() => s.Main.ShowModule(FormMain.VIEW_LOGIN));
+				s.Invoke(() => Click(s.Login, "btLogin"));
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.Login.Status).Trim().EndsWith("Logged out")), s.Invoke(() => s.Login.Status));
+				Assert.False(s.Invoke(() => s.Main.Visible));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void AutoLoginWithRememberedPassword()
+		{
+			using (ConsoleSession s = new ConsoleSession(null, null, "1234"))
+			{
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.Main.Visible && s.CallControl.Logged), 20000), s.Invoke(() => s.Login.Status));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ExpiredPasswordIsResetWithNewPassword()
+		{
+			using (ConsoleSession s = new ConsoleSession(null))
+			{
+				Assert.False(s.LogIn("5551004", "4567"));
+				Assert.True(s.Invoke(() => s.Login.edNewPassword.Visible), s.Invoke(() => s.Login.Status));
+				s.Invoke(() =>
+				{
+					s.Login.edNewPassword.Text = "7654";
+					Click(s.Login, "btLogin");
+				});
+				Assert.True(s.WaitForLogin(), s.Invoke(() => s.Login.Status));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void IncomingCallPopupAnswered()
 		{
 			using (ConsoleSession s = new ConsoleSession())
 			{
-				Assert.True(s.Invoke(() => s.Main.Visible && !s.Login.Visible));
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
+					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					Assert.NotNull(ConsoleSession.WaitForForm("dlgCallControlDisposition"));
+					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
+					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
 				Assert.Null(s.Error);
 			}
 		}

@@ -11,6 +11,7 @@ namespace FrontAssistant.Tests
 	public sealed class ConsoleSession : IDisposable
 	{
 		private readonly Thread m_ui;
+		private readonly Form[] m_before = OpenForms();	// left over by earlier sessions
 
 		/// <summary>Starts the stand-in and the console; logs the user in unless phone is null. The remembered password
 		/// (auto-login when not empty) and the stand-in's DB agent are stored in the INI first.</summary>
@@ -20,7 +21,6 @@ namespace FrontAssistant.Tests
 			Utility.Settings.IniReader.Write("Login", "PhonePwd", Utils.EncryptText(rememberedPassword));
 			Utility.Settings.IniReader.Write("Login", "DbAgentIP", "127.0.0.1:" + StandIn.Port);
 			Utility.Settings.WebUpdaterIp = "";	// no update server: no update check after login
-			Form[] before = OpenForms();
 			MethodInfo main = typeof(FormMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
 			m_ui = new Thread(() =>
 			{
@@ -33,7 +33,7 @@ namespace FrontAssistant.Tests
 			m_ui.Start();
 			try
 			{
-				Login = (dlgLogin) WaitForForm("dlgLogin", before);
+				Login = (dlgLogin) WaitForForm("dlgLogin", m_before);
 				Main = (FormMain) Field(Login, "m_Owner");
 				if (phone != null && !LogIn(phone, password))
 					throw new InvalidOperationException("login failed: " + Invoke(() => Login.Status) + " " + Error);
@@ -92,7 +92,7 @@ namespace FrontAssistant.Tests
 		/// <summary>Waits for the dialog, lets the test fill it on the UI thread, then presses its OK button.</summary>
 		public void Confirm<TDialog>(Action<TDialog> fill = null, string button = "btOk") where TDialog : Form
 		{
-			TDialog dlg = (TDialog) WaitForForm(typeof(TDialog).Name);
+			TDialog dlg = (TDialog) WaitForForm(typeof(TDialog).Name, m_before);
 			if (dlg == null)
 				throw new InvalidOperationException(typeof(TDialog).Name + " did not open " + Error);
 			Invoke(() =>

@@ -3348,8 +3348,9 @@ namespace FrontAssistant
 					if(m_fmMain != null)
 						m_fmMain.ShowModule(1);
 
-					// focus to the grid
-					grdCalls.Focus();
+					// focus to the grid (Mono's grid fails to enter while it has no rows)
+					if(m_tableCalls.Rows.Count > 0)
+						grdCalls.Focus();
 
 					//	Now check if this caller is in the Virtual ring list, we should auto-ring these people
 					if(CallInfo.CallerNumber.Length > 0 && HasFeature(m_primeMonitor, SelvatorAPIConst.PCF_REDIRECTTOVRING))
