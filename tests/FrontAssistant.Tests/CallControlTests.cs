@@ -1,5 +1,6 @@
 // Log-in and call-control jobs, run through the console as FormMain joins its modules, against the stand-in.
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -113,6 +114,74 @@ namespace FrontAssistant.Tests
 				s.Press(SelvatorWTConst.VOISSWT_DROP);
 				s.Answer("btYes");
 				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		private static string Label(ConsoleSession s, string name) => s.Invoke(() => ((Label) ConsoleSession.Field(s.CallControl, name)).Text);
+
+		[Fact]
+		public void DndOnAndOffShowsLabels()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Assert.Equal("In service", Label(s, "txtState"));
+				s.Press(SelvatorWTConst.VOISSWT_DND_ON);
+				Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtDND") == "DND"), Label(s, "txtDND") + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_DND_OFF);
+				Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtDND") == ""), Label(s, "txtDND") + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ParkThenPickup()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_PARK);
+				string slot = null;
+				s.Confirm<dlgCallControlParkCall>(d => slot = d.txtParkTo.Text);
+				Assert.StartsWith("7", slot);
+				Assert.True(ConsoleSession.WaitFor(() => !s.Calls().Any(c => c.Contains("Active"))), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_GROUP_PICKUP);
+				s.Confirm<dlgCallControlPickupCall>(d => d.edPhoneNumber.Text = slot);
+				Assert.True(s.WaitForCall("Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void TransferImmediateHandsCallOn()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbImmediate.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ConferenceAddCompleteAndList()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
+				s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
+				Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_COMPLETE_CONF);
+				Assert.True(s.WaitForCall("Conference", "3 people"), string.Join("; ", s.Calls()) + s.Error);
 				Assert.Null(s.Error);
 			}
 		}

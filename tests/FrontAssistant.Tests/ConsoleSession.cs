@@ -155,7 +155,13 @@ namespace FrontAssistant.Tests
 		public void Dispose()
 		{
 			if (Main != null)
+			{
 				Main.BeginInvoke((MethodInvoker) Main.Close);
+				// "There are calls in the list, are you sure you want to close?"
+				Form alert = WaitForForm("MessageAlert", m_before, 2000);
+				if (alert != null)
+					Main.BeginInvoke((MethodInvoker) ((Button) Field(alert, "btYes")).PerformClick);
+			}
 			if (!m_ui.Join(5000))
 				m_ui.Abort();
 			StandIn.Dispose();
