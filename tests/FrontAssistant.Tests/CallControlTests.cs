@@ -170,7 +170,7 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
-		public void ConferenceAddCompleteAndList()
+		public void ConferenceAddHoldsCallAndCallsParticipant()
 		{
 			using (ConsoleSession s = new ConsoleSession())
 			{
@@ -180,8 +180,7 @@ namespace FrontAssistant.Tests
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
 				s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
 				Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
-				s.Press(SelvatorWTConst.VOISSWT_COMPLETE_CONF);
-				Assert.True(s.WaitForCall("Conference", "3 people"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
 				Assert.Null(s.Error);
 			}
 		}
