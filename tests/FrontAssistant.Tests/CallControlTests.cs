@@ -184,5 +184,27 @@ namespace FrontAssistant.Tests
 				Assert.Null(s.Error);
 			}
 		}
+
+		[Fact]
+		public void CallToBusyExtensionFails()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					Assert.True(phone.DoNotDisturb(0, "1002", true));
+					Thread.Sleep(500);
+					s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+					s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "1002");
+					Assert.True(s.WaitForCall("1002", "Failed"), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
 	}
 }
