@@ -35,6 +35,8 @@ namespace FrontAssistant.Tests
 			{
 				Login = (dlgLogin) WaitForForm("dlgLogin", m_before);
 				Main = (FormMain) Field(Login, "m_Owner");
+				// a user takes longer to type than the start-up timer that hides the main window again
+				WaitFor(() => Invoke(() => !((System.Windows.Forms.Timer) Field(Main, "tmHide")).Enabled));
 				if (phone != null && !LogIn(phone, password))
 					throw new InvalidOperationException("login failed: " + Invoke(() => Login.Status) + " " + Error);
 			}
