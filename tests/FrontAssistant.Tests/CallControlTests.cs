@@ -1,0 +1,210 @@
+// Log-in and call-control jobs, run through the console as FormMain joins its modules, against the stand-in.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DorbeNor;
+using Xunit;
+
+namespace FrontAssistant.Tests
+{
+	[Collection(CallControlPort.Name)]
+	public class CallControlTests
+	{
+		/// <summary>A second phone (another client on its own local port) logged in securely, as the README shows.</summary>
+		private static SelvatorAPIClient Phone(string ext, string password)
+		{
+			SelvatorAPIClient api = new SelvatorAPIClient();
+			api.Open();
+			api.RegisterServer("127.0.0.1");
+			Assert.True(api.Connect());
+			string nonce = "";
+			api.LoginSecure(ext, ref nonce, "", 5000);
+			Assert.True(api.LoginSecure(ext, ref nonce, SelvatorAPIClient.MD5EncryptPassword(password, nonce), new SelvatorSecureMonitorStartEvent(), 5000));
+			return api;
+		}
+
+		private static void Click(Form form, string button) => ((Button) ConsoleSession.Field(form, button)).PerformClick();
+
+		[Fact]
+		public void WrongPasswordRefusedThenEnterLogsInAndLogoutShowsLogin()
+		{
+			using (ConsoleSession s = new ConsoleSession(null))
+			{
+				Assert.False(s.LogIn("5551001", "9999"));
+				Assert.Contains("password", s.Invoke(() => s.Login.Status), StringComparison.OrdinalIgnoreCase);
+				s.Invoke(() =>
+				{
+					s.Login.edPhonePass.Text = "1234";
+					typeof(dlgLogin).GetMethod("edPhonePass_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s.Login, new object[] { s.Login.edPhonePass, new KeyPressEventArgs('\r') });
+				});
+				Assert.True(s.WaitForLogin(), s.Invoke(() => s.Login.Status));
+				Assert.True(s.Invoke(() => s.Main.Visible && !s.Login.Visible));
+
+				s.Invoke(() => s.Main.ShowModule(FormMain.VIEW_LOGIN));
+				s.Invoke(() => Click(s.Login, "btLogin"));
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.Login.Status).Trim().EndsWith("Logged out")), s.Invoke(() => s.Login.Status));
+				Assert.False(s.Invoke(() => s.Main.Visible));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void AutoLoginWithRememberedPassword()
+		{
+			using (ConsoleSession s = new ConsoleSession(null, null, "1234"))
+			{
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.Main.Visible && s.CallControl.Logged), 20000), s.Invoke(() => s.Login.Status));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ExpiredPasswordIsResetWithNewPassword()
+		{
+			using (ConsoleSession s = new ConsoleSession(null))
+			{
+				Assert.False(s.LogIn("5551004", "4567"));
+				Assert.True(s.Invoke(() => s.Login.edNewPassword.Visible), s.Invoke(() => s.Login.Status));
+				s.Invoke(() =>
+				{
+					s.Login.edNewPassword.Text = "7654";
+					Click(s.Login, "btLogin");
+				});
+				Assert.True(s.WaitForLogin(), s.Invoke(() => s.Login.Status));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void IncomingCallPopupAnswered()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
+					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					Assert.NotNull(ConsoleSession.WaitForForm("dlgCallControlDisposition"));
+					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
+					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void MakeCallHoldResumeEnd()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_DROP);
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		private static string Label(ConsoleSession s, string name) => s.Invoke(() => ((Label) ConsoleSession.Field(s.CallControl, name)).Text);
+
+		[Fact]
+		public void DndOnAndOffShowsLabels()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Assert.Equal("In service", Label(s, "txtState"));
+				s.Press(SelvatorWTConst.VOISSWT_DND_ON);
+				Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtDND") == "DND"), Label(s, "txtDND") + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_DND_OFF);
+				Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtDND") == ""), Label(s, "txtDND") + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ParkThenPickup()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_PARK);
+				string slot = null;
+				s.Confirm<dlgCallControlParkCall>(d => slot = d.txtParkTo.Text);
+				Assert.StartsWith("7", slot);
+				Assert.True(ConsoleSession.WaitFor(() => !s.Calls().Any(c => c.Contains("Active"))), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_GROUP_PICKUP);
+				s.Confirm<dlgCallControlPickupCall>(d => d.edPhoneNumber.Text = slot);
+				Assert.True(s.WaitForCall("Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void TransferImmediateHandsCallOn()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbImmediate.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ConferenceAddHoldsCallAndCallsParticipant()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
+				s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
+				Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void CallToBusyExtensionFails()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					Assert.True(phone.DoNotDisturb(0, "1002", true));
+					Thread.Sleep(500);
+					s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+					s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "1002");
+					Assert.True(s.WaitForCall("1002", "Failed"), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
+	}
+}
