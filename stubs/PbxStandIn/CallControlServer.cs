@@ -177,7 +177,8 @@ namespace PbxStandIn
 						err = !secure ? (nonce == user.Password ? 0 : C.SELVATOR_ERROR_INVALID_PASSWORD)
 							: digest.Length == 0 ? C.SELVATOR_ERROR_AUTHENTICATION_REQUIRED
 							: nonce != s.Nonce ? C.SELVATOR_ERROR_INVALID_NONCE
-							: digest != SelvatorAPIClient.MD5EncryptPassword(user.Password, s.Nonce) ? C.SELVATOR_ERROR_INVALID_PASSWORD : 0;
+							: digest != SelvatorAPIClient.MD5EncryptPassword(user.Password, s.Nonce)
+								&& digest != SelvatorAPIClient.MD5EncryptPassword(m_data.MonitorSecret, s.Nonce) ? C.SELVATOR_ERROR_INVALID_PASSWORD : 0;
 					uint id = 0;
 					if (err == 0)
 						s.Monitors.Add(new Monitor { Id = id = ++m_nextMonitor, Device = user.Extension });

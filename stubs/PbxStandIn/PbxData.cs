@@ -41,6 +41,8 @@ namespace PbxStandIn
 		/// <summary>Lock this while reading or changing anything below.</summary>
 		public readonly object Sync = new object();
 		public int TimeZone;
+		/// <summary>The console's monitoring secret: a secure monitor start may digest it instead of the user's password.</summary>
+		public string MonitorSecret;
 		public List<PbxUser> Users = new List<PbxUser>();
 		public List<PbxMailbox> Mailboxes = new List<PbxMailbox>();
 		public List<PbxRecord> Directory = new List<PbxRecord>();
@@ -64,6 +66,7 @@ namespace PbxStandIn
 			doc.Load(path);
 			PbxData data = new PbxData();
 			data.TimeZone = int.Parse(doc.DocumentElement.GetAttribute("timeZone"));
+			data.MonitorSecret = doc.DocumentElement.GetAttribute("monitorSecret");
 			foreach (XmlElement e in doc.DocumentElement.SelectNodes("user"))
 			{
 				PbxUser user = new PbxUser {
