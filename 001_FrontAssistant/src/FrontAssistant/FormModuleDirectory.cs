@@ -2788,6 +2788,8 @@ using Front;
 						pbDownload.Visible = true;
 
 						// Clear the datatable and prepare it for data loading.
+						// Mono: a bound grid loses step with the rows loaded below, so it is bound again once they are in
+						m_gridDirectory.SetDataBinding( null, "" );
 						m_tableDirectory.Clear();
 						// BeginLoadData turns off notifications and constraints while the table
 						// fills; the matching EndLoadData runs on both the OK and the drained
