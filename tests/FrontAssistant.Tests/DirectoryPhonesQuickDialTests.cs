@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -26,7 +25,10 @@ namespace FrontAssistant.Tests
 			Assert.True(done());
 		}
 
-		private static void Shot(string name) => Process.Start("import", "-window root /tmp/dp/" + name + ".png").WaitForExit();
+
+		private static void Click(Form dlg, string button) => dlg.Invoke((MethodInvoker)(() => ((Button)FormMainRun.Field(dlg, button)).PerformClick()));
+
+		private static string Texts(Control c) => (string)c.Invoke((Func<string>)(() => c.Text + "|" + string.Join("|", c.Controls.Cast<Control>().Select(Texts))));
 
 		[Fact]
 		public void DirectoryLoadSearchColumnsEditDialAndAdd()
@@ -45,7 +47,7 @@ namespace FrontAssistant.Tests
 
 				// Refresh reloads the same rows
 				run.OnUi(() => Call(dir, "lbDirectoryActions_OnButtonClick", (object)dir, new ButtonListEventArgs(3)));
-				Thread.Sleep(3000); Shot("refresh");
+				Thread.Sleep(2000);
 				Until(() => rows().Length == 6);
 
 				// Find, Next, Clear
@@ -60,7 +62,44 @@ namespace FrontAssistant.Tests
 				run.OnUi(() => { ((Button)FormMainRun.Field(dir, "bnFindClear")).PerformClick(); return 0; });
 				Assert.Equal("", find.Text);
 				Assert.Equal("Find", run.OnUi(() => bnFind.Text));
-				Shot("dir1");
+				// a search without a match says so
+				run.OnUi(() => find.Text = "zzz");
+				Form alert = run.Open(bnFind.PerformClick, "MessageAlert");
+				Assert.Contains("Could not find:  zzz", Texts(alert));
+				alert.Invoke((MethodInvoker)alert.Close);
+
+				// hide the Fax column, show all again, reset the order
+				MenuItem fax = (MenuItem)FormMainRun.Field(dir, "mi_Show_Fax");
+				Func<string[]> columns = () => run.OnUi(() => grid.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).ToArray());
+				run.OnUi(() => { fax.PerformClick(); return 0; });
+				Assert.DoesNotContain("fax", columns());
+				run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_All")).PerformClick(); return 0; });
+				Assert.Contains("fax", columns());
+
+				// select Kowalski, edit the cellular number: it reaches the stand-in and comes back on refresh
+				Action<string> select = name => run.OnUi(() => { DataView v = ((DataTable)grid.DataSource).DefaultView; grid.CurrentRowIndex = Enumerable.Range(0, v.Count).First(i => v[i]["lastName"].ToString() == name); return 0; });
+				select("Kowalski");
+				Form edit = run.Open(() => Call(dir, "lbDirectoryActions_OnButtonClick", dir, new ButtonListEventArgs(2)), "dlgEditDirectoryEntry");
+				edit.Invoke((MethodInvoker)(() => { ((TextBox)FormMainRun.Field(edit, "edCellular")).Text = "5559999"; ((Button)FormMainRun.Field(edit, "btOk")).PerformClick(); }));
+				Until(() => rows().Contains("Kowalski:1002:5551002:5559999"));
+				run.OnUi(() => Call(dir, "lbDirectoryActions_OnButtonClick", dir, new ButtonListEventArgs(3)));
+				Thread.Sleep(2000);
+				Until(() => rows().Contains("Kowalski:1002:5551002:5559999"));
+
+				// dial Lopez: Call Control's make-call dialog opens with her number
+				Form dial = run.Open(() => Call(dir, "Do_Dial", "1003"), "dlgCallControlMakeCall");
+				Assert.Contains("|1003|", Texts(dial));
+				dial.Invoke((MethodInvoker)dial.Close);
+
+				// add Kowalski to Phones and to VM/Logs
+				select("Kowalski");
+				run.OnUi(() => Call(dir, "lbDirectoryActions_OnButtonClick", dir, new ButtonListEventArgs(0)));
+				ListBox phones = (ListBox)FormMainRun.Field(Module<FormModulePhones>(run), "pl_PhoneList");
+				Until(() => run.OnUi(() => phones.Items.Cast<object>().Select(i => FormMainRun.Field(i, "Extension")).SequenceEqual(new[] { "1002" })));
+				select("Lopez");
+				run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_AddToAccess")).PerformClick(); return 0; });
+				TreeView vm = (TreeView)FormMainRun.Field(Module<FormModuleAccess>(run), "tvPhones");
+				Until(() => run.OnUi(() => vm.Nodes.Count) == 1);
 				Assert.Null(run.Error);
 			}
 		}
