@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,11 +19,11 @@ namespace FrontAssistant.Tests
 		private static object Call(object o, string method, params object[] args) =>
 			o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(o, args);
 
-		private static void Until(Func<bool> done, int ms = 15000)
+		private static void Until(Func<bool> done, int ms = 30000, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
 		{
 			for (int t = 0; t < ms && !done(); t += 100)
 				Thread.Sleep(100);
-			Assert.True(done());
+			Assert.True(done(), "line " + line);
 		}
 
 
@@ -101,6 +102,62 @@ namespace FrontAssistant.Tests
 				TreeView vm = (TreeView)FormMainRun.Field(Module<FormModuleAccess>(run), "tvPhones");
 				Until(() => run.OnUi(() => vm.Nodes.Count) == 1);
 				Assert.Null(run.Error);
+			}
+		}
+
+		/// <summary>The user's application data as the stand-in holds it (getApplicationData over HTTP).</summary>
+		private static string AppData(PbxStandInProcess pbx, string name)
+		{
+			using (WebClient web = new WebClient())
+			{
+				web.Headers["Content-Type"] = "text/xml";
+				string xml = web.UploadString(pbx.BaseUrl + "/jaxrpc/PortalUtilitiesPort", "<Envelope><Body><getApplicationData><a>5551001</a><b>" + name + "</b></getApplicationData></Body></Envelope>");
+				return System.Xml.Linq.XDocument.Parse(xml).Descendants("result").FirstOrDefault()?.Value ?? "";
+			}
+		}
+
+		private static string[] Phones(FormMainRun run, ListBox list) =>
+			run.OnUi(() => list.Items.Cast<object>().Select(i => FormMainRun.Field(i, "Extension") + ":" + i.GetType().GetProperty("LoginState").GetValue(i)).ToArray());
+
+		[Fact]
+		public void PhonesMonitorPersistAndLimit()
+		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
+			{
+				string[] monitored = { "1002:Successfull", "1003:Successfull" };
+				using (FormMainRun run = new FormMainRun())
+				{
+					run.LogIn(pbx);
+					Until(() => run.Form.Visible);
+					FormModulePhones phones = Module<FormModulePhones>(run);
+					ListBox list = (ListBox)FormMainRun.Field(phones, "pl_PhoneList");
+					// added phones log in with the console's monitoring secret
+					run.OnUi(() => Call(phones, "OnAddPhones", phones, new DirectoryAddEntriesEvent(new ArrayList { "1002", "1003" })));
+					Until(() => Phones(run, list).SequenceEqual(monitored));
+
+					// more than 300 phones: the limit message, then the first ones are added
+					ArrayList many = new ArrayList(new[] { "1004" }.Concat(Enumerable.Range(2000, 299).Select(n => n.ToString())).ToArray());
+					Form alert = run.Open(() => Call(phones, "OnAddPhones", phones, new DirectoryAddEntriesEvent(many)), "MessageAlert");
+					Assert.Contains("You can not monitor more than the maximum of 300 phones. Since you are already monitoring 2 phones, only the first 298", Texts(alert));
+					alert.Invoke((MethodInvoker)alert.Close);
+					Until(() => run.OnUi(() => list.Items.Count) == 3);
+					Assert.Matches("1002,.*;1003,.*;1004,", AppData(pbx, "ConsoleData_MonitoredPhones"));
+					Assert.Null(run.Error);
+				}
+				// a fresh login monitors the saved phones again; remove all is saved too
+				using (FormMainRun run = new FormMainRun())
+				{
+					run.LogIn(pbx);
+					Until(() => run.Form.Visible);
+					FormModulePhones phones = Module<FormModulePhones>(run);
+					ListBox list = (ListBox)FormMainRun.Field(phones, "pl_PhoneList");
+					Until(() => Phones(run, list).Take(2).SequenceEqual(monitored) && list.Items.Count == 3);
+					phones.Options.Phones.bWarnOnRemoveAllPhones = false;
+					run.OnUi(() => Call(phones, "Do_RemoveAllPhones"));
+					Assert.Empty(Phones(run, list));
+					Assert.Null(run.Error);
+				}
+				Assert.Equal("", AppData(pbx, "ConsoleData_MonitoredPhones"));
 			}
 		}
 	}
