@@ -160,5 +160,51 @@ namespace FrontAssistant.Tests
 				Assert.Equal("", AppData(pbx, "ConsoleData_MonitoredPhones"));
 			}
 		}
+
+		[Fact]
+		public void QuickDialLoadDialAddEditRemove()
+		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
+			using (FormMainRun run = new FormMainRun())
+			{
+				run.LogIn(pbx);
+				Until(() => run.Form.Visible);
+				FormModuleQuickDial qd = Module<FormModuleQuickDial>(run);
+				Func<string, string[]> rows = t => run.OnUi(() => ((DataTable)FormMainRun.Field(qd, t)).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r[0] + ":" + r[1]).ToArray());
+				Until(() => rows("m_tableSD").Contains("Front Desk Taxi:5550199") && rows("m_tableSD").Length == 3);
+
+				// add, then edit the quick dial: both saved in the application data
+				Func<Action, string, string, int> entry = (action, name, number) =>
+				{
+					Form dlg = run.Open(action, "dlgQuickDial_AddEntry");
+					dlg.Invoke((MethodInvoker)(() => { ((TextBox)FormMainRun.Field(dlg, "edDescription")).Text = name; ((TextBox)FormMainRun.Field(dlg, "edNumber")).Text = number; }));
+					Click(dlg, "btOk");
+					return 0;
+				};
+				entry(() => Call(qd, "Do_Add"), "Taxi", "5550100");
+				Until(() => rows("m_tableQD").SequenceEqual(new[] { "Taxi:5550100" }));
+				Assert.Contains("5550100", AppData(pbx, "ConsoleData_QuickDails"));
+				entry(() => Call(qd, "Do_Edit"), "Taxi 2", "5550101");
+				Until(() => rows("m_tableQD").SequenceEqual(new[] { "Taxi 2:5550101" }));
+				Assert.Contains("5550101", AppData(pbx, "ConsoleData_QuickDails"));
+
+				// dial from either grid: the make-call dialog opens with the number
+				FieldInfo active = typeof(FormModuleQuickDial).GetField("m_eActiveGrid", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (var grid in new[] { Tuple.Create("SPEED_DIAL", "5550199"), Tuple.Create("QUICK_DIAL", "5550101") })
+				{
+					active.SetValue(qd, Enum.Parse(active.FieldType, grid.Item1));
+					Form dial = run.Open(() => Call(qd, "Do_Dial"), "dlgCallControlMakeCall");
+					Assert.Contains("|" + grid.Item2 + "|", Texts(dial));
+					dial.Invoke((MethodInvoker)dial.Close);
+				}
+
+				// remove all: saved empty
+				qd.Options.QuickDial.bWarnOnRemoveAll = false;
+				run.OnUi(() => Call(qd, "Do_RemoveAll"));
+				Assert.Empty(rows("m_tableQD"));
+				Assert.Equal("", AppData(pbx, "ConsoleData_QuickDails"));
+				Assert.Null(run.Error);
+			}
+		}
 	}
 }

@@ -1522,6 +1522,7 @@ namespace FrontAssistant
                 }
 
                 m_tableSD.EndLoadData();
+                ((CurrencyManager) grid_SD.BindingContext[m_tableSD]).Refresh();	// Mono: see AddQuickDialEntry
                 Redraw_Grid_SD();
 
                 LogDebug(strDebug, "Leave");
@@ -1855,6 +1856,7 @@ namespace FrontAssistant
                 }
 
                 m_tableQD.EndLoadData();
+                ((CurrencyManager) grid_QD.BindingContext[m_tableQD]).Refresh();	// Mono: see AddQuickDialEntry
                 Redraw_Grid_QD();
                 LogDebug(strDebug, "Leave");
 
@@ -2114,6 +2116,8 @@ namespace FrontAssistant
                 newRow[COL_QD_NUMBER] = strNumber;
                 m_tableQD.Rows.Add(newRow);
                 m_tableQD.EndLoadData();
+                // Mono: rows added in load mode reach the grid only when its list is refreshed
+                ((CurrencyManager) grid_QD.BindingContext[m_tableQD]).Refresh();
 
                 Redraw_Grid_QD();
                 Persist_QuickDials();
