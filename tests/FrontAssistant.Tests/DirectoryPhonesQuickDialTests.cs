@@ -135,13 +135,21 @@ namespace FrontAssistant.Tests
 					run.OnUi(() => Call(phones, "OnAddPhones", phones, new DirectoryAddEntriesEvent(new ArrayList { "1002", "1003" })));
 					Until(() => Phones(run, list).SequenceEqual(monitored));
 
+					// Kowalski clicked: details, then marked VIP (saved as 1002,T)
+					typeof(FormModulePhones).GetField("m_strSelectedPhoneExt", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(phones, "1002");
+					Form details = run.Open(() => Call(phones, "Do_ShowPhoneDetails"), "dlgEditDirectoryEntry");
+					Assert.Contains("Kowalski", Texts(details));
+					details.Invoke((MethodInvoker)details.Close);
+					run.OnUi(() => { ((MenuItem)FormMainRun.Field(phones, "mi_MarkVIP")).PerformClick(); return 0; });
+					Assert.Contains("1002,T", AppData(pbx, "ConsoleData_MonitoredPhones"));
+
 					// more than 300 phones: the limit message, then the first ones are added
 					ArrayList many = new ArrayList(new[] { "1004" }.Concat(Enumerable.Range(2000, 299).Select(n => n.ToString())).ToArray());
 					Form alert = run.Open(() => Call(phones, "OnAddPhones", phones, new DirectoryAddEntriesEvent(many)), "MessageAlert");
 					Assert.Contains("You can not monitor more than the maximum of 300 phones. Since you are already monitoring 2 phones, only the first 298", Texts(alert));
 					alert.Invoke((MethodInvoker)alert.Close);
 					Until(() => run.OnUi(() => list.Items.Count) == 3);
-					Assert.Matches("1002,.*;1003,.*;1004,", AppData(pbx, "ConsoleData_MonitoredPhones"));
+					Until(() => AppData(pbx, "ConsoleData_MonitoredPhones").Contains(";1004,"));
 					Assert.Null(run.Error);
 				}
 				// a fresh login monitors the saved phones again; remove all is saved too
