@@ -192,7 +192,8 @@ namespace PbxStandIn
 					return Result(u == null ? e : u.Phone);
 				}));
 			}
-			PbxUser user = m_data.FindByPhone(a[0][0]) ?? throw new PortalFault("InvalidUser", "Unknown user " + a[0][0]);
+			// a phone may also come as number + "x" + extension (the console's VM/Logs phones)
+			PbxUser user = m_data.FindByPhone(a[0][0]) ?? m_data.FindByExtension(a[0][0].Substring(a[0][0].IndexOf('x') + 1)) ?? throw new PortalFault("InvalidUser", "Unknown user " + a[0][0]);
 			switch (op.LocalName)
 			{
 				case "authenticate":
