@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Vocalmodule_AC.CallLogWebRef;
 using Xunit;
 
 namespace FrontAssistant.Tests
@@ -24,7 +25,8 @@ namespace FrontAssistant.Tests
 			run.LogIn(pbx);
 			Thread.Sleep(3000);
 			FormModuleDirectory directory = Module<FormModuleDirectory>(run);
-			run.OnUi(() => { run.Form.ShowModule(FormMain.VIEW_ACCESS); Call(directory, "AddToAccess", new ArrayList(extensions)); return 0; });
+			FormModuleAccess access0 = Module<FormModuleAccess>(run);
+			run.OnUi(() => { run.Form.ShowModule(FormMain.VIEW_ACCESS); ((Control)FormMainRun.Field(access0, "pnLeft")).Width = 120; Call(directory, "AddToAccess", new ArrayList(extensions)); return 0; });
 			Thread.Sleep(500);
 			return Module<FormModuleAccess>(run);
 		}
@@ -52,11 +54,21 @@ namespace FrontAssistant.Tests
 		/// <summary>Ticks the grid's rows (as clicking them does) and presses an action button; answers Yes if it asks.</summary>
 		private static void Act(FormMainRun run, FormModuleAccess access, string grid, int action, params int[] rows)
 		{
-			run.OnUi(() => { foreach (int r in rows) ((DataGrid)FormMainRun.Field(access, grid)).CurrentRowIndex = r; return 0; });
+			foreach (int r in rows)
+				Tick(run, access, grid, r);
 			Form ask = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(action), "MessageAlert");
 			Click(ask, "btYes");
 			Thread.Sleep(500);
 		}
+
+		/// <summary>Clicks a row's Select box.</summary>
+		private static void Tick(FormMainRun run, FormModuleAccess access, string grid, int row) => run.OnUi(() =>
+		{
+			DataGrid g = (DataGrid)FormMainRun.Field(access, grid);
+			System.Drawing.Rectangle cell = g.GetCellBounds(row, 0);
+			Call(g, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+			return 0;
+		});
 
 		private static void Click(Form dlg, string button) =>
 			dlg.Invoke((MethodInvoker)(() => ((Button)FormMainRun.Field(dlg, button)).PerformClick()));
@@ -116,8 +128,10 @@ namespace FrontAssistant.Tests
 				SignIn(run, access, 0, "1234");
 				Select(run, access, 0, 0, 0);
 				// newest first, times in the server's zone (UTC+1 in the stand-in's data)
-				Assert.Equal(new[] { "VoiceMail;Olivia Grant;12/12/2026 14:30", "Missed;Laura Chen;12/11/2026 11:17", "Out;David Kowalski;12/11/2026 10:05", "In;Peter Novak;12/11/2026 09:42" },
-					Rows(run, access, "m_tableCallog", "_Direction", "_Name", "_Time"));
+				Assert.Equal(new[] { "Olivia Grant;12/12/2026 14:30", "Laura Chen;12/11/2026 11:17", "David Kowalski;12/11/2026 10:05", "Peter Novak;12/11/2026 09:42" },
+					Rows(run, access, "m_tableCallog", "_Name", "_Time"));
+				Assert.Equal(new[] { CallLogRecordType.VoiceMail, CallLogRecordType.Missed, CallLogRecordType.Out, CallLogRecordType.In },
+					Rows(run, access, "m_tableCallog", "_Direction").Select(d => (CallLogRecordType)int.Parse(d)).ToArray());
 				Assert.True(run.OnUi(() => access.CallogImages.Images.Count) > 3);
 
 				Act(run, access, "grdCallog", FormModuleAccess.ACTION_REMOVE_CALLOG, 1);
@@ -125,7 +139,7 @@ namespace FrontAssistant.Tests
 				Assert.Equal(3, Rows(run, access, "m_tableCallog", "_Name").Length);
 
 				// Call back: the make-call dialog comes up with the caller's number
-				run.OnUi(() => ((DataGrid)FormMainRun.Field(access, "grdCallog")).CurrentRowIndex = 0);
+				Tick(run, access, "grdCallog", 0);
 				Form make = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_CALL), "dlgCallControlMakeCall");
 				Assert.Equal("555-4410", make.Invoke((Func<string>)(() => ((dlgCallControlMakeCall)make).cbPhoneNumber.Text)));
 				Click(make, "btOk");
@@ -167,7 +181,7 @@ namespace FrontAssistant.Tests
 				Assert.Contains("Olivia Grant", Rows(run, access, "m_tableVM", "_Name"));
 
 				// forward it to extension 1002: it arrives in David's inbox
-				run.OnUi(() => ((DataGrid)FormMainRun.Field(access, "grdVoiceMail")).CurrentRowIndex = 0);
+				Tick(run, access, "grdVoiceMail", 0);
 				Form fwd = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_VM_FORWARD), "dlgAccessVMForward");
 				fwd.Invoke((MethodInvoker)(() => ((TextBox)FormMainRun.Field(fwd, "edExtensions")).Text = "1002"));
 				Click(fwd, "btOk");

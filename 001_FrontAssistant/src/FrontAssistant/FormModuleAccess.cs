@@ -2455,6 +2455,8 @@ namespace FrontAssistant
 			}
 
 			m_tableCallog.EndLoadData();
+			// Mono's grid keeps its old rows after EndLoadData; the refresh makes it read the new ones.
+			((CurrencyManager)grdCallog.BindingContext[m_tableCallog]).Refresh();
 			// This sets the wait cursor again after loading rather than Default. The cursor shown
 			// after this line depends on later code.
 			Cursor.Current = Cursors.WaitCursor;
@@ -2614,6 +2616,8 @@ namespace FrontAssistant
 				LogError(strError);
 			}
 			m_tableVM.EndLoadData();
+			// Mono's grid keeps its old rows after EndLoadData; the refresh makes it read the new ones.
+			((CurrencyManager)grdVoiceMail.BindingContext[m_tableVM]).Refresh();
 			Cursor.Current = Cursors.WaitCursor;
 
 			// Only the Inbox label shows the unseen count, in bold m_NewFont. _UpdateUI finds
