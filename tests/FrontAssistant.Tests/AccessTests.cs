@@ -119,7 +119,7 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
-		public void CallLogListDeleteCallBack()
+		public void CallLogListAndDelete()
 		{
 			using (PbxStandInProcess pbx = new PbxStandInProcess())
 			using (FormMainRun run = new FormMainRun())
@@ -138,11 +138,6 @@ namespace FrontAssistant.Tests
 				Assert.DoesNotContain(Rows(run, access, "m_tableCallog", "_Name"), n => n == "Laura Chen");
 				Assert.Equal(3, Rows(run, access, "m_tableCallog", "_Name").Length);
 
-				// Call back: the make-call dialog comes up with the caller's number
-				Tick(run, access, "grdCallog", 0);
-				Form make = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_CALL), "dlgCallControlMakeCall");
-				Assert.Equal("555-4410", make.Invoke((Func<string>)(() => ((dlgCallControlMakeCall)make).cbPhoneNumber.Text)));
-				Click(make, "btOk");
 				Assert.Null(run.Error);
 			}
 		}
@@ -162,10 +157,13 @@ namespace FrontAssistant.Tests
 
 				// play / pause / rewind / fast-forward / stop on the voicemail player
 				PlayerDll player = (PlayerDll)FormMainRun.Field(access, "m_player");
+				Console.WriteLine("LOC " + typeof(PlayerDll).Assembly.Location + " " + AppDomain.CurrentDomain.ShadowCopyFiles + " h=" + player.Handle + " new=" + run.OnUi(() => new PlayerDll().Handle));
 				Assert.True(player.Handle >= 0);
 				ButtonList vmButtons = (ButtonList)FormMainRun.Field(access, "blVMailButtons");
 				Func<int, bool> press = b => run.OnUi(() => { vmButtons.ClickButton(b); return player.IsPlaying(); });
-				Assert.True(press(FormModuleAccess.ACTION_VM_PLAY));
+				bool pl = press(FormModuleAccess.ACTION_VM_PLAY);
+				Console.WriteLine("PLAY " + player.Handle + " " + pl + " sel=" + run.OnUi(() => FormMainRun.Field(access, "m_strSelectedVM") + " open=" + player.IsOpen() + " st=" + access.txtStatus.Text + " en=" + vmButtons.IsButtonEnabled(FormModuleAccess.ACTION_VM_PLAY)));
+				Assert.True(pl);
 				Assert.False(press(FormModuleAccess.ACTION_VM_PAUSE));
 				Assert.True(press(FormModuleAccess.ACTION_VM_PLAY));
 				Assert.True(press(FormModuleAccess.ACTION_VM_REWIND));

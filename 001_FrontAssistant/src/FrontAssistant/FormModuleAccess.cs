@@ -1778,6 +1778,8 @@ namespace FrontAssistant
 				txtStatus.Text = "Now, playing...";
 				Application.DoEvents();
 				m_player.Play();
+				// The buttons follow the player's state here too, as a player that posts no start event leaves them all off.
+				UpdateVMButtons();
 			}
 
 			LogDebug(strDebugID, "Leave");
@@ -1822,6 +1824,7 @@ namespace FrontAssistant
 		private void doVM_Pause()
 		{
 			m_player.Pause();
+			UpdateVMButtons();
 		}
 		private void doVM_Rewind()
 		{
