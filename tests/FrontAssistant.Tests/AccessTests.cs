@@ -157,13 +157,10 @@ namespace FrontAssistant.Tests
 
 				// play / pause / rewind / fast-forward / stop on the voicemail player
 				PlayerDll player = (PlayerDll)FormMainRun.Field(access, "m_player");
-				Console.WriteLine("LOC " + typeof(PlayerDll).Assembly.Location + " " + AppDomain.CurrentDomain.ShadowCopyFiles + " h=" + player.Handle + " new=" + run.OnUi(() => new PlayerDll().Handle));
 				Assert.True(player.Handle >= 0);
 				ButtonList vmButtons = (ButtonList)FormMainRun.Field(access, "blVMailButtons");
 				Func<int, bool> press = b => run.OnUi(() => { vmButtons.ClickButton(b); return player.IsPlaying(); });
-				bool pl = press(FormModuleAccess.ACTION_VM_PLAY);
-				Console.WriteLine("PLAY " + player.Handle + " " + pl + " sel=" + run.OnUi(() => FormMainRun.Field(access, "m_strSelectedVM") + " open=" + player.IsOpen() + " st=" + access.txtStatus.Text + " en=" + vmButtons.IsButtonEnabled(FormModuleAccess.ACTION_VM_PLAY)));
-				Assert.True(pl);
+				Assert.True(press(FormModuleAccess.ACTION_VM_PLAY));
 				Assert.False(press(FormModuleAccess.ACTION_VM_PAUSE));
 				Assert.True(press(FormModuleAccess.ACTION_VM_PLAY));
 				Assert.True(press(FormModuleAccess.ACTION_VM_REWIND));
@@ -191,15 +188,15 @@ namespace FrontAssistant.Tests
 				Func<string, string, string> change = (old, nw) =>
 				{
 					Form dlg = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_VM_CHGPWD), "dlgAccessChangePassword");
-					dlg.Invoke((MethodInvoker)(() => { ((dlgAccessChangePassword)dlg).edOldPassword.Text = old; ((dlgAccessChangePassword)dlg).edNewPassword.Text = nw; }));
+					dlg.Invoke((MethodInvoker)(() => { ((dlgAccessChangePassword)dlg).edOldPassword.Text = old; ((dlgAccessChangePassword)dlg).edNewPassword.Text = nw; ((TextBox)FormMainRun.Field(dlg, "edConfirmPassword")).Text = nw; }));
 					Click(dlg, "btOk");
 					Form answer = run.WaitForForm("MessageAlert", 5000);
-					string text = answer?.Invoke((Func<string>)(() => answer.Text)).ToString();
-					answer?.Invoke((MethodInvoker)answer.Close);
+					string text = answer.Invoke((Func<string>)(() => ((Label)FormMainRun.Field(answer, "txtMessage")).Text)).ToString();
+					answer.Invoke((MethodInvoker)answer.Close);
 					return text;
 				};
-				Console.WriteLine("WRONG " + change("9999", "4321"));
-				Console.WriteLine("RIGHT " + change("1002", "4321"));
+				Assert.Contains("Unable to change password", change("9999", "4321"));
+				Assert.Equal("Password successfully changed", change("1002", "4321"));
 				Assert.Null(run.Error);
 			}
 		}
