@@ -167,16 +167,15 @@ namespace FrontAssistant.Tests
 				Assert.True(press(FormModuleAccess.ACTION_VM_FF));
 				Assert.False(press(FormModuleAccess.ACTION_VM_STOP));
 
-				// delete the first, save the second: the inbox is empty and Saved holds it
-				Act(run, access, "grdVoiceMail", FormModuleAccess.ACTION_REMOVE_MESSAGE, 0);
+				// the first message is selected when a folder opens: delete it, then save the next: the inbox is empty and Saved holds it
+				Act(run, access, "grdVoiceMail", FormModuleAccess.ACTION_REMOVE_MESSAGE);
 				Assert.Equal(new[] { "Olivia Grant;101" }, Rows(run, access, "m_tableVM", "_Name", "_ID"));
-				Act(run, access, "grdVoiceMail", FormModuleAccess.ACTION_VM_SAVE, 0);
+				Act(run, access, "grdVoiceMail", FormModuleAccess.ACTION_VM_SAVE);
 				Assert.Empty(Rows(run, access, "m_tableVM", "_ID"));
 				Select(run, access, 0, 0, 2);
 				Assert.Contains("Olivia Grant", Rows(run, access, "m_tableVM", "_Name"));
 
 				// forward it to extension 1002: it arrives in David's inbox
-				Tick(run, access, "grdVoiceMail", 0);
 				Form fwd = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_VM_FORWARD), "dlgAccessVMForward");
 				fwd.Invoke((MethodInvoker)(() => ((TextBox)FormMainRun.Field(fwd, "edExtensions")).Text = "1002"));
 				Click(fwd, "btOk");

@@ -2405,6 +2405,8 @@ namespace FrontAssistant
 				true
 			);
 
+			// Unbound while loading: Mono's grid would move to a row it has not read yet and then stay stuck on it.
+			grdCallog.DataSource = null;
 			// Suspend databinding of the grid...
 			m_tableCallog.BeginLoadData();
 
@@ -2458,8 +2460,7 @@ namespace FrontAssistant
 			}
 
 			m_tableCallog.EndLoadData();
-			// Mono's grid keeps its old rows after EndLoadData; the refresh makes it read the new ones.
-			((CurrencyManager)grdCallog.BindingContext[m_tableCallog]).Refresh();
+			grdCallog.SetDataBinding(m_tableCallog, "");
 			// This sets the wait cursor again after loading rather than Default. The cursor shown
 			// after this line depends on later code.
 			Cursor.Current = Cursors.WaitCursor;
@@ -2554,6 +2555,8 @@ namespace FrontAssistant
 				);
 			}
 
+			// Unbound while loading: Mono's grid would move to a row it has not read yet and then stay stuck on it.
+			grdVoiceMail.DataSource = null;
 			// Suspend databinding of the grid...
 			m_tableVM.BeginLoadData();
 
@@ -2619,8 +2622,7 @@ namespace FrontAssistant
 				LogError(strError);
 			}
 			m_tableVM.EndLoadData();
-			// Mono's grid keeps its old rows after EndLoadData; the refresh makes it read the new ones.
-			((CurrencyManager)grdVoiceMail.BindingContext[m_tableVM]).Refresh();
+			grdVoiceMail.SetDataBinding(m_tableVM, "");
 			Cursor.Current = Cursors.WaitCursor;
 
 			// Only the Inbox label shows the unseen count, in bold m_NewFont. _UpdateUI finds
