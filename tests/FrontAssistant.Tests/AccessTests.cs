@@ -119,7 +119,7 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
-		public void CallLogListAndDelete()
+		public void CallLogListDeleteCallBack()
 		{
 			using (PbxStandInProcess pbx = new PbxStandInProcess())
 			using (FormMainRun run = new FormMainRun())
@@ -137,6 +137,12 @@ namespace FrontAssistant.Tests
 				Act(run, access, "grdCallog", FormModuleAccess.ACTION_REMOVE_CALLOG, 1);
 				Assert.DoesNotContain(Rows(run, access, "m_tableCallog", "_Name"), n => n == "Laura Chen");
 				Assert.Equal(3, Rows(run, access, "m_tableCallog", "_Name").Length);
+
+				// Call back: the make-call dialog comes up with the caller's number
+				Tick(run, access, "grdCallog", 1);
+				Form make = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_CALL), "dlgCallControlMakeCall");
+				Assert.Equal("1002", make.Invoke((Func<string>)(() => ((dlgCallControlMakeCall)make).cbPhoneNumber.Text)));
+				Click(make, "btOk");
 
 				Assert.Null(run.Error);
 			}
