@@ -25,10 +25,11 @@ namespace FrontAssistant.Tests
 			run.LogIn(pbx);
 			Thread.Sleep(3000);
 			FormModuleDirectory directory = Module<FormModuleDirectory>(run);
-			FormModuleAccess access0 = Module<FormModuleAccess>(run);
-			run.OnUi(() => { run.Form.ShowModule(FormMain.VIEW_ACCESS); ((Control)FormMainRun.Field(access0, "pnLeft")).Width = 120; Call(directory, "AddToAccess", new ArrayList(extensions)); return 0; });
+			FormModuleAccess access = Module<FormModuleAccess>(run);
+			// the phones panel is dragged narrower so the grids get room in the narrow window
+			run.OnUi(() => { run.Form.ShowModule(FormMain.VIEW_ACCESS); ((Control)FormMainRun.Field(access, "pnLeft")).Width = 120; Call(directory, "AddToAccess", new ArrayList(extensions)); return 0; });
 			Thread.Sleep(500);
-			return Module<FormModuleAccess>(run);
+			return access;
 		}
 
 		private static TreeView Tree(FormModuleAccess access) => (TreeView)FormMainRun.Field(access, "tvPhones");
