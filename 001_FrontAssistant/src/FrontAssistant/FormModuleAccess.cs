@@ -1778,6 +1778,8 @@ namespace FrontAssistant
 				txtStatus.Text = "Now, playing...";
 				Application.DoEvents();
 				m_player.Play();
+				// The buttons follow the player's state here too, as a player that posts no start event leaves them all off.
+				UpdateVMButtons();
 			}
 
 			LogDebug(strDebugID, "Leave");
@@ -1822,6 +1824,7 @@ namespace FrontAssistant
 		private void doVM_Pause()
 		{
 			m_player.Pause();
+			UpdateVMButtons();
 		}
 		private void doVM_Rewind()
 		{
@@ -2402,6 +2405,8 @@ namespace FrontAssistant
 				true
 			);
 
+			// Unbound while loading: Mono's grid would move to a row it has not read yet and then stay stuck on it.
+			grdCallog.DataSource = null;
 			// Suspend databinding of the grid...
 			m_tableCallog.BeginLoadData();
 
@@ -2455,6 +2460,7 @@ namespace FrontAssistant
 			}
 
 			m_tableCallog.EndLoadData();
+			grdCallog.SetDataBinding(m_tableCallog, "");
 			// This sets the wait cursor again after loading rather than Default. The cursor shown
 			// after this line depends on later code.
 			Cursor.Current = Cursors.WaitCursor;
@@ -2549,6 +2555,8 @@ namespace FrontAssistant
 				);
 			}
 
+			// Unbound while loading: Mono's grid would move to a row it has not read yet and then stay stuck on it.
+			grdVoiceMail.DataSource = null;
 			// Suspend databinding of the grid...
 			m_tableVM.BeginLoadData();
 
@@ -2614,6 +2622,7 @@ namespace FrontAssistant
 				LogError(strError);
 			}
 			m_tableVM.EndLoadData();
+			grdVoiceMail.SetDataBinding(m_tableVM, "");
 			Cursor.Current = Cursors.WaitCursor;
 
 			// Only the Inbox label shows the unseen count, in bold m_NewFont. _UpdateUI finds
