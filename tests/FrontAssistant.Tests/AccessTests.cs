@@ -143,7 +143,7 @@ namespace FrontAssistant.Tests
 				Tick(run, access, "grdCallog", 1);
 				Form make = run.Open(() => ((ButtonList)FormMainRun.Field(access, "blWantTo")).ClickButton(FormModuleAccess.ACTION_CALL), "dlgCallControlMakeCall");
 				Assert.Equal("1002", make.Invoke((Func<string>)(() => ((dlgCallControlMakeCall)make).cbPhoneNumber.Text)));
-				Click(make, "btOk");
+				make.Invoke((MethodInvoker)(() => ((FormPopup)make).Cancel()));
 
 				Assert.Null(run.Error);
 			}

@@ -65,6 +65,9 @@ namespace FrontAssistant.Tests
 		/// <summary>Types a user's phone, password and the stand-in's addresses into the login dialog and presses Login.</summary>
 		public void LogIn(PbxStandInProcess pbx, string phone = "5551001", string password = "1234")
 		{
+			// a user takes longer to type than the start-up timer that hides the main window again
+			for (int t = 0; t < 100 && OnUi(() => ((System.Windows.Forms.Timer)Field(Form, "tmHide")).Enabled); t++)
+				Thread.Sleep(100);
 			dlgLogin login = (dlgLogin)Login;
 			login.Invoke((MethodInvoker)(() =>
 			{
