@@ -87,7 +87,7 @@ namespace FrontAssistant.Tests
 				{
 					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
 					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
-					Assert.NotNull(ConsoleSession.WaitForForm("dlgCallControlDisposition"));
+					Assert.NotNull(s.WaitForForm("dlgCallControlDisposition"));
 					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
 					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				}

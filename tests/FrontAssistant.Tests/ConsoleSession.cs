@@ -10,8 +10,7 @@ namespace FrontAssistant.Tests
 {
 	public sealed class ConsoleSession : IDisposable
 	{
-		private readonly Thread m_ui;
-		private readonly Form[] m_before = OpenForms();	// left over by earlier sessions
+		private readonly FormMainRun m_run;
 
 		/// <summary>Starts the stand-in and the console; logs the user in unless phone is null. The remembered password
 		/// (auto-login when not empty) and the stand-in's DB agent are stored in the INI first.</summary>
@@ -21,20 +20,11 @@ namespace FrontAssistant.Tests
 			Utility.Settings.IniReader.Write("Login", "PhonePwd", Utils.EncryptText(rememberedPassword));
 			Utility.Settings.IniReader.Write("Login", "DbAgentIP", "127.0.0.1:" + StandIn.Port);
 			Utility.Settings.WebUpdaterIp = "";	// no update server: no update check after login
-			MethodInfo main = typeof(FormMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-			m_ui = new Thread(() =>
-			{
-				Application.ThreadException += (s, e) => Error = Error ?? e.Exception;
-				try { main.Invoke(null, new object[] { new string[0] }); }
-				catch (Exception e) { Error = Error ?? e; }
-			});
-			m_ui.SetApartmentState(ApartmentState.STA);
-			m_ui.IsBackground = true;
-			m_ui.Start();
+			m_run = new FormMainRun();
 			try
 			{
-				Login = (dlgLogin) WaitForForm("dlgLogin", m_before);
-				Main = (FormMain) Field(Login, "m_Owner");
+				Login = (dlgLogin) m_run.Login;
+				Main = m_run.Form;
 				// a user takes longer to type than the start-up timer that hides the main window again
 				WaitFor(() => Invoke(() => !((System.Windows.Forms.Timer) Field(Main, "tmHide")).Enabled));
 				if (phone != null && !LogIn(phone, password))
@@ -51,7 +41,7 @@ namespace FrontAssistant.Tests
 		public FormMain Main { get; }
 		public dlgLogin Login { get; }
 		/// <summary>The first exception the UI thread did not handle.</summary>
-		public Exception Error { get; private set; }
+		public Exception Error => m_run.Error;
 
 		public FormModuleCallControl CallControl => Module<FormModuleCallControl>("fmCallControl");
 		public T Module<T>(string field) => (T) Field(Main, field);
@@ -94,7 +84,7 @@ namespace FrontAssistant.Tests
 		/// <summary>Waits for the dialog, lets the test fill it on the UI thread, then presses its OK button.</summary>
 		public void Confirm<TDialog>(Action<TDialog> fill = null, string button = "btOk") where TDialog : Form
 		{
-			TDialog dlg = (TDialog) WaitForForm(typeof(TDialog).Name, m_before);
+			TDialog dlg = (TDialog) WaitForForm(typeof(TDialog).Name);
 			if (dlg == null)
 				throw new InvalidOperationException(typeof(TDialog).Name + " did not open " + Error);
 			Invoke(() =>
@@ -137,35 +127,12 @@ namespace FrontAssistant.Tests
 			return condition();
 		}
 
-		/// <summary>Waits for a visible open form of that type (modal dialogs included) not among those given; null if none.</summary>
-		public static Form WaitForForm(string typeName, Form[] except = null, int ms = 20000)
-		{
-			Form form = null;
-			WaitFor(() => (form = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && (except == null || !except.Contains(f)))) != null, ms);
-			return form;
-		}
-
-		public static Form[] OpenForms()
-		{
-			for (;;)
-			{
-				try { return Application.OpenForms.Cast<Form>().ToArray(); }
-				catch (InvalidOperationException) { }	// the UI thread changed the list while it was read
-			}
-		}
+		/// <summary>Waits for a visible form of that type (modal dialogs included) opened by this session; null if none.</summary>
+		public Form WaitForForm(string typeName, int ms = 20000) => m_run.WaitForForm(typeName, ms);
 
 		public void Dispose()
 		{
-			if (Main != null)
-			{
-				Main.BeginInvoke((MethodInvoker) Main.Close);
-				// "There are calls in the list, are you sure you want to close?"
-				Form alert = WaitForForm("MessageAlert", m_before, 2000);
-				if (alert != null)
-					Main.BeginInvoke((MethodInvoker) ((Button) Field(alert, "btYes")).PerformClick);
-			}
-			if (!m_ui.Join(5000))
-				m_ui.Abort();
+			m_run.Dispose();
 			StandIn.Dispose();
 		}
 	}
