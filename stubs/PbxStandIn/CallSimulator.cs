@@ -353,7 +353,7 @@ namespace PbxStandIn
 		{
 			string ext = Extension(device);
 			call = m_calls.Find(c => c.Id == oid);
-			me = call == null ? null : call.Parties.Find(p => p.Device == ext && p.User != null);
+			me = call == null ? null : call.Parties.Find(p => p.Device == ext && p.User != null) ?? call.Parties.Find(p => p.Device == ext);	// outside parties for conference drops
 			if (call == null)
 				return C.SELVATOR_ERROR_INVALID_CALL;
 			if (me == null)

@@ -185,6 +185,49 @@ namespace FrontAssistant.Tests
 			}
 		}
 
+		/// <summary>A call to 5559999, a conference call to 5558888 added and completed: one conference row.</summary>
+		private static void Conference(ConsoleSession s)
+		{
+			s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+			s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+			Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+			s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
+			s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
+			Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
+			s.Press(SelvatorWTConst.VOISSWT_COMPLETE_CONF);
+			Assert.True(ConsoleSession.WaitFor(() => s.Calls().SequenceEqual(new[] { "Conference|2 people|Active" })), string.Join("; ", s.Calls()) + s.Error);
+		}
+
+		[Fact]
+		public void ConferenceCompleteThenParticipantRemovedFromList()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Conference(s);
+				s.Press(SelvatorWTConst.VOISSWT_CONF_SHOWLIST);
+				s.Confirm<dlgCallControlConferenceList>(d =>
+				{
+					Assert.Equal(new[] { "\t555-9999", "\t555-8888" }, d.lbParticipants.Items.Cast<string>().ToArray());
+					d.lbParticipants.SelectedIndex = 1;
+				}, "btRemove");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().SequenceEqual(new[] { "|555-9999|Active" })), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ConferenceLeaveEndsOurPart()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Conference(s);
+				s.Press(SelvatorWTConst.VOISSWT_CONF_LEAVE);
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
 		[Fact]
 		public void CallToBusyExtensionFails()
 		{

@@ -3616,6 +3616,8 @@ namespace FrontAssistant
 				// row.
 				if(this.IsVisible && this.IsExpanded)
 					grdCalls.CurrentCell= new DataGridCell(m_lastSelectedRow, 0);
+				// Mono's grid keeps its current cell over a rebuild while the binding position goes back to 0
+				grdCalls.BindingContext[grdCalls.DataSource, grdCalls.DataMember].Position = m_lastSelectedRow;
 
 				grdCalls.Select(m_lastSelectedRow);
 				}
