@@ -228,6 +228,100 @@ namespace FrontAssistant.Tests
 			}
 		}
 
+		private static void Call(ConsoleSession s, string number, string shown)
+		{
+			s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+			s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = number);
+			Assert.True(s.WaitForCall(shown, "Active"), string.Join("; ", s.Calls()) + s.Error);
+		}
+
+		/// <summary>Clicks the row of the calls grid showing that text.</summary>
+		private static void Select(ConsoleSession s, string text)
+		{
+			int row = Array.FindIndex(s.Calls(), c => c.Contains(text));
+			s.Invoke(() =>
+			{
+				DataGrid grid = (DataGrid) ConsoleSession.Field(s.CallControl, "grdCalls");
+				System.Drawing.Rectangle cell = grid.GetCellBounds(row, 0);
+				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
+			});
+		}
+
+		[Fact]
+		public void SupervisedTransferCompleted()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "5557777"; d.rbSupervised.Checked = true; });
+				Assert.True(s.WaitForCall("555-7777", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_COMPLETE_TRANSFER);
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void TransferToVoicemail()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbVoiceMail.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void HeldCallAlternatedThenTransferredToTheOther()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5558888", "555-8888");
+				Select(s, "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-8888", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_TRANSFER_TO_ONHOLD);
+				s.Confirm<dlgCallControlTransferToHeld>(d =>
+				{
+					Assert.Equal(1, d.lbHeldCalls.Items.Count);
+					d.lbHeldCalls.SelectedIndex = 0;
+				});
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void RingingCallRedirectedToNumber()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
+					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.Press(SelvatorWTConst.VOISSWT_REDIRECT);
+					s.Confirm<dlgRedirectCall>(d => { d.rbRedirectToNumber.Checked = true; d.cbPhoneNumber.Text = "5557777"; });
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
 		[Fact]
 		public void CallToBusyExtensionFails()
 		{

@@ -4852,6 +4852,7 @@ namespace FrontAssistant
 				if(Hit.Row > -1)
 					{
 					m_lastSelectedRow	= Hit.Row;
+					grdCalls.BindingContext[grdCalls.DataSource, grdCalls.DataMember].Position = Hit.Row;	// see UpdateGrid
 
 					if(this.IsVisible && this.IsExpanded)
 						grdCalls.CurrentCell= new DataGridCell(Hit.Row, Hit.Column);
