@@ -322,6 +322,30 @@ namespace FrontAssistant.Tests
 			}
 		}
 
+		private static void Key(ConsoleSession s, Keys key) =>
+			s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(s.Main, "FormMain_KeyDown", s.Main, new KeyEventArgs(key))));
+
+		[Fact]
+		public void HotkeysEndRedialFromRecentNumbersAndHold()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				Key(s, Keys.F3);
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Key(s, Keys.F6);
+				MenuItem redial = null;
+				Assert.True(ConsoleSession.WaitFor(() => (redial = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmRedial")).MenuItems.Cast<MenuItem>().FirstOrDefault())) != null));
+				Assert.Equal("555-9999", redial.Text);
+				s.Invoke(redial.PerformClick);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Key(s, Keys.F4);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
 		[Fact]
 		public void CallToBusyExtensionFails()
 		{
