@@ -235,16 +235,19 @@ namespace FrontAssistant.Tests
 			Assert.True(s.WaitForCall(shown, "Active"), string.Join("; ", s.Calls()) + s.Error);
 		}
 
-		/// <summary>Clicks the row of the calls grid showing that text.</summary>
-		private static void Select(ConsoleSession s, string text)
+		/// <summary>Clicks (left, or right; twice for a double-click) the row of the calls grid showing that text.</summary>
+		private static void Select(ConsoleSession s, string text, MouseButtons button = MouseButtons.Left, int clicks = 1)
 		{
 			int row = Array.FindIndex(s.Calls(), c => c.Contains(text));
-			s.Invoke(() =>
+			s.Main.BeginInvoke((MethodInvoker) (() =>
 			{
 				DataGrid grid = (DataGrid) ConsoleSession.Field(s.CallControl, "grdCalls");
 				System.Drawing.Rectangle cell = grid.GetCellBounds(row, 0);
-				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
-			});
+				MouseEventArgs e = new MouseEventArgs(button, clicks, cell.X + 2, cell.Y + 2, 0);
+				if (clicks > 1)
+					FormMainRun.Call(s.CallControl, "grdCalls_MouseDown", grid, e);
+				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, e);
+			}));
 		}
 
 		[Fact]
@@ -342,6 +345,27 @@ namespace FrontAssistant.Tests
 				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				Key(s, Keys.F4);
 				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void DoubleClickHeldCallEditsNotesAndRightClickMenuResumes()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Invoke(() => s.CallControl.Options.CallControl.nDefaultOnHeld = 2);	// Options: double-click on a held call edits its notes
+				Select(s, "555-9999", MouseButtons.Left, 2);
+				s.Confirm<dlgCallControlNotes>(d => d.edNotes.Text = "call back at 5");
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.SelectedCall().Notes) == "call back at 5"));
+				Select(s, "555-9999", MouseButtons.Right);
+				MenuItem resume = null;
+				Assert.True(ConsoleSession.WaitFor(() => (resume = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmCalls")).MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Resume this call"))) != null));
+				s.Invoke(resume.PerformClick);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				Assert.Null(s.Error);
 			}
 		}
