@@ -371,6 +371,38 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void CallCampedOnBusyPhoneIsTransferredWhenItFrees()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				FormModulePhones phones = s.Module<FormModulePhones>("fmPhones");
+				ListBox list = (ListBox) ConsoleSession.Field(phones, "pl_PhoneList");
+				s.Invoke(() => phones.OnAddPhones(phones, new DirectoryAddEntriesEvent(new System.Collections.ArrayList { "1002" })));
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => list.Items.Count) == 1));
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					SelvatorNewCallEvent busy = new SelvatorNewCallEvent();
+					Assert.True(phone.MakeCall("1002", "5557777", 0, "1002", 5000, busy));
+					Call(s, "5559999", "555-9999");
+					Thread.Sleep(500);
+					typeof(FormModulePhones).GetField("m_strSelectedPhoneExt", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(phones, "1002");
+					s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(phones, "Do_CampOn")));
+					s.Confirm<dlgCallControlCampOn>();
+					Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+					Assert.True(phone.DropCall("1002", busy.OidCall, 5000));
+					s.Confirm<dlgCallControlCampOn>();
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
 		public void CallToBusyExtensionFails()
 		{
 			using (ConsoleSession s = new ConsoleSession())
