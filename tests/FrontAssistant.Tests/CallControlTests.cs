@@ -403,6 +403,36 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void CallerAddedToVirtualRingIsAutoRedirectedNextTime()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					SelvatorNewCallEvent first = new SelvatorNewCallEvent();
+					Assert.True(phone.MakeCall("1002", "1001", 0, "1002", 5000, first));
+					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
+					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
+					s.Press(SelvatorWTConst.VOISSWT_VRING);
+					s.Answer("btYes");
+					Assert.True(phone.DropCall("1002", first.OidCall, 5000));
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
+					Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.Status).Contains("auto-redirected to virtual ring")), s.Invoke(() => s.CallControl.Status));
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+					s.Invoke(() => { s.CallControl.Options.CallControl.VRingNumbers.Remove("1002"); s.CallControl.Options.Save(); });
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
 		public void CallToBusyExtensionFails()
 		{
 			using (ConsoleSession s = new ConsoleSession())
