@@ -433,6 +433,33 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void ReconnectAfterStandInRestarted()
+		{
+			Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "1");	// the server counts as lost after 6 s without answer
+			try
+			{
+				using (ConsoleSession s = new ConsoleSession())
+				{
+					int port = s.StandIn.Port;
+					s.StandIn.Dispose();
+					Form dlg = s.WaitForForm("dlgCallControlReconnect");
+					s.StandIn = new PbxStandInProcess(port);
+					Assert.NotNull(dlg);
+					Assert.Equal("Disconnected", Label(s, "txtConnectedToServer"));
+					s.Invoke(() => Click(dlg, "btReconnect"));
+					Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtConnectedToServer").StartsWith("Connected to") && s.Invoke(() => s.CallControl.Logged && s.Main.Visible), 30000),
+						Label(s, "txtConnectedToServer") + " / " + s.Invoke(() => s.Login.Status) + s.Error);
+					Call(s, "5559999", "555-9999");
+					Assert.Null(s.Error);
+				}
+			}
+			finally
+			{
+				Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "30");
+			}
+		}
+
+		[Fact]
 		public void CallToBusyExtensionFails()
 		{
 			using (ConsoleSession s = new ConsoleSession())

@@ -37,7 +37,8 @@ namespace FrontAssistant.Tests
 			}
 		}
 
-		public PbxStandInProcess StandIn { get; }
+		/// <summary>The stand-in; a test may stop it and start another on its port.</summary>
+		public PbxStandInProcess StandIn { get; set; }
 		public FormMain Main { get; }
 		public dlgLogin Login { get; }
 		/// <summary>The first exception the UI thread did not handle.</summary>

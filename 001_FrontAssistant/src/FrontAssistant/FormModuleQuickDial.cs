@@ -1193,9 +1193,11 @@ namespace FrontAssistant
             m_tsQD.GridColumnStyles.Add(cs_QD_Name);
             m_tsQD.GridColumnStyles.Add(cs_QD_Number);
 
+            grid_SD.TableStyles.Clear();	// Init runs again on each login
             grid_SD.TableStyles.Add(m_tsSD);
             grid_SD.SetDataBinding(m_tableSD, "");
 
+            grid_QD.TableStyles.Clear();	// Init runs again on each login
             grid_QD.TableStyles.Add(m_tsQD);
             grid_QD.SetDataBinding(m_tableQD, "");
             //------------------------------------------------------------
