@@ -460,6 +460,21 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void PrimeLineDeletedForcesLogOut()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				// the server's phone-state event for the deleted prime line, as DorbeNor raises it
+				MonitoredPhoneInfo prime = (MonitoredPhoneInfo) ConsoleSession.Field(s.CallControl, "m_primeMonitor");
+				SelvatorPhoneState deleted = new SelvatorPhoneState { dwMonitorID = prime.dwMonitorID, strDevice = prime.strPhone, dwEvent = SelvatorAPIConst.PHONE_STATE_DELETED };
+				s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(s.CallControl, "m_vapi_OnPhoneStateEvent", null, deleted)));
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.Login.Visible && !s.Main.Visible && !s.CallControl.Logged)), s.Invoke(() => s.Login.Status));
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
 		public void CallToBusyExtensionFails()
 		{
 			using (ConsoleSession s = new ConsoleSession())
