@@ -87,7 +87,7 @@ namespace FrontAssistant.Tests
 				{
 					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
 					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
-					Assert.NotNull(ConsoleSession.WaitForForm("dlgCallControlDisposition"));
+					Assert.NotNull(s.WaitForForm("dlgCallControlDisposition"));
 					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
 					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				}
@@ -181,6 +181,295 @@ namespace FrontAssistant.Tests
 				s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
 				Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		/// <summary>A call to 5559999, a conference call to 5558888 added and completed: one conference row.</summary>
+		private static void Conference(ConsoleSession s)
+		{
+			s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+			s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
+			Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+			s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
+			s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
+			Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
+			s.Press(SelvatorWTConst.VOISSWT_COMPLETE_CONF);
+			Assert.True(ConsoleSession.WaitFor(() => s.Calls().SequenceEqual(new[] { "Conference|2 people|Active" })), string.Join("; ", s.Calls()) + s.Error);
+		}
+
+		[Fact]
+		public void ConferenceCompleteThenParticipantRemovedFromList()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Conference(s);
+				s.Press(SelvatorWTConst.VOISSWT_CONF_SHOWLIST);
+				s.Confirm<dlgCallControlConferenceList>(d =>
+				{
+					Assert.Equal(new[] { "\t555-9999", "\t555-8888" }, d.lbParticipants.Items.Cast<string>().ToArray());
+					d.lbParticipants.SelectedIndex = 1;
+				}, "btRemove");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().SequenceEqual(new[] { "|555-9999|Active" })), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ConferenceLeaveEndsOurPart()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Conference(s);
+				s.Press(SelvatorWTConst.VOISSWT_CONF_LEAVE);
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		private static void Call(ConsoleSession s, string number, string shown)
+		{
+			s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
+			s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = number);
+			Assert.True(s.WaitForCall(shown, "Active"), string.Join("; ", s.Calls()) + s.Error);
+		}
+
+		/// <summary>Clicks (left, or right; twice for a double-click) the row of the calls grid showing that text.</summary>
+		private static void Select(ConsoleSession s, string text, MouseButtons button = MouseButtons.Left, int clicks = 1)
+		{
+			int row = Array.FindIndex(s.Calls(), c => c.Contains(text));
+			s.Main.BeginInvoke((MethodInvoker) (() =>
+			{
+				DataGrid grid = (DataGrid) ConsoleSession.Field(s.CallControl, "grdCalls");
+				System.Drawing.Rectangle cell = grid.GetCellBounds(row, 0);
+				MouseEventArgs e = new MouseEventArgs(button, clicks, cell.X + 2, cell.Y + 2, 0);
+				if (clicks > 1)
+					FormMainRun.Call(s.CallControl, "grdCalls_MouseDown", grid, e);
+				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, e);
+			}));
+		}
+
+		[Fact]
+		public void SupervisedTransferCompleted()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "5557777"; d.rbSupervised.Checked = true; });
+				Assert.True(s.WaitForCall("555-7777", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_COMPLETE_TRANSFER);
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void TransferToVoicemail()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbVoiceMail.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void HeldCallAlternatedThenTransferredToTheOther()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5558888", "555-8888");
+				Select(s, "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-8888", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_TRANSFER_TO_ONHOLD);
+				s.Confirm<dlgCallControlTransferToHeld>(d =>
+				{
+					Assert.Equal(1, d.lbHeldCalls.Items.Count);
+					d.lbHeldCalls.SelectedIndex = 0;
+				});
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void RingingCallRedirectedToNumber()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
+					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.Press(SelvatorWTConst.VOISSWT_REDIRECT);
+					s.Confirm<dlgRedirectCall>(d => { d.rbRedirectToNumber.Checked = true; d.cbPhoneNumber.Text = "5557777"; });
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
+		private static void Key(ConsoleSession s, Keys key) =>
+			s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(s.Main, "FormMain_KeyDown", s.Main, new KeyEventArgs(key))));
+
+		[Fact]
+		public void HotkeysEndRedialFromRecentNumbersAndHold()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				Key(s, Keys.F3);
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Key(s, Keys.F6);
+				MenuItem redial = null;
+				Assert.True(ConsoleSession.WaitFor(() => (redial = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmRedial")).MenuItems.Cast<MenuItem>().FirstOrDefault())) != null));
+				Assert.Equal("555-9999", redial.Text);
+				s.Invoke(redial.PerformClick);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Key(s, Keys.F4);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void DoubleClickHeldCallEditsNotesAndRightClickMenuResumes()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Invoke(() => s.CallControl.Options.CallControl.nDefaultOnHeld = 2);	// Options: double-click on a held call edits its notes
+				Select(s, "555-9999", MouseButtons.Left, 2);
+				s.Confirm<dlgCallControlNotes>(d => d.edNotes.Text = "call back at 5");
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.SelectedCall().Notes) == "call back at 5"));
+				Select(s, "555-9999", MouseButtons.Right);
+				MenuItem resume = null;
+				Assert.True(ConsoleSession.WaitFor(() => (resume = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmCalls")).MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Resume this call"))) != null));
+				s.Invoke(resume.PerformClick);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void CallCampedOnBusyPhoneIsTransferredWhenItFrees()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				FormModulePhones phones = s.Module<FormModulePhones>("fmPhones");
+				ListBox list = (ListBox) ConsoleSession.Field(phones, "pl_PhoneList");
+				s.Invoke(() => phones.OnAddPhones(phones, new DirectoryAddEntriesEvent(new System.Collections.ArrayList { "1002" })));
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => list.Items.Count) == 1));
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					SelvatorNewCallEvent busy = new SelvatorNewCallEvent();
+					Assert.True(phone.MakeCall("1002", "5557777", 0, "1002", 5000, busy));
+					Call(s, "5559999", "555-9999");
+					Thread.Sleep(500);
+					typeof(FormModulePhones).GetField("m_strSelectedPhoneExt", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(phones, "1002");
+					s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(phones, "Do_CampOn")));
+					s.Confirm<dlgCallControlCampOn>();
+					Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+					Assert.True(phone.DropCall("1002", busy.OidCall, 5000));
+					s.Confirm<dlgCallControlCampOn>();
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void CallerAddedToVirtualRingIsAutoRedirectedNextTime()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					SelvatorNewCallEvent first = new SelvatorNewCallEvent();
+					Assert.True(phone.MakeCall("1002", "1001", 0, "1002", 5000, first));
+					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
+					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
+					s.Press(SelvatorWTConst.VOISSWT_VRING);
+					s.Answer("btYes");
+					Assert.True(phone.DropCall("1002", first.OidCall, 5000));
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
+					Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.Status).Contains("auto-redirected to virtual ring")), s.Invoke(() => s.CallControl.Status));
+					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				}
+				finally
+				{
+					phone.Close();
+					s.Invoke(() => { s.CallControl.Options.CallControl.VRingNumbers.Remove("1002"); s.CallControl.Options.Save(); });
+				}
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ReconnectAfterStandInRestarted()
+		{
+			Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "1");	// the server counts as lost after 6 s without answer
+			try
+			{
+				using (ConsoleSession s = new ConsoleSession())
+				{
+					int port = s.StandIn.Port;
+					s.StandIn.Dispose();
+					Form dlg = s.WaitForForm("dlgCallControlReconnect");
+					s.StandIn = new PbxStandInProcess(port);
+					Assert.NotNull(dlg);
+					Assert.Equal("Disconnected", Label(s, "txtConnectedToServer"));
+					s.Invoke(() => Click(dlg, "btReconnect"));
+					Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtConnectedToServer").StartsWith("Connected to") && s.Invoke(() => s.CallControl.Logged && s.Main.Visible), 30000),
+						Label(s, "txtConnectedToServer") + " / " + s.Invoke(() => s.Login.Status) + s.Error);
+					Call(s, "5559999", "555-9999");
+					Assert.Null(s.Error);
+				}
+			}
+			finally
+			{
+				Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "30");
+			}
+		}
+
+		[Fact]
+		public void PrimeLineDeletedForcesLogOut()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				// the server's phone-state event for the deleted prime line, as DorbeNor raises it
+				MonitoredPhoneInfo prime = (MonitoredPhoneInfo) ConsoleSession.Field(s.CallControl, "m_primeMonitor");
+				SelvatorPhoneState deleted = new SelvatorPhoneState { dwMonitorID = prime.dwMonitorID, strDevice = prime.strPhone, dwEvent = SelvatorAPIConst.PHONE_STATE_DELETED };
+				s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(s.CallControl, "m_vapi_OnPhoneStateEvent", null, deleted)));
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.Login.Visible && !s.Main.Visible && !s.CallControl.Logged)), s.Invoke(() => s.Login.Status));
 				Assert.Null(s.Error);
 			}
 		}
