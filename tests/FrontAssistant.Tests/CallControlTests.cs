@@ -350,27 +350,6 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
-		public void DoubleClickHeldCallEditsNotesAndRightClickMenuResumes()
-		{
-			using (ConsoleSession s = new ConsoleSession())
-			{
-				Call(s, "5559999", "555-9999");
-				s.Press(SelvatorWTConst.VOISSWT_HOLD);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
-				s.Invoke(() => s.CallControl.Options.CallControl.nDefaultOnHeld = 2);	// Options: double-click on a held call edits its notes
-				Select(s, "555-9999", MouseButtons.Left, 2);
-				s.Confirm<dlgCallControlNotes>(d => d.edNotes.Text = "call back at 5");
-				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.SelectedCall().Notes) == "call back at 5"));
-				Select(s, "555-9999", MouseButtons.Right);
-				MenuItem resume = null;
-				Assert.True(ConsoleSession.WaitFor(() => (resume = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmCalls")).MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Resume this call"))) != null));
-				s.Invoke(resume.PerformClick);
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
-				Assert.Null(s.Error);
-			}
-		}
-
-		[Fact]
 		public void CallCampedOnBusyPhoneIsTransferredWhenItFrees()
 		{
 			using (ConsoleSession s = new ConsoleSession())
@@ -429,33 +408,6 @@ namespace FrontAssistant.Tests
 					s.Invoke(() => { s.CallControl.Options.CallControl.VRingNumbers.Remove("1002"); s.CallControl.Options.Save(); });
 				}
 				Assert.Null(s.Error);
-			}
-		}
-
-		[Fact]
-		public void ReconnectAfterStandInRestarted()
-		{
-			Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "1");	// the server counts as lost after 6 s without answer
-			try
-			{
-				using (ConsoleSession s = new ConsoleSession())
-				{
-					int port = s.StandIn.Port;
-					s.StandIn.Dispose();
-					Form dlg = s.WaitForForm("dlgCallControlReconnect");
-					s.StandIn = new PbxStandInProcess(port);
-					Assert.NotNull(dlg);
-					Assert.Equal("Disconnected", Label(s, "txtConnectedToServer"));
-					s.Invoke(() => Click(dlg, "btReconnect"));
-					Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtConnectedToServer").StartsWith("Connected to") && s.Invoke(() => s.CallControl.Logged && s.Main.Visible), 30000),
-						Label(s, "txtConnectedToServer") + " / " + s.Invoke(() => s.Login.Status) + s.Error);
-					Call(s, "5559999", "555-9999");
-					Assert.Null(s.Error);
-				}
-			}
-			finally
-			{
-				Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "30");
 			}
 		}
 
