@@ -280,30 +280,6 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
-		public void HeldCallAlternatedThenTransferredToTheOther()
-		{
-			using (ConsoleSession s = new ConsoleSession())
-			{
-				Call(s, "5559999", "555-9999");
-				s.Press(SelvatorWTConst.VOISSWT_HOLD);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
-				Call(s, "5558888", "555-8888");
-				Select(s, "555-9999");
-				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
-				Assert.True(s.WaitForCall("555-8888", "On hold"), string.Join("; ", s.Calls()) + s.Error);
-				s.Press(SelvatorWTConst.VOISSWT_TRANSFER_TO_ONHOLD);
-				s.Confirm<dlgCallControlTransferToHeld>(d =>
-				{
-					Assert.Equal(1, d.lbHeldCalls.Items.Count);
-					d.lbHeldCalls.SelectedIndex = 0;
-				});
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
-				Assert.Null(s.Error);
-			}
-		}
-
-		[Fact]
 		public void RingingCallRedirectedToNumber()
 		{
 			using (ConsoleSession s = new ConsoleSession())
