@@ -108,6 +108,9 @@ namespace FrontAssistant.Tests
 		/// <summary>Runs on the UI thread; fails after 15 s rather than hang when the UI thread died or is stuck.</summary>
 		public T Invoke<T>(Func<T> f)
 		{
+			// Mono recreates the main window's handle at start-up and login: wait for it rather than fail
+			for (int t = 0; !Main.IsHandleCreated && t < 100; t++)
+				Thread.Sleep(100);
 			IAsyncResult r = Main.BeginInvoke(f);
 			if (!r.AsyncWaitHandle.WaitOne(15000))
 				throw new TimeoutException("the UI thread does not answer " + Error);

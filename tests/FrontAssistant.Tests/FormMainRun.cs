@@ -79,7 +79,13 @@ namespace FrontAssistant.Tests
 			}));
 		}
 
-		public T OnUi<T>(Func<T> f) => (T)Form.Invoke(f);
+		public T OnUi<T>(Func<T> f)
+		{
+			// Mono recreates the main window's handle at start-up and login: wait for it rather than fail
+			for (int t = 0; !Form.IsHandleCreated && t < 100; t++)
+				Thread.Sleep(100);
+			return (T)Form.Invoke(f);
+		}
 
 		public static object Field(object o, string name) =>
 			o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
