@@ -235,15 +235,27 @@ namespace FrontAssistant.Tests
 			Assert.True(s.WaitForCall(shown, "Active"), string.Join("; ", s.Calls()) + s.Error);
 		}
 
-		/// <summary>Clicks (left, or right; twice for a double-click) the row of the calls grid showing that text.</summary>
+		/// <summary>Clicks the row of the calls grid showing that text until its call is the selected one, then clicks it
+		/// again with that button (twice for a double-click). The grid shows the table through its sorted view.</summary>
 		private static void Select(ConsoleSession s, string text, MouseButtons button = MouseButtons.Left, int clicks = 1)
 		{
-			int row = Array.FindIndex(s.Calls(), c => c.Contains(text));
+			DataGrid grid = (DataGrid) ConsoleSession.Field(s.CallControl, "grdCalls");
+			MouseEventArgs e = null;
+			Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() =>
+			{
+				CurrencyManager rows = (CurrencyManager) grid.BindingContext[grid.DataSource, grid.DataMember];
+				int row = rows.List.Cast<System.Data.DataRowView>().ToList().FindIndex(r => r["_Number"].ToString().Contains(text));
+				System.Drawing.Rectangle cell = grid.GetCellBounds(Math.Max(row, 0), 0);
+				e = new MouseEventArgs(button, clicks, cell.X + 2, cell.Y + 2, 0);
+				// a single press clears the double-click flag (its MouseDown would also start a drag)
+				typeof(FormModuleCallControl).GetField("m_bCallDblClick", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s.CallControl, false);
+				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, new MouseEventArgs(MouseButtons.Left, 1, e.X, e.Y, 0));
+				return row >= 0 && rows.Position == row;
+			})), text + " not selected: " + string.Join("; ", s.Calls()));
+			if (button == MouseButtons.Left && clicks == 1)
+				return;
 			s.Main.BeginInvoke((MethodInvoker) (() =>
 			{
-				DataGrid grid = (DataGrid) ConsoleSession.Field(s.CallControl, "grdCalls");
-				System.Drawing.Rectangle cell = grid.GetCellBounds(row, 0);
-				MouseEventArgs e = new MouseEventArgs(button, clicks, cell.X + 2, cell.Y + 2, 0);
 				if (clicks > 1)
 					FormMainRun.Call(s.CallControl, "grdCalls_MouseDown", grid, e);
 				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, e);
@@ -274,6 +286,30 @@ namespace FrontAssistant.Tests
 				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
 				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbVoiceMail.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void HeldCallAlternatedThenTransferredToTheOther()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5558888", "555-8888");
+				Select(s, "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.True(s.WaitForCall("555-8888", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Press(SelvatorWTConst.VOISSWT_TRANSFER_TO_ONHOLD);
+				s.Confirm<dlgCallControlTransferToHeld>(d =>
+				{
+					Assert.Equal(1, d.lbHeldCalls.Items.Count);
+					d.lbHeldCalls.SelectedIndex = 0;
+				});
 				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
 				Assert.Null(s.Error);
 			}
@@ -321,6 +357,27 @@ namespace FrontAssistant.Tests
 				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				Key(s, Keys.F4);
 				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void DoubleClickHeldCallEditsNotesAndRightClickMenuResumes()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				Call(s, "5559999", "555-9999");
+				s.Press(SelvatorWTConst.VOISSWT_HOLD);
+				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.Invoke(() => s.CallControl.Options.CallControl.nDefaultOnHeld = 2);	// Options: double-click on a held call edits its notes
+				Select(s, "555-9999", MouseButtons.Left, 2);
+				s.Confirm<dlgCallControlNotes>(d => d.edNotes.Text = "call back at 5");
+				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.SelectedCall().Notes) == "call back at 5"));
+				Select(s, "555-9999", MouseButtons.Right);
+				MenuItem resume = null;
+				Assert.True(ConsoleSession.WaitFor(() => (resume = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmCalls")).MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Resume this call"))) != null));
+				s.Invoke(resume.PerformClick);
+				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
 				Assert.Null(s.Error);
 			}
 		}
@@ -384,6 +441,33 @@ namespace FrontAssistant.Tests
 					s.Invoke(() => { s.CallControl.Options.CallControl.VRingNumbers.Remove("1002"); s.CallControl.Options.Save(); });
 				}
 				Assert.Null(s.Error);
+			}
+		}
+
+		[Fact]
+		public void ReconnectAfterStandInRestarted()
+		{
+			Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "1");	// the server counts as lost after 6 s without answer
+			try
+			{
+				using (ConsoleSession s = new ConsoleSession())
+				{
+					int port = s.StandIn.Port;
+					s.StandIn.Dispose();
+					Form dlg = s.WaitForForm("dlgCallControlReconnect");
+					s.StandIn = new PbxStandInProcess(port);
+					Assert.NotNull(dlg);
+					Assert.Equal("Disconnected", Label(s, "txtConnectedToServer"));
+					s.Invoke(() => Click(dlg, "btReconnect"));
+					Assert.True(ConsoleSession.WaitFor(() => Label(s, "txtConnectedToServer").StartsWith("Connected to") && s.Invoke(() => s.CallControl.Logged && s.Main.Visible), 30000),
+						Label(s, "txtConnectedToServer") + " / " + s.Invoke(() => s.Login.Status) + s.Error);
+					Call(s, "5559999", "555-9999");
+					Assert.Null(s.Error);
+				}
+			}
+			finally
+			{
+				Utility.Settings.IniReader.Write("CallControl", "KeepAlive", "30");
 			}
 		}
 

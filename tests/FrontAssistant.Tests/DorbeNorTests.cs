@@ -89,6 +89,9 @@ namespace FrontAssistant.Tests
 					continue;
 				}
 				SelvatorAPIMsg msg = new SelvatorAPIMsg(buf, buf.Length);
+				// a client of an earlier test may still send to this port: only the one that said HELLO is answered
+				if(msg.MsgType != SelvatorAPIConst.SELVATOR_LOGIN_REQ && !ep.Equals(m_epClient))
+					continue;
 				switch(msg.MsgType)
 				{
 				case SelvatorAPIConst.SELVATOR_ACK:

@@ -1,4 +1,5 @@
-// Runs FormMain.Main as a user starts it, on an STA thread of its own (under Xvfb), until disposed.
+// Runs FormMain.Main as a user starts it (under Xvfb), until disposed. Every run uses one STA thread: Mono's Windows Forms
+// reads all X events through one connection, and two UI threads race for them (a scroll then waits forever).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -9,21 +10,50 @@ namespace FrontAssistant.Tests
 {
 	public sealed class FormMainRun : IDisposable
 	{
-		private readonly Thread m_ui;
+		private static Control s_ui;
+		private static FormMainRun s_current;
 		private readonly Form[] m_before = Application.OpenForms.Cast<Form>().ToArray();
+		private readonly ManualResetEvent m_ended = new ManualResetEvent(false);
+
+		/// <summary>A control of the UI thread, which runs message loops for good: Main's Application.Run runs inside.</summary>
+		private static Control Ui
+		{
+			get
+			{
+				lock (typeof(FormMainRun))
+				{
+					if (s_ui == null)
+					{
+						Thread ui = new Thread(() =>
+						{
+							Application.ThreadException += (s, e) => s_current.Error = s_current.Error ?? e.Exception;
+							Control sync = new Control();
+							IntPtr handle = sync.Handle;
+							s_ui = sync;
+							while (true)
+								Application.Run();	// Application.Exit ends this loop too
+						});
+						ui.SetApartmentState(ApartmentState.STA);
+						ui.IsBackground = true;
+						ui.Start();
+						while (s_ui == null)
+							Thread.Sleep(10);
+					}
+					return s_ui;
+				}
+			}
+		}
 
 		public FormMainRun(params string[] args)
 		{
 			MethodInfo main = typeof(FormMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-			m_ui = new Thread(() =>
+			s_current = this;
+			Ui.BeginInvoke((MethodInvoker)(() =>
 			{
-				Application.ThreadException += (s, e) => Error = Error ?? e.Exception;
 				try { main.Invoke(null, new object[] { args }); }
 				catch (Exception e) { Error = Error ?? e; }
-			});
-			m_ui.SetApartmentState(ApartmentState.STA);
-			m_ui.IsBackground = true;
-			m_ui.Start();
+				m_ended.Set();
+			}));
 			Login = WaitForForm("dlgLogin");
 			Form = Application.OpenForms.Cast<Form>().Except(m_before).OfType<FormMain>().SingleOrDefault();
 		}
@@ -35,7 +65,7 @@ namespace FrontAssistant.Tests
 
 		public Form WaitForForm(string typeName, int ms = 20000)
 		{
-			for (int t = 0; t < ms; t += 100)
+			for (int t = 0; t <= ms; t += 100)
 			{
 				Thread.Sleep(100);
 				try
@@ -100,15 +130,22 @@ namespace FrontAssistant.Tests
 
 		public void Dispose()
 		{
-			if (Form != null && Form.IsHandleCreated)
-				Form.BeginInvoke((MethodInvoker)(() =>
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Except(m_before).ToArray())
-						f.Dispose();
-					Application.Exit();
-				}));
-			if (!m_ui.Join(10000))
-				m_ui.Abort();
+			// close the main window as a user does (it logs out and closes the call-control connections)
+			Form[] open() => Application.OpenForms.Cast<Form>().Except(m_before).ToArray();
+			Ui.BeginInvoke((MethodInvoker)(() => { try { if (Form != null && !Form.IsDisposed) Form.Close(); } catch (Exception) { } }));
+			// "There are calls in the list, are you sure you want to close?": Yes
+			for (int t = 0; t < 100 && !m_ended.WaitOne(100) && open().Length > 0; t++)
+			{
+				Form alert = WaitForForm("MessageAlert", 0);
+				if (alert != null && t % 10 == 0)
+					alert.BeginInvoke((MethodInvoker)(() => ((Button)Field(alert, "btYes")).PerformClick()));
+			}
+			// under Mono, Main's loop often gets no quit message once the forms are gone: it stays on the stack, idle
+			Ui.BeginInvoke((MethodInvoker)(() =>
+			{
+				foreach (Form f in open())
+					f.Dispose();
+			})).AsyncWaitHandle.WaitOne(10000);
 		}
 	}
 }

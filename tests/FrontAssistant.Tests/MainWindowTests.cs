@@ -53,7 +53,8 @@ namespace FrontAssistant.Tests
 				Thread.Sleep(300);
 				Click(dlg, "btOk");
 				Thread.Sleep(500);
-				foreach (string section in new[] { "[CallControl]", "[Directory]", "[Phones]", "[Access]", "[QuickDial]" })
+				// VM/Logs' options have no section name of their own (TApplicationOptions gives it none)
+				foreach (string section in new[] { "[CallControl]", "[Directory]", "[Phones]", "[QuickDial]", "EnableVMPlay=" })
 					Assert.Contains(section, Ini);
 				Assert.Matches("VirtualRing=([0-9;]*;)?" + ring, Ini);
 				Assert.Contains("=Hello " + ring, Ini);
@@ -77,7 +78,7 @@ namespace FrontAssistant.Tests
 
 				// exit saves the window and the module order
 				form.Invoke((MethodInvoker)form.Close);
-				Assert.Contains("[" + top.Name + "]\nOrder=0", Ini.Replace("\r", ""));
+				Assert.Matches(@"\[" + top.Name + @"\][^\[]*Order=0", Ini);
 				Assert.Matches(@"\[Main\][^\[]*W=\d+", Ini);
 			}
 		}
