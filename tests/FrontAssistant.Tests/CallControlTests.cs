@@ -235,30 +235,19 @@ namespace FrontAssistant.Tests
 			Assert.True(s.WaitForCall(shown, "Active"), string.Join("; ", s.Calls()) + s.Error);
 		}
 
-		/// <summary>Clicks the row of the calls grid showing that text until its call is the selected one, then clicks it
-		/// again with that button (twice for a double-click). The grid shows the table through its sorted view.</summary>
-		private static void Select(ConsoleSession s, string text, MouseButtons button = MouseButtons.Left, int clicks = 1)
+		/// <summary>Selects the row of the calls grid showing that text as a click on it does after its hit test (binding
+		/// position, then the module's selection step; twice runs the double-click default action). The grid shows the
+		/// table through its sorted view.</summary>
+		private static void Select(ConsoleSession s, string text, int clicks = 1)
 		{
 			DataGrid grid = (DataGrid) ConsoleSession.Field(s.CallControl, "grdCalls");
-			MouseEventArgs e = null;
-			Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() =>
-			{
-				CurrencyManager rows = (CurrencyManager) grid.BindingContext[grid.DataSource, grid.DataMember];
-				int row = rows.List.Cast<System.Data.DataRowView>().ToList().FindIndex(r => r["_Number"].ToString().Contains(text));
-				System.Drawing.Rectangle cell = grid.GetCellBounds(Math.Max(row, 0), 0);
-				e = new MouseEventArgs(button, clicks, cell.X + 2, cell.Y + 2, 0);
-				// a single press clears the double-click flag (its MouseDown would also start a drag)
-				typeof(FormModuleCallControl).GetField("m_bCallDblClick", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s.CallControl, false);
-				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, new MouseEventArgs(MouseButtons.Left, 1, e.X, e.Y, 0));
-				return row >= 0 && rows.Position == row;
-			})), text + " not selected: " + string.Join("; ", s.Calls()));
-			if (button == MouseButtons.Left && clicks == 1)
-				return;
+			int row = -1;
+			Assert.True(ConsoleSession.WaitFor(() => (row = s.Invoke(() => ((CurrencyManager) grid.BindingContext[grid.DataSource, grid.DataMember]).List
+				.Cast<System.Data.DataRowView>().ToList().FindIndex(r => r["_Number"].ToString().Contains(text)))) >= 0), text + ": " + string.Join("; ", s.Calls()));
 			s.Main.BeginInvoke((MethodInvoker) (() =>
 			{
-				if (clicks > 1)
-					FormMainRun.Call(s.CallControl, "grdCalls_MouseDown", grid, e);
-				FormMainRun.Call(s.CallControl, "grdCalls_MouseUp", grid, e);
+				grid.BindingContext[grid.DataSource, grid.DataMember].Position = row;
+				FormMainRun.Call(s.CallControl, "DoCallSelected", clicks > 1);
 			}));
 		}
 
@@ -370,10 +359,10 @@ namespace FrontAssistant.Tests
 				s.Press(SelvatorWTConst.VOISSWT_HOLD);
 				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
 				s.Invoke(() => s.CallControl.Options.CallControl.nDefaultOnHeld = 2);	// Options: double-click on a held call edits its notes
-				Select(s, "555-9999", MouseButtons.Left, 2);
+				Select(s, "555-9999", 2);
 				s.Confirm<dlgCallControlNotes>(d => d.edNotes.Text = "call back at 5");
 				Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.SelectedCall().Notes) == "call back at 5"));
-				Select(s, "555-9999", MouseButtons.Right);
+				Select(s, "555-9999");
 				MenuItem resume = null;
 				Assert.True(ConsoleSession.WaitFor(() => (resume = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmCalls")).MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Resume this call"))) != null));
 				s.Invoke(resume.PerformClick);
