@@ -214,5 +214,97 @@ namespace FrontAssistant.Tests
 				Assert.Null(run.Error);
 			}
 		}
+
+		[Fact]
+		public void PhonesHideNamesNameOrderButtonSizeVipsAndSort()
+		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
+			using (FormMainRun run = new FormMainRun())
+			{
+				run.LogIn(pbx);
+				Until(() => run.Form.Visible);
+				FormModulePhones phones = Module<FormModulePhones>(run);
+				PhoneList list = (PhoneList)FormMainRun.Field(phones, "pl_PhoneList");
+				run.OnUi(() => Call(phones, "OnAddPhones", phones, new DirectoryAddEntriesEvent(new ArrayList { "1003", "1002" })));
+				Until(() => Phones(run, list).Length == 2);
+				// the labels painted, in list order (a VIPs-only list paints the others blank)
+				Func<string> shown = () => run.OnUi(() => string.Join("|", list.Items.Cast<object>().Where(i => !list.bShowVipsOnlys || (bool)FormMainRun.Field(i, "IsVip")).Select(i => System.Text.RegularExpressions.Regex.Replace(((string)FormMainRun.Field(i, "Label")).Trim(), " +", " "))));
+				Action<string> menu = name => run.OnUi(() => { ((MenuItem)FormMainRun.Field(phones, name)).PerformClick(); return 0; });
+				Assert.Equal("Maria Lopez 1003|David Kowalski 1002", shown());
+
+				menu("mi_HideName");
+				Assert.Equal("1003|1002", shown());
+				menu("mi_HideName");
+				menu("mi_ShowLastNameFirst");
+				Assert.Equal("Lopez, Maria 1003|Kowalski, David 1002", shown());
+				menu("mi_ShowLastNameFirst");
+
+				// phone entry size: Large, then back to the global setting
+				menu("mi_PhoneSize_Large");
+				Assert.Equal(30, run.OnUi(() => list.ItemHeight));
+				Assert.True(((MenuItem)FormMainRun.Field(phones, "mi_PhoneSize_Large")).Checked);
+				menu("mi_PhoneSize_Default");
+				Assert.Equal(ButtonSize.SMALL, run.OnUi(() => list.ButtonSize));
+
+				// sort by extension, then by name twice (ascending, descending)
+				Func<string, int> sort = b => run.OnUi(() => { ((Button)FormMainRun.Field(phones, b)).PerformClick(); return 0; });
+				sort("bnSortByExtension");
+				Assert.Equal("David Kowalski 1002|Maria Lopez 1003", shown());
+				sort("bnSortByName");
+				sort("bnSortByName");
+				Assert.Equal("Maria Lopez 1003|David Kowalski 1002", shown());
+
+				// Kowalski clicked and marked VIP: listed first, then the only one listed
+				run.OnUi(() => Call(phones, "pl_PhoneList_OnButtonClick", list, new PhoneListEventArgs("1002", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
+				menu("mi_MarkVIP");
+				menu("mi_ShowVIPsFirst");
+				Assert.Equal("David Kowalski 1002|Maria Lopez 1003", shown());
+				menu("mi_ShowVIPsOnly");
+				Assert.Equal("David Kowalski 1002", shown());
+				menu("mi_ShowVIPsOnly");
+				menu("mi_ShowVIPsFirst");
+				Assert.Null(run.Error);
+			}
+		}
+
+		[Fact]
+		public void DirectoryColumnDraggedOntoAnotherSwapsAndStays()
+		{
+			using (PbxStandInProcess pbx = new PbxStandInProcess())
+			using (FormMainRun run = new FormMainRun())
+			{
+				run.LogIn(pbx);
+				Until(() => run.Form.Visible);
+				FormModuleDirectory dir = Module<FormModuleDirectory>(run);
+				DataGrid grid = (DataGrid)FormMainRun.Field(dir, "m_gridDirectory");
+				Until(() => run.OnUi(() => ((DataTable)FormMainRun.Field(dir, "m_tableDirectory")).Rows.Count) == 6);
+				Func<string> columns = () => run.OnUi(() => string.Join(",", grid.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).Where(n => n.Length > 0)));
+				string before = columns();
+				string[] names = before.Split(',');
+				// press on the first column's header, move onto the third's and release there
+				Func<int, System.Drawing.Point> header = col => run.OnUi(() =>
+				{
+					System.Drawing.Rectangle cell = grid.GetCellBounds(0, col);
+					int y = Enumerable.Range(0, cell.Y).First(h => grid.HitTest(cell.X + 5, h).Type == DataGrid.HitTestType.ColumnHeader);
+					return new System.Drawing.Point(cell.X + cell.Width / 2, y + 2);
+				});
+				System.Drawing.Point from = header(0), to = header(2);
+				run.OnUi(() =>
+				{
+					FormMainRun.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+					FormMainRun.Call(grid, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+					FormMainRun.Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+					return 0;
+				});
+				string swapped = string.Join(",", new[] { names[2], names[1], names[0] }.Concat(names.Skip(3)));
+				Assert.Equal(swapped, columns());
+
+				// the grid is laid out again when a column is hidden and shown: the new order stays
+				run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
+				run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
+				Assert.Equal(swapped, columns());
+				Assert.Null(run.Error);
+			}
+		}
 	}
 }

@@ -32,6 +32,9 @@ namespace FrontAssistant
 		/// </summary>
 		public static Image GetScreenshot(IntPtr windowHandle, Point location, Size size)
 		{
+			// Mono has no user32 window DC to copy from (the call would throw): the preview stays blank there
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				return new Bitmap(size.Width, size.Height);
 			Image img = new Bitmap(size.Width, size.Height);
 			using (Graphics g = Graphics.FromImage(img))
 			{
