@@ -507,5 +507,69 @@ namespace FrontAssistant.Tests
 				Assert.Null(s.Error);
 			}
 		}
+
+		/// <summary>The monitored phone's lamp as the Phones list shows it: "call state:image".</summary>
+		private static string Lamp(ConsoleSession s, ListBox list, string ext) => s.Invoke(() => list.Items.Cast<object>()
+			.Where(i => (string) ConsoleSession.Field(i, "Extension") == ext)
+			.Select(i => i.GetType().GetProperty("CallState").GetValue(i) + ":" + ConsoleSession.Field(i, "ImageIndex")).FirstOrDefault());
+
+		[Fact]
+		public void PhonesLampsFollowCallsAndPhonesDialTransferAndTakeDroppedCall()
+		{
+			using (ConsoleSession s = new ConsoleSession())
+			{
+				FormModulePhones phones = s.Module<FormModulePhones>("fmPhones");
+				ListBox list = (ListBox) ConsoleSession.Field(phones, "pl_PhoneList");
+				s.Invoke(() => phones.OnAddPhones(phones, new DirectoryAddEntriesEvent(new System.Collections.ArrayList { "1002" })));
+				Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Idle:2"), Lamp(s, list, "1002") + s.Error);
+				// Kowalski clicked in the list
+				s.Invoke(() => FormMainRun.Call(phones, "pl_PhoneList_OnButtonClick", list, new PhoneListEventArgs("1002", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
+
+				// 1002 calls out from its own phone: connected, idle again when it hangs up
+				SelvatorAPIClient phone = Phone("1002", "2345");
+				try
+				{
+					SelvatorNewCallEvent call = new SelvatorNewCallEvent();
+					Assert.True(phone.MakeCall("1002", "5557777", 0, "1002", 5000, call));
+					Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Connected:6"), Lamp(s, list, "1002"));
+					Assert.True(phone.DropCall("1002", call.OidCall, 5000));
+					Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Idle:2"), Lamp(s, list, "1002"));
+				}
+				finally
+				{
+					phone.Close();
+				}
+
+				// Dial... from the phone's menu: the make-call dialog has 1002, which rings; idle when the call ends
+				s.Main.BeginInvoke((MethodInvoker) (() => ((MenuItem) ConsoleSession.Field(phones, "mi_Dial")).PerformClick()));
+				s.Confirm<dlgCallControlMakeCall>(d => Assert.Equal("1002", d.cbPhoneNumber.Text));
+				Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Ringing:3"), Lamp(s, list, "1002") + string.Join("; ", s.Calls()));
+				Assert.True(s.WaitForCall("1002"), string.Join("; ", s.Calls()) + s.Error);
+				Select(s, "1002");
+				s.Press(SelvatorWTConst.VOISSWT_DROP);
+				s.Answer("btYes");
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0 && Lamp(s, list, "1002") == "Idle:2"), Lamp(s, list, "1002") + string.Join("; ", s.Calls()));
+
+				// the Transfer action hands a call to the selected phone (here to its voicemail)
+				Call(s, "5559999", "555-9999");
+				s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(phones, "lbPhoneActions_OnButtonClick", ConsoleSession.Field(phones, "lbPhoneActions"), new ButtonListEventArgs(1))));
+				s.Confirm<dlgCallControlTransfer>(d => { Assert.Equal("1002", d.cbPhoneNumber.Text); d.rbVoiceMail.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+
+				// a call dragged from the call list and dropped on Kowalski's phone is transferred to him: it rings
+				Call(s, "5558888", "555-8888");
+				s.Main.BeginInvoke((MethodInvoker) (() =>
+				{
+					int row = list.Items.Cast<object>().ToList().FindIndex(i => (string) ConsoleSession.Field(i, "Extension") == "1002");
+					System.Drawing.Rectangle r = list.GetItemRectangle(row);
+					System.Drawing.Point at = list.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+					DataObject data = new DataObject(Utils.MouseData_Encode(eModule.CALLCONTROL, ""));
+					FormMainRun.Call(phones, "pl_PhoneList_DragDrop", list, new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Link, DragDropEffects.Link));
+				}));
+				s.Confirm<dlgCallControlTransfer>(d => { Assert.Equal("1002", d.cbPhoneNumber.Text); d.rbImmediate.Checked = true; });
+				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0 && Lamp(s, list, "1002") == "Ringing:3"), Lamp(s, list, "1002") + string.Join("; ", s.Calls()));
+				Assert.Null(s.Error);
+			}
+		}
 	}
 }

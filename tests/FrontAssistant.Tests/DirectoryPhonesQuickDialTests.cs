@@ -277,7 +277,7 @@ namespace FrontAssistant.Tests
 				Until(() => run.Form.Visible);
 				FormModuleDirectory dir = Module<FormModuleDirectory>(run);
 				DataGrid grid = (DataGrid)FormMainRun.Field(dir, "m_gridDirectory");
-				Until(() => run.OnUi(() => ((DataTable)FormMainRun.Field(dir, "m_tableDirectory")).Rows.Count) == 6);
+				Until(() => run.OnUi(() => ((DataTable)FormMainRun.Field(dir, "m_tableDirectory")).Rows.Count == 6 && grid.TableStyles.Count > 0 && grid.VisibleRowCount > 0));
 				Func<string> columns = () => run.OnUi(() => string.Join(",", grid.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).Where(n => n.Length > 0)));
 				string before = columns();
 				string[] names = before.Split(',');
