@@ -267,43 +267,62 @@ namespace FrontAssistant.Tests
 			}
 		}
 
+		/// <summary>The Directory grid, once laid out, and its columns as shown (mapping names).</summary>
+		private static Func<string> DirectoryColumns(FormMainRun run, out FormModuleDirectory dir, out DataGrid grid)
+		{
+			FormModuleDirectory d = dir = Module<FormModuleDirectory>(run);
+			DataGrid g = grid = (DataGrid)FormMainRun.Field(dir, "m_gridDirectory");
+			Until(() => run.OnUi(() => ((DataTable)FormMainRun.Field(d, "m_tableDirectory")).Rows.Count == 6 && g.TableStyles.Count > 0 && g.VisibleRowCount > 0));
+			return () => run.OnUi(() => string.Join(",", g.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName)));
+		}
+
 		[Fact]
 		public void DirectoryColumnDraggedOntoAnotherSwapsAndStays()
 		{
 			using (PbxStandInProcess pbx = new PbxStandInProcess())
-			using (FormMainRun run = new FormMainRun())
 			{
-				run.LogIn(pbx);
-				Until(() => run.Form.Visible);
-				FormModuleDirectory dir = Module<FormModuleDirectory>(run);
-				DataGrid grid = (DataGrid)FormMainRun.Field(dir, "m_gridDirectory");
-				Until(() => run.OnUi(() => ((DataTable)FormMainRun.Field(dir, "m_tableDirectory")).Rows.Count == 6 && grid.TableStyles.Count > 0 && grid.VisibleRowCount > 0));
-				Func<string> columns = () => run.OnUi(() => string.Join(",", grid.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).Where(n => n.Length > 0)));
-				string before = columns();
-				string[] names = before.Split(',');
-				// press on the first column's header, move onto the third's and release there
-				Func<int, System.Drawing.Point> header = col => run.OnUi(() =>
+				string swapped;
+				using (FormMainRun run = new FormMainRun())
 				{
-					System.Drawing.Rectangle cell = grid.GetCellBounds(0, col);
-					int y = Enumerable.Range(0, cell.Y).First(h => grid.HitTest(cell.X + 5, h).Type == DataGrid.HitTestType.ColumnHeader);
-					return new System.Drawing.Point(cell.X + cell.Width / 2, y + 2);
-				});
-				System.Drawing.Point from = header(0), to = header(2);
-				run.OnUi(() =>
-				{
-					FormMainRun.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
-					FormMainRun.Call(grid, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
-					FormMainRun.Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
-					return 0;
-				});
-				string swapped = string.Join(",", new[] { names[2], names[1], names[0] }.Concat(names.Skip(3)));
-				Assert.Equal(swapped, columns());
+					run.LogIn(pbx);
+					Until(() => run.Form.Visible);
+					Func<string> columns = DirectoryColumns(run, out FormModuleDirectory dir, out DataGrid grid);
+					string[] names = columns().Split(',');
+					// press on the first column's header, move onto the third's and release there
+					Func<int, System.Drawing.Point> header = col => run.OnUi(() =>
+					{
+						System.Drawing.Rectangle cell = grid.GetCellBounds(0, col);
+						int y = Enumerable.Range(0, cell.Y).First(h => grid.HitTest(cell.X + 5, h).Type == DataGrid.HitTestType.ColumnHeader);
+						return new System.Drawing.Point(cell.X + cell.Width / 2, y + 2);
+					});
+					System.Drawing.Point from = header(0), to = header(2);
+					run.OnUi(() =>
+					{
+						FormMainRun.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+						FormMainRun.Call(grid, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+						FormMainRun.Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+						return 0;
+					});
+					swapped = string.Join(",", new[] { names[2], names[1], names[0] }.Concat(names.Skip(3)));
+					Assert.Equal(swapped, columns());
 
-				// the grid is laid out again when a column is hidden and shown: the new order stays
-				run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
-				run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
-				Assert.Equal(swapped, columns());
-				Assert.Null(run.Error);
+					// the grid is laid out again when a column is hidden and shown: the new order stays
+					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
+					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
+					Assert.Equal(swapped, columns());
+					Assert.Null(run.Error);
+				}
+				// and at the next start; Reset Column Order brings the first order back
+				using (FormMainRun run = new FormMainRun())
+				{
+					run.LogIn(pbx);
+					Until(() => run.Form.Visible);
+					Func<string> columns = DirectoryColumns(run, out FormModuleDirectory dir, out DataGrid grid);
+					Assert.Equal(swapped, columns());
+					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Reset_ColumnOrder")).PerformClick(); return 0; });
+					Assert.NotEqual(swapped, columns());
+					Assert.Null(run.Error);
+				}
 			}
 		}
 	}
