@@ -34,6 +34,10 @@ namespace FrontAssistant.Tests
 
 		private static TreeView Tree(FormModuleAccess access) => (TreeView)FormMainRun.Field(access, "tvPhones");
 
+		/// <summary>Waits until the phones tree shows these phones.</summary>
+		private static void TreeShows(FormMainRun run, FormModuleAccess access, params string[] phones) =>
+			Assert.True(ConsoleSession.WaitFor(() => Texts(run, Tree(access).Nodes).SequenceEqual(phones)), string.Join(",", Texts(run, Tree(access).Nodes)));
+
 		private static string[] Texts(FormMainRun run, TreeNodeCollection nodes) => run.OnUi(() => nodes.Cast<TreeNode>().Select(n => n.Text.Trim()).ToArray());
 
 		/// <summary>Selects a node by its path of indexes, which shows its call log or voicemail.</summary>
@@ -88,8 +92,7 @@ namespace FrontAssistant.Tests
 					FormModuleAccess access = Start(run, pbx, "1001");
 					// dragging a Directory row onto the phones adds it too
 					run.OnUi(() => { Call(access, "tvPhones_DragDrop", Tree(access), new DragEventArgs(new DataObject(Utils.MouseData_Encode(eModule.DIRECTORY, "1002")), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)); return 0; });
-					Thread.Sleep(500);
-					Assert.Equal(new[] { "1001", "1002" }, Texts(run, Tree(access).Nodes));
+					TreeShows(run, access, "1001", "1002");
 
 					// a wrong password is refused; the right one shows the mailboxes with their call log and folders
 					Assert.Contains("password is not valid", SignIn(run, access, 1, "0000"));
@@ -110,10 +113,10 @@ namespace FrontAssistant.Tests
 				using (FormMainRun run = new FormMainRun())
 				{
 					FormModuleAccess access = Start(run, pbx);
-					Assert.Equal(new[] { "1001", "1002" }, Texts(run, Tree(access).Nodes));
+					TreeShows(run, access, "1001", "1002");
 					Select(run, access, 1);
 					Act(run, access, "grdVoiceMail", FormModuleAccess.ACTION_REMOVE_PHONE);
-					Assert.Equal(new[] { "1001" }, Texts(run, Tree(access).Nodes));
+					TreeShows(run, access, "1001");
 					Assert.Null(run.Error);
 				}
 			}

@@ -552,7 +552,7 @@ namespace FrontAssistant.Tests
 					int row = list.Items.Cast<object>().ToList().FindIndex(i => (string) ConsoleSession.Field(i, "Extension") == "1002");
 					System.Drawing.Rectangle r = list.GetItemRectangle(row);
 					System.Drawing.Point at = list.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
-					DataObject data = new DataObject(Utils.MouseData_Encode(eModule.CALLCONTROL, ""));
+					DataObject data = new DataObject("CALL_CONTROL,");	// what the call list drags
 					FormMainRun.Call(phones, "pl_PhoneList_DragDrop", list, new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Link, DragDropEffects.Link));
 				}));
 				s.Confirm<dlgCallControlTransfer>(d => { Assert.Equal("1002", d.cbPhoneNumber.Text); d.rbImmediate.Checked = true; });

@@ -19,6 +19,10 @@ namespace FrontAssistant.Tests
 			StandIn = new PbxStandInProcess();
 			Utility.Settings.IniReader.Write("Login", "PhonePwd", Utils.EncryptText(rememberedPassword));
 			Utility.Settings.IniReader.Write("Login", "DbAgentIP", "127.0.0.1:" + StandIn.Port);
+			// what an earlier login of the first user left (auto-login reads it)
+			Utility.Settings.IniReader.Write("Login", "PhoneNum", "5551001");
+			Utility.Settings.IniReader.Write("Login", "CallAgent_IP1", "127.0.0.1");
+			Utility.Settings.IniReader.Write("Login", "CallAgent_IP2", "");
 			Utility.Settings.WebUpdaterIp = "";	// no update server: no update check after login
 			m_run = new FormMainRun();
 			try

@@ -49,9 +49,11 @@ namespace FrontAssistant.Tests
 				// Refresh reloads the same rows
 				run.OnUi(() => Call(dir, "lbDirectoryActions_OnButtonClick", (object)dir, new ButtonListEventArgs(3)));
 				Thread.Sleep(2000);
-				Until(() => rows().Length == 6);
+				Until(() => rows().Length == 6 && run.OnUi(() => grid.DataSource == table));	// bound again once reloaded
 
-				// Find, Next, Clear
+				// Find, Next, Clear in the search bar (the menu's "show search bar" when the INI keeps it hidden)
+				if (!run.OnUi(() => ((Control)FormMainRun.Field(dir, "panelSearch")).Visible))
+					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_ShowSearchBar")).PerformClick(); return 0; });
 				TextBox find = (TextBox)FormMainRun.Field(dir, "textFind");
 				Button bnFind = (Button)FormMainRun.Field(dir, "bnFind");
 				Func<string> current = () => run.OnUi(() => ((DataRowView)grid.BindingContext[grid.DataSource, grid.DataMember].Current)["lastName"].ToString());
@@ -87,10 +89,12 @@ namespace FrontAssistant.Tests
 				Thread.Sleep(2000);
 				Until(() => rows().Contains("Kowalski:1002:5551002:5559999"));
 
-				// dial Lopez: Call Control's make-call dialog opens with her number
+				// dial Lopez: Call Control's make-call dialog opens with her number, and OK places the call
 				Form dial = run.Open(() => Call(dir, "Do_Dial", "1003"), "dlgCallControlMakeCall");
 				Assert.Contains("|1003|", Texts(dial));
-				dial.Invoke((MethodInvoker)dial.Close);
+				Click(dial, "btOk");
+				DataTable calls = (DataTable)FormMainRun.Field(Module<FormModuleCallControl>(run), "m_tableCalls");
+				Until(() => run.OnUi(() => calls.Rows.Cast<DataRow>().Any(r => r["_Number"].ToString().Contains("1003"))));
 
 				// add Kowalski to Phones and to VM/Logs
 				select("Kowalski");

@@ -4828,12 +4828,12 @@ namespace FrontAssistant
 		private void grdCalls_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 			DataGrid.HitTestInfo	Hit		= grdCalls.HitTest(e.X, e.Y);
-			// A single left click on a cell starts a link drag carrying "CALLCONTROL:". A double
+			// A single left click on a cell starts a link drag carrying "CALL_CONTROL,". A double
 			// click is remembered instead, for MouseUp.
 			m_bCallDblClick					= (Hit.Type == DataGrid.HitTestType.Cell && e.Button == MouseButtons.Left && e.Clicks > 1);
 			if(!m_bCallDblClick && e.Button == MouseButtons.Left && Hit.Type == DataGrid.HitTestType.Cell)
 				{
-				grdCalls.DoDragDrop(Utils.MouseData_Encode(eModule.CALLCONTROL, ""), DragDropEffects.Link);
+				grdCalls.DoDragDrop("CALL_CONTROL,", DragDropEffects.Link);
 				}
 			}
 

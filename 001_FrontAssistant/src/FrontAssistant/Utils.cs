@@ -80,22 +80,24 @@ namespace FrontAssistant
 
 		#region Drag and drop data
 		/// <summary>
-		/// Text dragged between modules: "&lt;source module&gt;:&lt;data&gt;", e.g. "DIRECTORY:1001".
+		/// Text dragged between modules: "&lt;source module&gt;,&lt;data&gt;", e.g. "DIRECTORY,1001"; the call list drags
+		/// "CALL_CONTROL,", so underscores in the module's name are not significant.
 		/// </summary>
 		public static string MouseData_Encode(eModule module, string strData)
 		{
-			return module.ToString() + ":" + strData;
+			return module.ToString() + "," + strData;
 		}
 		/// <summary>
 		/// Splits text made by MouseData_Encode; other text leaves both arguments as they are.
 		/// </summary>
 		public static void MouseData_Decode(string strMouseData, ref eModule module, ref string strData)
 		{
-			int nColon = strMouseData.IndexOf(':');
-			if (nColon <= 0 || !Enum.IsDefined(typeof(eModule), strMouseData.Substring(0, nColon)))
+			int nComma = strMouseData.IndexOf(',');
+			string strModule = nComma <= 0 ? "" : strMouseData.Substring(0, nComma).Replace("_", "");
+			if (!Enum.IsDefined(typeof(eModule), strModule))
 				return;
-			module = (eModule) Enum.Parse(typeof(eModule), strMouseData.Substring(0, nColon));
-			strData = strMouseData.Substring(nColon + 1);
+			module = (eModule) Enum.Parse(typeof(eModule), strModule);
+			strData = strMouseData.Substring(nComma + 1);
 		}
 		#endregion
 
