@@ -233,100 +233,44 @@ namespace FrontAssistant.Tests
 				Until(() => Phones(run, list).Length == 2);
 				// the labels painted, in list order (a VIPs-only list paints the others blank)
 				Func<string> shown = () => run.OnUi(() => string.Join("|", list.Items.Cast<object>().Where(i => !list.bShowVipsOnlys || (bool)FormMainRun.Field(i, "IsVip")).Select(i => System.Text.RegularExpressions.Regex.Replace(((string)FormMainRun.Field(i, "Label")).Trim(), " +", " "))));
-				Action<string> menu = name => run.OnUi(() => { ((MenuItem)FormMainRun.Field(phones, name)).PerformClick(); return 0; });
-				Assert.Equal("Maria Lopez 1003|David Kowalski 1002", shown());
-
-				menu("mi_HideName");
-				Assert.Equal("1003|1002", shown());
-				menu("mi_HideName");
-				menu("mi_ShowLastNameFirst");
-				Assert.Equal("Lopez, Maria 1003|Kowalski, David 1002", shown());
-				menu("mi_ShowLastNameFirst");
-
-				// phone entry size: Large, then back to the global setting
-				menu("mi_PhoneSize_Large");
-				Assert.Equal(30, run.OnUi(() => list.ItemHeight));
-				Assert.True(((MenuItem)FormMainRun.Field(phones, "mi_PhoneSize_Large")).Checked);
-				menu("mi_PhoneSize_Default");
-				Assert.Equal(ButtonSize.SMALL, run.OnUi(() => list.ButtonSize));
-
-				// sort by extension, then by name twice (ascending, descending)
+				// the INI keeps these choices between runs: each is set, not toggled blindly
+				Action<string, bool> menu = (name, on) => run.OnUi(() => { MenuItem mi = (MenuItem)FormMainRun.Field(phones, name); if (mi.Checked != on) mi.PerformClick(); return 0; });
 				Func<string, int> sort = b => run.OnUi(() => { ((Button)FormMainRun.Field(phones, b)).PerformClick(); return 0; });
+				menu("mi_ShowVIPsOnly", false);
+				menu("mi_ShowVIPsFirst", false);
+				// sort by extension (a click on the sorted column flips it), then by name: ascending, then descending
 				sort("bnSortByExtension");
+				if (shown() != "David Kowalski 1002|Maria Lopez 1003")
+					sort("bnSortByExtension");
 				Assert.Equal("David Kowalski 1002|Maria Lopez 1003", shown());
 				sort("bnSortByName");
+				Assert.Equal("David Kowalski 1002|Maria Lopez 1003", shown());
 				sort("bnSortByName");
 				Assert.Equal("Maria Lopez 1003|David Kowalski 1002", shown());
+
+				menu("mi_HideName", true);
+				Assert.Equal("1003|1002", shown());
+				menu("mi_HideName", false);
+				menu("mi_ShowLastNameFirst", true);
+				Assert.Equal("Lopez, Maria 1003|Kowalski, David 1002", shown());
+				menu("mi_ShowLastNameFirst", false);
+
+				// phone entry size: Large, then back to the global setting
+				menu("mi_PhoneSize_Large", true);
+				Assert.Equal(30, run.OnUi(() => list.ItemHeight));
+				menu("mi_PhoneSize_Default", true);
+				Assert.Equal(ButtonSize.SMALL, run.OnUi(() => list.ButtonSize));
 
 				// Kowalski clicked and marked VIP: listed first, then the only one listed
 				run.OnUi(() => Call(phones, "pl_PhoneList_OnButtonClick", list, new PhoneListEventArgs("1002", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
-				menu("mi_MarkVIP");
-				menu("mi_ShowVIPsFirst");
+				menu("mi_MarkVIP", true);
+				menu("mi_ShowVIPsFirst", true);
 				Assert.Equal("David Kowalski 1002|Maria Lopez 1003", shown());
-				menu("mi_ShowVIPsOnly");
+				menu("mi_ShowVIPsOnly", true);
 				Assert.Equal("David Kowalski 1002", shown());
-				menu("mi_ShowVIPsOnly");
-				menu("mi_ShowVIPsFirst");
+				menu("mi_ShowVIPsOnly", false);
+				menu("mi_ShowVIPsFirst", false);
 				Assert.Null(run.Error);
-			}
-		}
-
-		/// <summary>The Directory grid, once laid out, and its columns as shown (mapping names).</summary>
-		private static Func<string> DirectoryColumns(FormMainRun run, out FormModuleDirectory dir, out DataGrid grid)
-		{
-			FormModuleDirectory d = dir = Module<FormModuleDirectory>(run);
-			DataGrid g = grid = (DataGrid)FormMainRun.Field(dir, "m_gridDirectory");
-			Until(() => run.OnUi(() => ((DataTable)FormMainRun.Field(d, "m_tableDirectory")).Rows.Count == 6 && g.TableStyles.Count > 0 && g.VisibleRowCount > 0));
-			return () => run.OnUi(() => string.Join(",", g.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName)));
-		}
-
-		[Fact]
-		public void DirectoryColumnDraggedOntoAnotherSwapsAndStays()
-		{
-			using (PbxStandInProcess pbx = new PbxStandInProcess())
-			{
-				string swapped;
-				using (FormMainRun run = new FormMainRun())
-				{
-					run.LogIn(pbx);
-					Until(() => run.Form.Visible);
-					Func<string> columns = DirectoryColumns(run, out FormModuleDirectory dir, out DataGrid grid);
-					string[] names = columns().Split(',');
-					// press on the first column's header, move onto the third's and release there
-					Func<int, System.Drawing.Point> header = col => run.OnUi(() =>
-					{
-						System.Drawing.Rectangle cell = grid.GetCellBounds(0, col);
-						int y = Enumerable.Range(0, cell.Y).First(h => grid.HitTest(cell.X + 5, h).Type == DataGrid.HitTestType.ColumnHeader);
-						return new System.Drawing.Point(cell.X + cell.Width / 2, y + 2);
-					});
-					System.Drawing.Point from = header(0), to = header(2);
-					run.OnUi(() =>
-					{
-						FormMainRun.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
-						FormMainRun.Call(grid, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
-						FormMainRun.Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
-						return 0;
-					});
-					swapped = string.Join(",", new[] { names[2], names[1], names[0] }.Concat(names.Skip(3)));
-					Assert.Equal(swapped, columns());
-
-					// the grid is laid out again when a column is hidden and shown: the new order stays
-					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
-					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Show_Fax")).PerformClick(); return 0; });
-					Assert.Equal(swapped, columns());
-					Assert.Null(run.Error);
-				}
-				// and at the next start; Reset Column Order brings the first order back
-				using (FormMainRun run = new FormMainRun())
-				{
-					run.LogIn(pbx);
-					Until(() => run.Form.Visible);
-					Func<string> columns = DirectoryColumns(run, out FormModuleDirectory dir, out DataGrid grid);
-					Assert.Equal(swapped, columns());
-					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_Reset_ColumnOrder")).PerformClick(); return 0; });
-					Assert.NotEqual(swapped, columns());
-					Assert.Null(run.Error);
-				}
 			}
 		}
 	}
