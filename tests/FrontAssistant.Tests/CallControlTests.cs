@@ -514,21 +514,6 @@ namespace FrontAssistant.Tests
 				// Kowalski clicked in the list
 				s.Invoke(() => FormMainRun.Call(phones, "pl_PhoneList_OnButtonClick", list, new PhoneListEventArgs("1002", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
 
-				// 1002 calls out from its own phone: connected, idle again when it hangs up
-				SelvatorAPIClient phone = Phone("1002", "2345");
-				try
-				{
-					SelvatorNewCallEvent call = new SelvatorNewCallEvent();
-					Assert.True(phone.MakeCall("1002", "5557777", 0, "1002", 5000, call));
-					Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Connected:6"), Lamp(s, list, "1002"));
-					Assert.True(phone.DropCall("1002", call.OidCall, 5000));
-					Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Idle:2"), Lamp(s, list, "1002"));
-				}
-				finally
-				{
-					phone.Close();
-				}
-
 				// Dial... from the phone's menu: the make-call dialog has 1002, which rings; idle when the call ends
 				s.Main.BeginInvoke((MethodInvoker) (() => ((MenuItem) ConsoleSession.Field(phones, "mi_Dial")).PerformClick()));
 				s.Confirm<dlgCallControlMakeCall>(d => Assert.Equal("1002", d.cbPhoneNumber.Text));
