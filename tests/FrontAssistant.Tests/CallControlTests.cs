@@ -86,10 +86,10 @@ namespace FrontAssistant.Tests
 				try
 				{
 					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
-					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("1002", "Ringing");
 					Assert.NotNull(s.WaitForForm("dlgCallControlDisposition"));
 					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
-					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("1002", "Active");
 				}
 				finally
 				{
@@ -104,16 +104,14 @@ namespace FrontAssistant.Tests
 		{
 			using (ConsoleSession s = new ConsoleSession())
 			{
-				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
-				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_HOLD);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "On hold");
 				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "Active");
 				s.Press(SelvatorWTConst.VOISSWT_DROP);
 				s.Answer("btYes");
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
 		}
@@ -139,9 +137,7 @@ namespace FrontAssistant.Tests
 		{
 			using (ConsoleSession s = new ConsoleSession())
 			{
-				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
-				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_PARK);
 				string slot = null;
 				s.Confirm<dlgCallControlParkCall>(d => slot = d.txtParkTo.Text);
@@ -149,7 +145,7 @@ namespace FrontAssistant.Tests
 				Assert.True(ConsoleSession.WaitFor(() => !s.Calls().Any(c => c.Contains("Active"))), string.Join("; ", s.Calls()) + s.Error);
 				s.Press(SelvatorWTConst.VOISSWT_GROUP_PICKUP);
 				s.Confirm<dlgCallControlPickupCall>(d => d.edPhoneNumber.Text = slot);
-				Assert.True(s.WaitForCall("Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("Active");
 				Assert.Null(s.Error);
 			}
 		}
@@ -159,12 +155,10 @@ namespace FrontAssistant.Tests
 		{
 			using (ConsoleSession s = new ConsoleSession())
 			{
-				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
-				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
 				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbImmediate.Checked = true; });
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
 		}
@@ -174,13 +168,11 @@ namespace FrontAssistant.Tests
 		{
 			using (ConsoleSession s = new ConsoleSession())
 			{
-				s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
-				s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
 				s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
-				Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-8888", "Active");
+				s.AssertCall("555-9999", "On hold");
 				Assert.Null(s.Error);
 			}
 		}
@@ -188,12 +180,10 @@ namespace FrontAssistant.Tests
 		/// <summary>A call to 5559999, a conference call to 5558888 added and completed: one conference row.</summary>
 		private static void Conference(ConsoleSession s)
 		{
-			s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
-			s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "5559999");
-			Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+			Call(s, "5559999", "555-9999");
 			s.Press(SelvatorWTConst.VOISSWT_SETUP_CONF);
 			s.Confirm<dlgCallControlConference>(d => d.cbPhoneNumber.Text = "5558888");
-			Assert.True(s.WaitForCall("555-8888", "Active"), string.Join("; ", s.Calls()) + s.Error);
+			s.AssertCall("555-8888", "Active");
 			s.Press(SelvatorWTConst.VOISSWT_COMPLETE_CONF);
 			Assert.True(ConsoleSession.WaitFor(() => s.Calls().SequenceEqual(new[] { "Conference|2 people|Active" })), string.Join("; ", s.Calls()) + s.Error);
 		}
@@ -223,7 +213,7 @@ namespace FrontAssistant.Tests
 				Conference(s);
 				s.Press(SelvatorWTConst.VOISSWT_CONF_LEAVE);
 				s.Answer("btYes");
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
 		}
@@ -232,7 +222,7 @@ namespace FrontAssistant.Tests
 		{
 			s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
 			s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = number);
-			Assert.True(s.WaitForCall(shown, "Active"), string.Join("; ", s.Calls()) + s.Error);
+			s.AssertCall(shown, "Active");
 		}
 
 		/// <summary>Selects the row of the calls grid showing that text as a click on it does after its hit test (binding
@@ -259,10 +249,10 @@ namespace FrontAssistant.Tests
 				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
 				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "5557777"; d.rbSupervised.Checked = true; });
-				Assert.True(s.WaitForCall("555-7777", "Active"), string.Join("; ", s.Calls()) + s.Error);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-7777", "Active");
+				s.AssertCall("555-9999", "On hold");
 				s.Press(SelvatorWTConst.VOISSWT_COMPLETE_TRANSFER);
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
 		}
@@ -275,7 +265,7 @@ namespace FrontAssistant.Tests
 				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
 				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbVoiceMail.Checked = true; });
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
 		}
@@ -287,19 +277,19 @@ namespace FrontAssistant.Tests
 			{
 				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_HOLD);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "On hold");
 				Call(s, "5558888", "555-8888");
 				Select(s, "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_RESUME_CALL);
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
-				Assert.True(s.WaitForCall("555-8888", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "Active");
+				s.AssertCall("555-8888", "On hold");
 				s.Press(SelvatorWTConst.VOISSWT_TRANSFER_TO_ONHOLD);
 				s.Confirm<dlgCallControlTransferToHeld>(d =>
 				{
 					Assert.Equal(1, d.lbHeldCalls.Items.Count);
 					d.lbHeldCalls.SelectedIndex = 0;
 				});
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
 		}
@@ -313,10 +303,10 @@ namespace FrontAssistant.Tests
 				try
 				{
 					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
-					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("1002", "Ringing");
 					s.Press(SelvatorWTConst.VOISSWT_REDIRECT);
 					s.Confirm<dlgRedirectCall>(d => { d.rbRedirectToNumber.Checked = true; d.cbPhoneNumber.Text = "5557777"; });
-					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertNoCalls();
 				}
 				finally
 				{
@@ -337,15 +327,15 @@ namespace FrontAssistant.Tests
 				Call(s, "5559999", "555-9999");
 				Key(s, Keys.F3);
 				s.Answer("btYes");
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 				Key(s, Keys.F6);
 				MenuItem redial = null;
 				Assert.True(ConsoleSession.WaitFor(() => (redial = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmRedial")).MenuItems.Cast<MenuItem>().FirstOrDefault())) != null));
 				Assert.Equal("555-9999", redial.Text);
 				s.Invoke(redial.PerformClick);
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "Active");
 				Key(s, Keys.F4);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "On hold");
 				Assert.Null(s.Error);
 			}
 		}
@@ -357,7 +347,7 @@ namespace FrontAssistant.Tests
 			{
 				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_HOLD);
-				Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "On hold");
 				s.Invoke(() => s.CallControl.Options.CallControl.nDefaultOnHeld = 2);	// Options: double-click on a held call edits its notes
 				Select(s, "555-9999", 2);
 				s.Confirm<dlgCallControlNotes>(d => d.edNotes.Text = "call back at 5");
@@ -366,7 +356,7 @@ namespace FrontAssistant.Tests
 				MenuItem resume = null;
 				Assert.True(ConsoleSession.WaitFor(() => (resume = s.Invoke(() => ((ContextMenu) ConsoleSession.Field(s.CallControl, "cmCalls")).MenuItems.Cast<MenuItem>().FirstOrDefault(m => m.Text == "Resume this call"))) != null));
 				s.Invoke(resume.PerformClick);
-				Assert.True(s.WaitForCall("555-9999", "Active"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("555-9999", "Active");
 				Assert.Null(s.Error);
 			}
 		}
@@ -390,10 +380,10 @@ namespace FrontAssistant.Tests
 					typeof(FormModulePhones).GetField("m_strSelectedPhoneExt", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(phones, "1002");
 					s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(phones, "Do_CampOn")));
 					s.Confirm<dlgCallControlCampOn>();
-					Assert.True(s.WaitForCall("555-9999", "On hold"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("555-9999", "On hold");
 					Assert.True(phone.DropCall("1002", busy.OidCall, 5000));
 					s.Confirm<dlgCallControlCampOn>();
-					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertNoCalls();
 				}
 				finally
 				{
@@ -413,16 +403,16 @@ namespace FrontAssistant.Tests
 				{
 					SelvatorNewCallEvent first = new SelvatorNewCallEvent();
 					Assert.True(phone.MakeCall("1002", "1001", 0, "1002", 5000, first));
-					Assert.True(s.WaitForCall("1002", "Ringing"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("1002", "Ringing");
 					s.Press(SelvatorWTConst.VOISSWT_ANSWER_CALL);
-					Assert.True(s.WaitForCall("1002", "Active"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("1002", "Active");
 					s.Press(SelvatorWTConst.VOISSWT_VRING);
 					s.Answer("btYes");
 					Assert.True(phone.DropCall("1002", first.OidCall, 5000));
-					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertNoCalls();
 					Assert.True(phone.MakeCall("1002", "1001", 0, 5000));
 					Assert.True(ConsoleSession.WaitFor(() => s.Invoke(() => s.CallControl.Status).Contains("auto-redirected to virtual ring")), s.Invoke(() => s.CallControl.Status));
-					Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertNoCalls();
 				}
 				finally
 				{
@@ -487,7 +477,7 @@ namespace FrontAssistant.Tests
 					Thread.Sleep(500);
 					s.Press(SelvatorWTConst.VOISSWT_MAKE_CALL);
 					s.Confirm<dlgCallControlMakeCall>(d => d.cbPhoneNumber.Text = "1002");
-					Assert.True(s.WaitForCall("1002", "Failed"), string.Join("; ", s.Calls()) + s.Error);
+					s.AssertCall("1002", "Failed");
 				}
 				finally
 				{
@@ -518,7 +508,7 @@ namespace FrontAssistant.Tests
 				s.Main.BeginInvoke((MethodInvoker) (() => ((MenuItem) ConsoleSession.Field(phones, "mi_Dial")).PerformClick()));
 				s.Confirm<dlgCallControlMakeCall>(d => Assert.Equal("1002", d.cbPhoneNumber.Text));
 				Assert.True(ConsoleSession.WaitFor(() => Lamp(s, list, "1002") == "Ringing:3"), Lamp(s, list, "1002") + string.Join("; ", s.Calls()));
-				Assert.True(s.WaitForCall("1002"), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertCall("1002");
 				Select(s, "1002");
 				s.Press(SelvatorWTConst.VOISSWT_DROP);
 				s.Answer("btYes");
@@ -528,7 +518,7 @@ namespace FrontAssistant.Tests
 				Call(s, "5559999", "555-9999");
 				s.Main.BeginInvoke((MethodInvoker) (() => FormMainRun.Call(phones, "lbPhoneActions_OnButtonClick", ConsoleSession.Field(phones, "lbPhoneActions"), new ButtonListEventArgs(1))));
 				s.Confirm<dlgCallControlTransfer>(d => { Assert.Equal("1002", d.cbPhoneNumber.Text); d.rbVoiceMail.Checked = true; });
-				Assert.True(ConsoleSession.WaitFor(() => s.Calls().Length == 0), string.Join("; ", s.Calls()) + s.Error);
+				s.AssertNoCalls();
 
 				// a call dragged from the call list and dropped on Kowalski's phone is transferred to him: it rings
 				Call(s, "5558888", "555-8888");

@@ -52,8 +52,7 @@ namespace FrontAssistant.Tests
 		public T Module<T>(string field) => (T) Field(Main, field);
 
 		/// <summary>A private field of a form or control (the grids, buttons and labels the user sees).</summary>
-		public static object Field(object owner, string name) =>
-			owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+		public static object Field(object owner, string name) => FormMainRun.Field(owner, name);
 
 		/// <summary>Types the phone, password and agents into the login dialog and presses Login; true once the main
 		/// window shows.</summary>
@@ -103,8 +102,12 @@ namespace FrontAssistant.Tests
 		public string[] Calls() => Invoke(() => ((System.Data.DataTable) Field(CallControl, "m_tableCalls")).Rows.Cast<System.Data.DataRow>()
 			.Select(r => r["_Name"] + "|" + r["_Number"] + "|" + r["_State"]).ToArray());
 
-		/// <summary>Waits until some row of the calls grid contains each text; false if none did.</summary>
-		public bool WaitForCall(params string[] texts) => WaitFor(() => Calls().Any(c => texts.All(c.Contains)));
+		/// <summary>Waits until some row of the calls grid contains each text; fails the test, listing the rows, if none did.</summary>
+		public void AssertCall(params string[] texts) =>
+			Xunit.Assert.True(WaitFor(() => Calls().Any(c => texts.All(c.Contains))), string.Join("; ", Calls()) + Error);
+
+		/// <summary>Waits until the calls grid is empty; fails the test, listing the rows, if it never was.</summary>
+		public void AssertNoCalls() => Xunit.Assert.True(WaitFor(() => Calls().Length == 0), string.Join("; ", Calls()) + Error);
 
 		/// <summary>Presses a button (btYes, btNo...) of the confirmation box (MessageAlert) when it opens.</summary>
 		public void Answer(string button) => Confirm<MessageAlert>(null, button);
@@ -112,9 +115,7 @@ namespace FrontAssistant.Tests
 		/// <summary>Runs on the UI thread; fails after 15 s rather than hang when the UI thread died or is stuck.</summary>
 		public T Invoke<T>(Func<T> f)
 		{
-			// Mono recreates the main window's handle at start-up and login: wait for it rather than fail
-			for (int t = 0; !Main.IsHandleCreated && t < 100; t++)
-				Thread.Sleep(100);
+			m_run.WaitForHandle();
 			IAsyncResult r = Main.BeginInvoke(f);
 			if (!r.AsyncWaitHandle.WaitOne(15000))
 				throw new TimeoutException("the UI thread does not answer " + Error);

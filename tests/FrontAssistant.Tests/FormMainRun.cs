@@ -111,10 +111,15 @@ namespace FrontAssistant.Tests
 
 		public T OnUi<T>(Func<T> f)
 		{
-			// Mono recreates the main window's handle at start-up and login: wait for it rather than fail
+			WaitForHandle();
+			return (T)Form.Invoke(f);
+		}
+
+		/// <summary>Mono recreates the main window's handle at start-up and login: callers wait for it rather than fail.</summary>
+		public void WaitForHandle()
+		{
 			for (int t = 0; !Form.IsHandleCreated && t < 100; t++)
 				Thread.Sleep(100);
-			return (T)Form.Invoke(f);
 		}
 
 		public static object Field(object o, string name) =>
