@@ -50,18 +50,28 @@ namespace FrontAssistant.Tests
 			};
 			using (Process first = start(""))
 			{
-				Thread.Sleep(5000);
-				Assert.Equal("", box());
-				using (Process second = start(" DebugLevel=1"))
+				try
 				{
-					string shown = "";
-					for (int t = 0; t < 100 && shown == ""; t++, Thread.Sleep(100))
-						shown = box();
-					Assert.NotEqual("", shown);
-					Assert.False(first.HasExited);
-					second.Kill();
+					// the main window shows for a moment at start-up (longer on a busy machine) until its timer hides it
+					Thread.Sleep(5000);
+					for (int t = 0; t < 100 && box() != ""; t++)
+						Thread.Sleep(100);
+					Assert.Equal("", box());
+					using (Process second = start(" DebugLevel=1"))
+					{
+						string shown = "";
+						for (int t = 0; t < 100 && shown == ""; t++, Thread.Sleep(100))
+							shown = box();
+						Assert.NotEqual("", shown);
+						Assert.False(first.HasExited);
+						second.Kill();
+					}
 				}
-				first.Kill();
+				finally
+				{
+					// a first instance left running would make every later start in this run say "already running"
+					first.Kill();
+				}
 			}
 		}
 	}
