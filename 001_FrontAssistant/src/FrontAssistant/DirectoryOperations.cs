@@ -95,7 +95,7 @@ namespace FrontAssistant
 					foreach (Delegate delFunc in myDelegates)
 					{
 						if (m_SyncObj != null)
-							m_SyncObj.Invoke(delFunc, new object[] {this, ea});
+							SyncInvoke(delFunc, new object[] {this, ea});
 						else
 							delFunc.DynamicInvoke(new object[] {this, ea});
 					}
@@ -112,6 +112,26 @@ namespace FrontAssistant
         public DownloadThread(ISynchronizeInvoke SyncObj)
         {
             m_SyncObj = SyncObj;
+        }
+
+        /// <summary>
+        /// Invokes on the sync object's thread. The main window's handle is recreated at login (it is put in the
+        /// taskbar) while this thread may already report; Invoke throws while there is no handle, so it waits for
+        /// the new one rather than ending the download.
+        /// </summary>
+        private object SyncInvoke(Delegate method, object[] args)
+        {
+            for (int n = 0; ; n++)
+            {
+                try
+                {
+                    return m_SyncObj.Invoke(method, args);
+                }
+                catch (InvalidOperationException) when (n < 50 && m_SyncObj is System.Windows.Forms.Control && !((System.Windows.Forms.Control)m_SyncObj).IsHandleCreated && !((System.Windows.Forms.Control)m_SyncObj).IsDisposed)
+                {
+                    Thread.Sleep(100);
+                }
+            }
         }
 
         #region Start/Stop Methods
@@ -197,7 +217,7 @@ namespace FrontAssistant
                         // Invoke is synchronous, so the download waits for each handler on the UI
                         // thread before reading the next page.
                         if (m_SyncObj != null)
-                            m_SyncObj.Invoke(delFunc, new object[] { this, i, cdrs });
+                            SyncInvoke(delFunc, new object[] { this, i, cdrs });
                         else
                             delFunc.DynamicInvoke(new object[] { this, i, cdrs });
                     }
