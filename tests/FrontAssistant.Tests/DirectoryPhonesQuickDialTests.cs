@@ -56,12 +56,12 @@ namespace FrontAssistant.Tests
 					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_ShowSearchBar")).PerformClick(); return 0; });
 				TextBox find = (TextBox)FormMainRun.Field(dir, "textFind");
 				Button bnFind = (Button)FormMainRun.Field(dir, "bnFind");
-				Func<string> current = () => run.OnUi(() => ((DataRowView)grid.BindingContext[grid.DataSource, grid.DataMember].Current)["lastName"].ToString());
-				run.OnUi(() => { find.Text = "northwind"; bnFind.PerformClick(); return 0; });
-				string first = current();
+				// the selected row is read in the same UI call as the click: a late resize of the grid binds it again (row 0)
+				Func<string> findSelects = () => run.OnUi(() => { bnFind.PerformClick(); return ((DataRowView)grid.BindingContext[grid.DataSource, grid.DataMember].Current)["lastName"].ToString(); });
+				run.OnUi(() => find.Text = "northwind");
+				string first = findSelects();
 				Assert.Equal("Next", run.OnUi(() => bnFind.Text));
-				run.OnUi(() => { bnFind.PerformClick(); return 0; });
-				Assert.NotEqual(first, current());
+				Assert.NotEqual(first, findSelects());
 				run.OnUi(() => { ((Button)FormMainRun.Field(dir, "bnFindClear")).PerformClick(); return 0; });
 				Assert.Equal("", find.Text);
 				Assert.Equal("Find", run.OnUi(() => bnFind.Text));

@@ -49,6 +49,12 @@ namespace FrontAssistant.Tests
 					File.Delete(ini);
 				else
 					File.WriteAllLines(ini, before);
+				// the program's reader and caches still hold this test's values (an off-screen window, a hidden Phones
+				// module, an update server): the next session's write would save them again
+				BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+				typeof(Settings).GetField("m_Settings", own).SetValue(Settings.Instance, new IniReader(ini));
+				typeof(Settings).GetField("_webUpdaterIp", own).SetValue(Settings.Instance, null);
+				typeof(Settings).GetField("_bSSLInit", own).SetValue(Settings.Instance, false);
 			}
 		}
 
