@@ -42,27 +42,25 @@ namespace FrontAssistant.Tests
 		public void SecondStartSaysAlreadyRunning()
 		{
 			Func<string, Process> start = args => Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrontAssistant.exe") + "\"" + args) { UseShellExecute = false });
-			// the message box is the only visible window titled so (the main window stays hidden until login)
-			Func<string> box = () =>
+			// the visible windows of that name (the message box and its OK button are windows of their own)
+			Func<string, string[]> windows = name =>
 			{
-				using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --onlyvisible --name \"^Console Assistant$\"") { UseShellExecute = false, RedirectStandardOutput = true }))
-					return xdotool.StandardOutput.ReadToEnd().Trim();
+				using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --onlyvisible --name \"^" + name + "$\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+					return xdotool.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			};
 			using (Process first = start(""))
 			{
 				try
 				{
-					// the main window shows for a moment at start-up (longer on a busy machine) until its timer hides it
+					// the first one's main window may still show on a busy machine (its timer hides it): only new windows count
 					Thread.Sleep(5000);
-					for (int t = 0; t < 100 && box() != ""; t++)
-						Thread.Sleep(100);
-					Assert.Equal("", box());
+					string[] before = windows("Console Assistant").Concat(windows("OK")).ToArray();
 					using (Process second = start(" DebugLevel=1"))
 					{
-						string shown = "";
-						for (int t = 0; t < 100 && shown == ""; t++, Thread.Sleep(100))
-							shown = box();
-						Assert.NotEqual("", shown);
+						Func<string, bool> shows = name => windows(name).Except(before).Any();
+						for (int t = 0; t < 100 && !(shows("Console Assistant") && shows("OK")); t++)
+							Thread.Sleep(100);
+						Assert.True(shows("Console Assistant") && shows("OK"));
 						Assert.False(first.HasExited);
 						second.Kill();
 					}
