@@ -127,7 +127,7 @@ namespace FrontAssistant
                 {
                     return m_SyncObj.Invoke(method, args);
                 }
-                catch (InvalidOperationException) when (n < 50 && m_SyncObj is System.Windows.Forms.Control && !((System.Windows.Forms.Control)m_SyncObj).IsHandleCreated && !((System.Windows.Forms.Control)m_SyncObj).IsDisposed)
+                catch (InvalidOperationException) when (n < 50 && m_SyncObj is System.Windows.Forms.Control control && !control.IsHandleCreated && !control.IsDisposed)
                 {
                     Thread.Sleep(100);
                 }

@@ -32,10 +32,10 @@ namespace FrontAssistant
 		/// </summary>
 		public static Image GetScreenshot(IntPtr windowHandle, Point location, Size size)
 		{
+			Image img = new Bitmap(size.Width, size.Height);
 			// Mono has no user32 window DC to copy from (the call would throw): the preview stays blank there
 			if (Environment.OSVersion.Platform == PlatformID.Unix)
-				return new Bitmap(size.Width, size.Height);
-			Image img = new Bitmap(size.Width, size.Height);
+				return img;
 			using (Graphics g = Graphics.FromImage(img))
 			{
 				// While this HDC is held, the Graphics object cannot be used. It must be released
