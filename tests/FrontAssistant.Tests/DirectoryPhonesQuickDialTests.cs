@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -45,6 +46,17 @@ namespace FrontAssistant.Tests
 				Func<string[]> rows = () => run.OnUi(() => table.Rows.Cast<DataRow>().Select(r => r["lastName"] + ":" + r["extension"] + ":" + r["office"] + ":" + r["cellular"]).OrderBy(s => s).ToArray());
 				Until(() => rows().Length == 6);
 				Assert.Contains("Berg:1001:5551001:5559021", rows());
+
+				// a main window wider than its designer size: no error box, the rows stay bound and the filler columns
+				// reach the grid's edge
+				Rectangle bounds = run.OnUi(() => run.Form.Bounds);
+				FormWindowState state = run.OnUi(() => run.Form.WindowState);
+				run.OnUi(() => { run.Form.WindowState = FormWindowState.Normal; run.Form.Width = 1900; return 0; });
+				Until(() => run.OnUi(() => grid.Width > 1500 && grid.TableStyles.Count > 0 &&
+					grid.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Sum(c => c.Width) >= grid.Width - grid.RowHeaderWidth), 10000);
+				Assert.Null(run.WaitForForm("MessageAlert", 1000));
+				Assert.Same(table, run.OnUi(() => grid.DataSource));
+				run.OnUi(() => { run.Form.Bounds = bounds; run.Form.WindowState = state; return 0; });
 
 				// Refresh reloads the same rows
 				run.OnUi(() => Call(dir, "lbDirectoryActions_OnButtonClick", (object)dir, new ButtonListEventArgs(3)));

@@ -1481,18 +1481,18 @@ using Front;
 				int nEmptyWidth = m_gridDirectory.Width - m_gridDirectory.RowHeaderWidth - nTotalWidth;
 				while ( nEmptyWidth > 0 )
 				{
-					// It will fit in the space allocated..
-					if ( nEmptyWidth >= csEmpty.Width )
+					// It will fit in the space allocated.. (once: a grid refuses a second column with the same
+					// mapping name, so the rest of the space goes to the last column)
+					if ( nEmptyWidth >= csEmpty.Width && !ts.GridColumnStyles.Contains( csEmpty ) )
 					{
-						// Fake out a new column ("Empty") until the
-						// The total width exceeds the desired grid canvas
+						// Fake out a new column ("Empty")
 						ts.GridColumnStyles.Add( csEmpty );
 						// Keep track of how "empty" we are..
 						nTotalWidth += csEmpty.Width;
 						nEmptyWidth = m_gridDirectory.Width - m_gridDirectory.RowHeaderWidth - nTotalWidth;
 					}
 					else
-					{ // It wont fit into the left over space..
+					{ // It wont fit into the left over space, or is already there..
 						// Clamp the leftover space to the edge of the grid
 						csEmpty2.Width = nEmptyWidth;
 						// Add the last column
