@@ -157,7 +157,14 @@ namespace FrontAssistant.Tests
 			{
 				Call(s, "5559999", "555-9999");
 				s.Press(SelvatorWTConst.VOISSWT_SETUP_TRANSFER);
-				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; d.rbImmediate.Checked = true; });
+				// with no number OK is disabled: pressed, it sends nothing; a number typed enables it
+				Form dlg = s.WaitForForm("dlgCallControlTransfer");
+				Button ok = (Button) ConsoleSession.Field(dlg, "btOk");
+				Assert.False(s.Invoke(() => { ok.PerformClick(); return ok.Enabled; }));
+				Thread.Sleep(1000);
+				Assert.True(s.Invoke(() => dlg.Visible));
+				s.AssertCall("555-9999", "Active");
+				s.Confirm<dlgCallControlTransfer>(d => { d.cbPhoneNumber.Text = "1003"; Assert.True(ok.Enabled); d.rbImmediate.Checked = true; });
 				s.AssertNoCalls();
 				Assert.Null(s.Error);
 			}
