@@ -109,6 +109,9 @@ namespace FrontAssistant.Tests
 			}));
 		}
 
+		/// <summary>True once Main has returned (its Application.Run ended), waiting up to ms for it.</summary>
+		public bool Ended(int ms) => m_ended.WaitOne(ms);
+
 		public T OnUi<T>(Func<T> f)
 		{
 			WaitForHandle();
@@ -145,7 +148,7 @@ namespace FrontAssistant.Tests
 				if (alert != null && t % 10 == 0)
 					alert.BeginInvoke((MethodInvoker)(() => ((Button)Field(alert, "btYes")).PerformClick()));
 			}
-			// under Mono, Main's loop often gets no quit message once the forms are gone: it stays on the stack, idle
+			// forms a failed test left open
 			Ui.BeginInvoke((MethodInvoker)(() =>
 			{
 				foreach (Form f in open())

@@ -76,8 +76,9 @@ namespace FrontAssistant.Tests
 				dlg.Invoke((MethodInvoker)dlg.Close);
 				Assert.Null(run.Error);
 
-				// exit saves the window and the module order
+				// exit saves the window and the module order, and ends Main's Application.Run
 				form.Invoke((MethodInvoker)form.Close);
+				Assert.True(run.Ended(5000), "Application.Run did not return");
 				Assert.Matches(@"\[" + top.Name + @"\][^\[]*Order=0", Ini);
 				Assert.Matches(@"\[Main\][^\[]*W=\d+", Ini);
 			}

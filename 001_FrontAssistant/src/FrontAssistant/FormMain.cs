@@ -1340,6 +1340,10 @@ namespace FrontAssistant
 			#region Form closed actions
 				private void FormMain_Closed(object sender, System.EventArgs e)
 				{
+					// The modules' last call-control notices, posted while they closed, run (and are logged) first: under
+					// Mono a notice handled after the main window is destroyed lets the window's destruction overtake the
+					// quit message of Application.Exit, which is then dropped and Application.Run never returns.
+					Application.DoEvents();
 					if (m_EventLog != null)
 					{
 						m_EventLog.SaveToFile(getLogFile());
