@@ -160,18 +160,25 @@ namespace FrontAssistant.Tests
 				Assert.Contains(form.ProductVersion, ((Label)FormMainRun.Field(dlg, "txtVersion")).Text);
 				dlg.Invoke((MethodInvoker)dlg.Close);
 
-				// Check for Updates asks the stand-in (newest 2.1.0.0), then an unreachable server
+				// Check for Updates with no update server set: the server typed in the dialog is asked (the stand-in, newest
+				// 2.1.0.0) and kept for the check after login; an unreachable one is reported and not kept
+				Settings.WebUpdaterIp = "";
+				Settings.WebUpdateSSL = false;
+				dlg = run.Open(menu(1), "FrmUpdateCheck");
+				Label status = (Label)FormMainRun.Field(dlg, "txtStatus");
 				foreach (var server in new[] { Tuple.Create("127.0.0.1:" + pbx.Port, "Version 2.1.0.0 is available."), Tuple.Create("127.0.0.1:1", "Unable to connect to the update server 127.0.0.1:1.") })
 				{
-					Settings.WebUpdaterIp = server.Item1;
-					Settings.WebUpdateSSL = false;
-					dlg = run.Open(menu(1), "FrmUpdateCheck");
-					Label status = (Label)FormMainRun.Field(dlg, "txtStatus");
+					for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
+						Thread.Sleep(100);
+					dlg.Invoke((MethodInvoker)(() => ((TextBox)FormMainRun.Field(dlg, "edServer")).Text = server.Item1));
+					Click(dlg, "btCheck");
 					for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
 						Thread.Sleep(100);
 					Assert.Equal(server.Item2, status.Text);
-					dlg.Invoke((MethodInvoker)dlg.Close);
+					Assert.Equal("127.0.0.1:" + pbx.Port, Settings.WebUpdaterIp);
 				}
+				dlg.Invoke((MethodInvoker)dlg.Close);
+				Settings.WebUpdaterIp = "";
 				Assert.Null(run.Error);
 			}
 		}
