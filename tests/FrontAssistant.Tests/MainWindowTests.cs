@@ -74,6 +74,9 @@ namespace FrontAssistant.Tests
 				dlg.Invoke((MethodInvoker)(() => { ComboBox cb = (ComboBox)FormMainRun.Field(dlg, "cbTypes"); cb.SelectedIndex = cb.Items.Cast<EventLogRecordTypeItem>().ToList().FindIndex(t => t.EventLogRecordType == EventLogRecordType.Debug); }));
 				Assert.DoesNotContain("Phones:phones test record", rows());
 				dlg.Invoke((MethodInvoker)dlg.Close);
+				// its modal loop ends before a user can click the main window again
+				for (int t = 0; t < 50 && run.OnUi(() => dlg.Modal); t++)
+					Thread.Sleep(100);
 				Assert.Null(run.Error);
 
 				// exit saves the window and the module order, and ends Main's Application.Run
