@@ -169,10 +169,11 @@ namespace FrontAssistant.Tests
 				Settings.WebUpdateSSL = false;
 				dlg = run.Open(menu(1), "FrmUpdateCheck");
 				Label status = (Label)FormMainRun.Field(dlg, "txtStatus");
+				// the check the dialog runs at load (no server) answers first
+				for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
+					Thread.Sleep(100);
 				foreach (var server in new[] { Tuple.Create("127.0.0.1:" + pbx.Port, "Version 2.1.0.0 is available."), Tuple.Create("127.0.0.1:1", "Unable to connect to the update server 127.0.0.1:1.") })
 				{
-					for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
-						Thread.Sleep(100);
 					dlg.Invoke((MethodInvoker)(() => ((TextBox)FormMainRun.Field(dlg, "edServer")).Text = server.Item1));
 					Click(dlg, "btCheck");
 					for (int t = 0; t < 100 && status.Text.StartsWith("Checking"); t++)
