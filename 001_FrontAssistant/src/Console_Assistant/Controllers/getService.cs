@@ -18,9 +18,10 @@ namespace Console_Assistant.Controllers
             
            
             
-          // The "1" picks the first speed-dial slot; a null record from the service makes
-          // .phoneNumber throw NullReferenceException.
-          result = objService.getSpeedDialRecordByID(phone,"1").phoneNumber;
+          // The "1" picks the first speed-dial slot; a null record from the service leaves
+          // the result empty.
+          var record = objService.getSpeedDialRecordByID(phone,"1");
+          if (record != null) result = record.phoneNumber;
             return result;
             
         }    
