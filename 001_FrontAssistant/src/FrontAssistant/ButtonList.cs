@@ -384,9 +384,9 @@ namespace FrontAssistant
 				if (info.ID == ID)
 				{
 					// The tracked highlight is dropped when its row is removed. Rows after it
-					// shift down, so a highlight below the removed row would point one row too
-					// far.
+					// shift down, so a highlight below the removed row moves up one index.
 					if (m_nSelected == i) m_nSelected = -1;
+					else if (m_nSelected > i) m_nSelected--;
 					Items.RemoveAt(i);
 					return;
 				}
