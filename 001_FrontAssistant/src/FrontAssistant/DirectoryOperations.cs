@@ -164,8 +164,10 @@ namespace FrontAssistant
             // Abort raises ThreadAbortException inside Run, which reports STATUS_CANCELLED; Join
             // then blocks until that handler and its status callbacks finish.
             this.m_Thread.Abort();
-            // If the thread is waiting on m_SyncObj.Invoke while this runs on the UI thread, Join
-            // can wait on the UI thread that is itself blocked here.
+            // On the sync object's own thread Join is skipped, since the status callbacks need that
+            // thread; they run once this method returns.
+            if (m_SyncObj != null && !m_SyncObj.InvokeRequired)
+                return;
             this.m_Thread.Join();
         }
         #endregion
