@@ -137,7 +137,7 @@ namespace FrontAssistant
 		{
 			DataGrid Source = DataGridTableStyle.DataGrid;
 			Rectangle CellBounds = bounds;
-			string sVal = ((string)GetColumnValueAtRow(source, rowNum));
+			string sVal = System.Convert.ToString(GetColumnValueAtRow(source, rowNum));
 
 			//Background
 			g.FillRectangle(backBrush, CellBounds);
