@@ -864,7 +864,7 @@ namespace FrontAssistant
 		public virtual bool Init(string strInitParams)
 		{
 			// Make window refresh itself
-			if (m_bFirstTime)
+			if (m_bFirstTime && m_ToolTip != null)
 			{
 				// Clear first time flag
 				m_bFirstTime = false;
