@@ -1356,12 +1356,15 @@ namespace FrontAssistant
 			}
 
             // The timer fires 300 ms after the load and restores the widths, redraw and tree
-            // updates. If an exception skips these lines, the tree and panel are left suspended.
+            // updates. The catch below starts it as well, so the tree and panel are restored
+            // after an exception too.
             tmRestoreSize.Interval = 300;
             tmRestoreSize.Enabled = true;
             }
             catch (Exception e)
             {
+                tmRestoreSize.Interval = 300;
+                tmRestoreSize.Enabled = true;
                 MessageBox.Show(e.ToString() + " ---- " + e.StackTrace);
             }
 		}
