@@ -463,11 +463,11 @@ namespace FrontAssistant
 						// Don't monitor prime
 						string	PrimeNum = m_primeMonitor.strFullPhone;
 						if(Options.Global.UseFullDID)
-							FormatDIDxExt(PrimeNum);
+							PrimeNum = FormatDIDxExt(PrimeNum);
 
 						// A line appearance that is the prime phone is skipped, since the prime
 						// phone is already monitored.
-						if(!CompareNumbers(lars[i].linePhoneNumber, m_primeMonitor.strFullPhone))
+						if(!CompareNumbers(lars[i].linePhoneNumber, PrimeNum))
 							{
 							LogDebug(strFncName, "Line button: " + lars[i].linePhoneNumber);
 							MonitoredPhoneInfo	monitoredPhone	= new MonitoredPhoneInfo();
@@ -870,7 +870,7 @@ namespace FrontAssistant
 			if (strAExt.Length > 0 && strBExt.Length > 0)
 				return strAExt == strBExt;
 
-			return (strADID.Length > 0 && strADID.EndsWith (strBExt) || (strBDID.Length > 0 && strBDID.EndsWith (strAExt)));
+			return (strA == strB || strADID.Length > 0 && strBExt.Length > 0 && strADID.EndsWith (strBExt) || (strBDID.Length > 0 && strAExt.Length > 0 && strBDID.EndsWith (strAExt)));
 			}
 
 		// Module functions
@@ -4767,7 +4767,9 @@ namespace FrontAssistant
 			else
 				{
 				TCallInfo	ciActive = FindCall(m_oidActiveCall);
-				if(ciActive.Device == ciHeldCall.Device)
+				if(ciActive == null)
+					bRet		= m_vapi.RetrieveCall(ciHeldCall.Device, ciHeldCall.OidCall, m_primeMonitor.strPhone, 5000);
+				else if(ciActive.Device == ciHeldCall.Device)
 					{
 					// both calls are using the same line, alternate them
 					MonitoredPhoneInfo	activeMonitor	= FindMonitor(ciActive.MonitorID);
