@@ -3314,6 +3314,7 @@ namespace FrontAssistant
 
 				// The one-second tick checks pending logins against m_nPhoneLoginTimeout. Without
 				// it, a login that never gets a reply would stall its chain.
+				timer_PhoneLoginStopGracefully.Stop();
 				timer_PhoneLogin.Start();
 			
 				for(int i=0; i<m_nMultipleLoginAttempts; i++)
@@ -3533,8 +3534,8 @@ namespace FrontAssistant
 		}
 		
 		/// <summary>
-		/// Redraws only if at least one entry changed. Once bSomeUpdated is true, the || skips the
-		/// remaining updates.
+		/// Redraws only if at least one entry changed. Every entry is updated, whatever the
+		/// earlier results.
 		/// </summary>
 		private void UpdatePhonesList()
 		{
@@ -3547,7 +3548,7 @@ namespace FrontAssistant
 				if( strExt != null && strExt.Length >= 1 )
 				{
 					TDirectoryEntry ent	= m_modDirectory.LookUpDirectoryEntryByExt(strExt);
-					bSomeUpdated		= bSomeUpdated || pl_PhoneList.UpdateMonitoredPhoneInfo(strExt, ent);
+					bSomeUpdated		= pl_PhoneList.UpdateMonitoredPhoneInfo(strExt, ent) || bSomeUpdated;
 				}
 			}
 
