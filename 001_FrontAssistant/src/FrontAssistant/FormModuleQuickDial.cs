@@ -1887,7 +1887,7 @@ namespace FrontAssistant
                 {
                     // Grab the name and number
                     DataRow row = m_tableQD.Rows[i];
-                    string strName = row[0].ToString();
+                    string strName = row[0].ToString().Replace(',', ' ').Replace(';', ' ');
                     string strNumber = row[1].ToString();
                     // concatenate name, comma, number, additional delimiter
                     quickDialTuple += strName + "," + strNumber + ";";
