@@ -15,6 +15,7 @@ namespace FrontAssistant
 		bool			m_bSwapping;
 		PortalSDKConnector	master;
 		PortalSDKConnector	slave;
+		readonly object		m_swapLock = new object();
 		
 		// failover events
 		public event PortalSDKExceptionEventHandler		OnSoapException;
@@ -1309,6 +1310,8 @@ namespace FrontAssistant
 		// for faster access make the last slave used the master
 		bool Swap(PortalSDKUser user, ref PortalSDKOptions options)
 		{
+			lock (m_swapLock)
+			{
 			// Other callers spin on this flag before touching master, so they never call a
 			// connector while the two are being exchanged. It is cleared on both return paths
 			// below.
@@ -1368,6 +1371,7 @@ namespace FrontAssistant
 			
 			m_bSwapping = false;
 			return false;		
+			}
 		}
 
 		//***************************
@@ -1381,7 +1385,7 @@ namespace FrontAssistant
 			// With no resolver, the parser fetches no external entities or DTDs named in the fault
 			// detail.
 			xmlDoc.XmlResolver = null;
-			xmlDoc.LoadXml(e.Detail.OuterXml);
+			xmlDoc.LoadXml(e.Detail != null ? e.Detail.OuterXml : "<detail/>");
 			System.Xml.XmlNamespaceManager nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
 			nsmgr.AddNamespace("errorNS", "http://www.solrinex.com/definitions");
 			// Only PortalException elements in the portal's error namespace directly under the
