@@ -199,7 +199,7 @@ namespace FrontAssistant
 		{
 			// Each wheel message moves exactly one LargeChange, however many notches the delta
 			// holds.
-			if( (e.Delta * SystemInformation.MouseWheelScrollLines / 120) > 0 )
+			if( e.Delta > 0 )
 			{
 				// wheel up, move up by one large change
 				//
@@ -354,8 +354,8 @@ namespace FrontAssistant
 			m_bIgnoreEvent = true;
 
 			// Update the control var, but bounding within the range
-			if( (m_rSlider.Top*(Maximum -Minimum)/(this.Height - m_rSlider.Height)+Minimum) < Maximum &&
-				(m_rSlider.Top*(Maximum -Minimum)/(this.Height - m_rSlider.Height)+Minimum) > Minimum )
+			if( (m_rSlider.Top*(Maximum -Minimum)/(this.Height - m_rSlider.Height)+Minimum) <= Maximum &&
+				(m_rSlider.Top*(Maximum -Minimum)/(this.Height - m_rSlider.Height)+Minimum) >= Minimum )
 			{
 				Value = (int) (m_rSlider.Top*(Maximum -Minimum)/(this.Height - m_rSlider.Height)+Minimum);
 			}
