@@ -29,6 +29,7 @@ namespace FrontAssistant
         private string m_sSelectionCol = "";
 
         private Timer m_tmReselect;
+        private DataView m_dvSource;
 
         private bool m_showColumnWhileDragging = true;
         private bool m_showColumnHeaderWhileDragging = true;
@@ -88,11 +89,18 @@ namespace FrontAssistant
         {
             // The timer is only disposed on an explicit dispose, not from the finalizer.
             if (disposing)
+            {
+                if (m_dvSource != null)
+                {
+                    m_dvSource.ListChanged -= new ListChangedEventHandler(dv_ListChanged);
+                    m_dvSource = null;
+                }
                 if (m_tmReselect != null)
                 {
                     m_tmReselect.Dispose();
                     m_tmReselect = null;
                 }
+            }
 
             base.Dispose(disposing);
         }
@@ -108,7 +116,10 @@ namespace FrontAssistant
             if (DataSource == null)
                 return;
 
-            ((DataTable)DataSource).DefaultView.ListChanged += new ListChangedEventHandler(dv_ListChanged);
+            if (m_dvSource != null)
+                m_dvSource.ListChanged -= new ListChangedEventHandler(dv_ListChanged);
+            m_dvSource = ((DataTable)DataSource).DefaultView;
+            m_dvSource.ListChanged += new ListChangedEventHandler(dv_ListChanged);
 
             bool MappingExists = false;
             foreach (DataGridTableStyle s in TableStyles)
@@ -499,13 +510,12 @@ namespace FrontAssistant
         {
  	         base.OnKeyDown(e);
 
-            // Every key press replaces the held state, so only the most recent key counts.
-            // Pressing Ctrl while Shift is down leaves only Ctrl set.
+            // Every key press rebuilds the held state from the modifier keys down at that moment.
             m_heldKeys = KEY_NONE;
 
-            if (e.KeyCode == Keys.ShiftKey)
+            if (e.Shift)
                 m_heldKeys |= KEY_SHIFT;
-            if (e.KeyCode == Keys.ControlKey)
+            if (e.Control)
                 m_heldKeys |= KEY_CTRL;
         }
 
