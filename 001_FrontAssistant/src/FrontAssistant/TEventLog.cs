@@ -43,6 +43,10 @@ namespace FrontAssistant
 			if( disposed )
 				return;
 	
+			// Stop trapping messages
+			Logger.OnError -= m_errorEventHandler;
+			Logger.OnLog -= m_logEventHander;
+
 			if( !disposing )
 			{
 				disposed = true;
