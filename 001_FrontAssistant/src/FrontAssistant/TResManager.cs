@@ -36,7 +36,7 @@ namespace FrontAssistant
             // resource set never reaches the UI.
             try
             {
-                return base.GetString(strKey, m_Culture);
+                return base.GetString(strKey, m_Culture) ?? strDefault;
             }
             catch (Exception)
             {
