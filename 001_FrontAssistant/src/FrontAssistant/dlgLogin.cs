@@ -738,16 +738,19 @@ namespace FrontAssistant
 					m_Owner.Show( );
 
 					// Update location and size
-					FormWindowState fws = (FormWindowState)m_Settings.ReadInteger( "Main", "State", 2 );
-					// A stored Minimized state is shown as Normal so the main window is visible
-					// after login. The default of 2 is FormWindowState.Maximized.
-					if( fws == FormWindowState.Minimized )
-						fws = FormWindowState.Normal;
-					m_Owner.WindowState = fws;
-					m_Owner.SetBounds( m_Settings.ReadInteger( "Main", "X", 0 ),
-					                   m_Settings.ReadInteger( "Main", "Y", 0 ),
-					                   m_Settings.ReadInteger( "Main", "W", 800 ),
-					                   m_Settings.ReadInteger( "Main", "H", 600 ) );
+					if( m_Settings != null )
+					{
+						FormWindowState fws = (FormWindowState)m_Settings.ReadInteger( "Main", "State", 2 );
+						// A stored Minimized state is shown as Normal so the main window is visible
+						// after login. The default of 2 is FormWindowState.Maximized.
+						if( fws == FormWindowState.Minimized )
+							fws = FormWindowState.Normal;
+						m_Owner.WindowState = fws;
+						m_Owner.SetBounds( m_Settings.ReadInteger( "Main", "X", 0 ),
+						                   m_Settings.ReadInteger( "Main", "Y", 0 ),
+						                   m_Settings.ReadInteger( "Main", "W", 800 ),
+						                   m_Settings.ReadInteger( "Main", "H", 600 ) );
+					}
 					Application.DoEvents( );
 					Utils.AlertApplication( true );
                     // The update check starts only when an updater address is configured. An empty
