@@ -59,12 +59,17 @@ namespace ConsoleApplication2
                     "<order attribute=\"softcom_name\" descending=\"false\" />" +
                     "</entity></fetch>";
 
-                EntityCollection collection = orgService.RetrieveMultiple(new FetchExpression(unsecuredCCQuery));
+                EntityCollection collection;
+                Int32 pageNumber = 1;
                 Int32 numErrors=0;
                 // A set, so an agent who last changed several flagged records is listed once,
                 // while numErrors still counts every record.
                 HashSet<string> badAddresses = new HashSet<string>();
                 BigInteger num;
+                do
+                {
+                collection = orgService.RetrieveMultiple(new FetchExpression(
+                    unsecuredCCQuery.Replace("<fetch ", "<fetch page=\"" + pageNumber + "\" ")));
                 foreach (var c in collection.Entities)
                 {
                     string ccnum = c.GetAttributeValue<string>("tri_creditcardnumber");
@@ -82,6 +87,8 @@ namespace ConsoleApplication2
                     }
 
                 }
+                pageNumber++;
+                } while (collection.MoreRecords);
                 // Mail is sent only when something was flagged; otherwise the run just reports on
                 // the console.
                 if (numErrors > 0) {
