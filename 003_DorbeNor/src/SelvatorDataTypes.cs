@@ -965,19 +965,19 @@ namespace DorbeNor
 		{
 			base.Assign (src);
 
-			// Every string field of src must be non-null before this copy. strUdpLocal,
-			// strUdpRemote, strPayloadType, strMediaType, strMediaMode and oidCall have no initial
-			// value, so they start as null.
+			// strDevice must be non-null before this copy. strUdpLocal, strUdpRemote,
+			// strPayloadType, strMediaType, strMediaMode and oidCall have no initial value, so
+			// they start as null, and a null value is copied as null.
 			SelvatorCallMediaEvent		e		= (SelvatorCallMediaEvent)src;
 			dwMonitorID		= e.dwMonitorID;
 			strDevice		= string.Copy(e.strDevice);
-			oidCall			= string.Copy(e.oidCall);
+			oidCall			= (e.oidCall == null ? null : string.Copy(e.oidCall));
 			dwEvent			= e.dwEvent;
-			strUdpLocal		= string.Copy(e.strUdpLocal);
-			strUdpRemote	= string.Copy(e.strUdpRemote);
-			strPayloadType	= string.Copy(e.strPayloadType);
-			strMediaType	= string.Copy(e.strMediaType);
-			strMediaMode	= string.Copy(e.strMediaMode);
+			strUdpLocal		= (e.strUdpLocal == null ? null : string.Copy(e.strUdpLocal));
+			strUdpRemote	= (e.strUdpRemote == null ? null : string.Copy(e.strUdpRemote));
+			strPayloadType	= (e.strPayloadType == null ? null : string.Copy(e.strPayloadType));
+			strMediaType	= (e.strMediaType == null ? null : string.Copy(e.strMediaType));
+			strMediaMode	= (e.strMediaMode == null ? null : string.Copy(e.strMediaMode));
 			dwPTime			= e.dwPTime;
 		}
 	}
