@@ -97,8 +97,22 @@ namespace DorbeNor
 
                         if (msg == null)
                             break;
-                        DispatchMessage(msg);
-                        msg.Close();
+                        try
+                        {
+                            DispatchMessage(msg);
+                        }
+                        catch (ThreadAbortException)
+                        {
+                            throw;
+                        }
+                        catch (Exception e)
+                        {
+                            Console.WriteLine("SelvatorDispatchMessageThread::DispatchMessage()  Error '{0}'", e);
+                        }
+                        finally
+                        {
+                            msg.Close();
+                        }
                         msg = null;
                     }
                     m_evDispatch.Reset();
@@ -479,8 +493,8 @@ namespace DorbeNor
                             stats[i].oidCall = msg.ReadOid();
                             stats[i].oidEnd = msg.ReadOid();
                             stats[i].strNumber = msg.ReadString();
-                            stats[i].dtBeginTime = new DateTime(msg.ReadDword());
-                            stats[i].dtEndTime = new DateTime(msg.ReadDword());
+                            stats[i].dtBeginTime = SelvatorAPIClient.GMTUnixToDateTime(msg.ReadDword());
+                            stats[i].dtEndTime = SelvatorAPIClient.GMTUnixToDateTime(msg.ReadDword());
                             stats[i].strCodec = msg.ReadString();
                             stats[i].dwPacketsSent = msg.ReadDword();
                             stats[i].dwPacketsRecvd = msg.ReadDword();
@@ -658,7 +672,7 @@ namespace DorbeNor
                         // There is a queue for conference
                         if (conf.dwParticipants != 0) {
                             // Collect information for each participant
-                            for (uint i = startIndex; i <= count; i++) {
+                            for (uint i = 0; i < count; i++) {
                                 SelvatorMeetmeCallConnection info = new SelvatorMeetmeCallConnection();
                                 info.strOidCall = msg.ReadOid();
                                 info.dtJoined = SelvatorAPIClient.GMTUnixToDateTime(msg.ReadDword());
