@@ -622,6 +622,7 @@ namespace FrontAssistant
 		private string m_sSelectionCol = "";
 
         private System.Windows.Forms.Timer m_tmReselect;
+		private DataView m_dvSource;
 		/// <summary>
 		/// Raised when the selection held in the selection column has changed
 		/// </summary>
@@ -647,6 +648,11 @@ namespace FrontAssistant
 			// Clean up any resources being used.
 			if( disposing )
 			{
+				if (m_dvSource != null)
+				{
+					m_dvSource.ListChanged -= new System.ComponentModel.ListChangedEventHandler(dv_ListChanged);
+					m_dvSource = null;
+				}
 				if (m_tmReselect != null)
 				{
 					m_tmReselect.Dispose();
@@ -676,8 +682,10 @@ namespace FrontAssistant
 			// Mono raises this on binding-context changes too, before any source is set.
 			if (this.DataSource == null)
 				return;
-			((DataTable)this.DataSource).DefaultView.ListChanged
-                += new System.ComponentModel.ListChangedEventHandler(dv_ListChanged);
+			if (m_dvSource != null)
+				m_dvSource.ListChanged -= new System.ComponentModel.ListChangedEventHandler(dv_ListChanged);
+			m_dvSource = ((DataTable)this.DataSource).DefaultView;
+			m_dvSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(dv_ListChanged);
 		}
 		/// <summary>
 		/// When the user starts to click, we stop any table based selection 
@@ -863,12 +871,11 @@ namespace FrontAssistant
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
-			// Flags are cleared on every key press, so pressing any other key drops a held
-			// modifier until it is pressed again.
+			// Every key press rebuilds the held state from the modifier keys down at that moment.
 			m_heldKeys = KEY_NONE;
-			if (e.KeyCode == Keys.ShiftKey)
+			if (e.Shift)
 				m_heldKeys |= KEY_SHIFT;
-			if (e.KeyCode == Keys.ControlKey)
+			if (e.Control)
 				m_heldKeys |= KEY_CTRL;
 		}
 		/// <summary>
