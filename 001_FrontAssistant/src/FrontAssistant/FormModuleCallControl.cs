@@ -5478,7 +5478,7 @@ namespace FrontAssistant
 			// With XmlResolver set to null, the fault detail is parsed without loading any
 			// external resources.
 			domdoc.XmlResolver = null;
-			domdoc.LoadXml(e.aSoapException.Detail.OuterXml);
+			domdoc.LoadXml(e.aSoapException.Detail != null ? e.aSoapException.Detail.OuterXml : "<detail/>");
 
 			XmlNamespaceManager nsmgr = new XmlNamespaceManager(domdoc.NameTable);
 			nsmgr.AddNamespace("errorNS","http://www.solrinex.com/definitions");
