@@ -211,6 +211,9 @@ namespace FrontAssistant.Tests
 				entry(() => Call(qd, "Do_Edit"), "Taxi 2", "5550101");
 				Until(() => rows("m_tableQD").SequenceEqual(new[] { "Taxi 2:5550101" }));
 				Assert.Contains("5550101", AppData(pbx, "ConsoleData_QuickDails"));
+				// a comma in the description would split the saved name,number pair: the number stays the number
+				entry(() => Call(qd, "Do_Edit"), "Taxi, 2", "5550101");
+				Until(() => AppData(pbx, "ConsoleData_QuickDails") == "Taxi  2,5550101;");
 
 				// dial from either grid: the make-call dialog opens with the number
 				FieldInfo active = typeof(FormModuleQuickDial).GetField("m_eActiveGrid", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -213,6 +213,38 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void ConferenceGuestsEventListsEachGuest()
+		{
+			using(FakeSelvatorPeer peer = new FakeSelvatorPeer())
+			{
+				SelvatorAPIClient vapi = ConnectClient();
+				try
+				{
+					BlockingCollection<SelvatorMeetmeCallConnectionEvent> events = new BlockingCollection<SelvatorMeetmeCallConnectionEvent>();
+					vapi.OnMeetmeCallConnectionEvent += (sender, e) => events.Add(e);
+					// conference 7, guest added: three guests in two events, from index 0 two guests, from index 2 the last
+					foreach(string[] guests in new[] { new[] { "1002", "1003" }, new[] { "1004" } })
+						peer.Send(SelvatorAPIConst.SELVATOR_MEETME_CONFERENCE_EVENT, SelvatorAPIMsg.SELVATOR_FROM_INTERFACE, m =>
+						{
+							m.AddDword(7); m.AddOid("0123456789ABCDEF01234567"); m.AddDword(1); m.AddDword(0);
+							m.AddDword(3); m.AddDword(guests.Length == 1 ? 2u : 0u); m.AddDword((uint)guests.Length); m.AddDword(guests.Length == 1 ? 0u : 1u);
+							foreach(string strGuest in guests)
+							{
+								m.AddOid("0123456789ABCDEF0123" + strGuest); m.AddDword(0); m.AddString(strGuest); m.AddString("Guest " + strGuest); m.AddDword(1);
+							}
+						});
+					SelvatorMeetmeCallConnectionEvent ev;
+					Assert.True(events.TryTake(out ev, 3000));
+					Assert.Equal(new[] { "1002", "1003", "1004" }, Array.ConvertAll(ev.Connections, c => c.strCallerID));
+				}
+				finally
+				{
+					vapi.Close();
+				}
+			}
+		}
+
+		[Fact]
 		public void GapInServerSequenceDisconnects()
 		{
 			using(FakeSelvatorPeer peer = new FakeSelvatorPeer())

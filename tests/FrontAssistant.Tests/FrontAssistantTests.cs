@@ -109,7 +109,11 @@ namespace FrontAssistant.Tests
 			typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null,
 				Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
 			using (new PbxStandInProcess(new Uri(ConfigurationManager.AppSettings["PortalSpeedDialUrl"]).Port))
+			{
 				Assert.Equal("5550199", new getService().getSpeedDial("5551001"));
+				// a phone with no speed dials: no record, an empty number
+				Assert.Equal("", new getService().getSpeedDial("5551004"));
+			}
 		}
 
 		/// <summary>Signs in as FormModuleCallControl does; its fault handler shows LastErrorDescription as the status.</summary>
