@@ -1270,7 +1270,7 @@ namespace FrontAssistant
             {
 
             // Shrink in case the list gets really long...
-            WinUtils.SendMessage(pnClient2.Handle, 0x0B, 0, 0);
+            WinUtils.SendMessage(pnClient2.Handle, WinUtils.WM_SETREDRAW, 0, 0);
             // The current widths are saved before the panels are shrunk, so that
             // tmRestoreSize_Tick can put them back once the tree is filled.
             m_nWidth1 = pnLeft.Width;
@@ -3287,7 +3287,7 @@ namespace FrontAssistant
             // This re-enables redraw for pnClient2, matching the wParam 0 sent in AddPhonesToList.
             // Invalidate(true) then repaints the children, which missed paints while redraw was
             // off.
-            WinUtils.SendMessage(pnClient2.Handle, 0x0B, 1, 0);
+            WinUtils.SendMessage(pnClient2.Handle, WinUtils.WM_SETREDRAW, 1, 0);
             pnClient2.Invalidate(true);
         }
 
