@@ -56,9 +56,9 @@ namespace FrontAssistant
 		#endregion
 		private string m_oidCall;					// GUID of the call
 		private string m_oidRelatedCall;			// GUID of the related call, in case of drop&merge and transfer scenarios
-		private long m_lCallStart;					// Time (in seconds since 1970) in GMT when the call is started
-		private long m_lHoldStart;					// Time (in seconds since 1970) in GMT when the hold state started
-		private long m_lRegisterTime;				// Time (in seconds since 1970) in GMT when conference was first registered
+		private long m_lCallStart;					// Time (DateTime ticks, local time) when the call is started
+		private long m_lHoldStart;					// Time (DateTime ticks, local time) when the hold state started
+		private long m_lRegisterTime;				// Time (DateTime ticks, local time) when conference was first registered
 		private uint m_dwPrevCallState;						// Previous call state (using Call interface CS_ constants)
 		private uint m_dwCallState;						// Current call state (using Call interface CS_ constants)
 		private string m_sPendingMakeCallLine="";	// Make call pending until the current call is active
@@ -242,7 +242,7 @@ namespace FrontAssistant
 			set { m_oidRelatedCall = value; }
 		}
 		/// <summary>
-		/// Time (in seconds since 1970) in GMT when the call is started
+		/// Time (DateTime ticks, local time) when the call is started
 		/// </summary>
 		public long CallStart
 		{
@@ -250,7 +250,7 @@ namespace FrontAssistant
 			set { m_lCallStart = value; }
 		}
 		/// <summary>
-		/// Time (in seconds since 1970) in GMT when the hold state started
+		/// Time (DateTime ticks, local time) when the hold state started
 		/// </summary>
 		public long HoldStart
 		{
@@ -258,7 +258,7 @@ namespace FrontAssistant
 			set { m_lHoldStart = value; }
 		}
 		/// <summary>
-		/// Time (in seconds since 1970) in GMT when conference was first registered
+		/// Time (DateTime ticks, local time) when conference was first registered
 		/// </summary>
 		public long RegisterTime
 		{
