@@ -3387,10 +3387,9 @@ namespace FrontAssistant
 						&&	pl_PhoneList.IsLoginPending(strPhoneExtension) == true )
 					{
 						DateTime	tsLoginStart	= pl_PhoneList.GetLoginTimeStamp(strPhoneExtension);
-						// Despite its name, tsNow is the deadline: login start plus the timeout.
-						DateTime	tsNow			= tsLoginStart.AddSeconds(m_nPhoneLoginTimeout);
+						DateTime	tsDeadline		= tsLoginStart.AddSeconds(m_nPhoneLoginTimeout);
 						
-						if( DateTime.Now.Ticks >= tsNow.Ticks )
+						if( DateTime.Now.Ticks >= tsDeadline.Ticks )
 						{
 							SetLoginFailed(strPhoneExtension);
 							
