@@ -425,7 +425,7 @@ namespace DorbeNor
 				if(!bDestroy && bNotify)
 				{
 					m_evWaitSend.Reset();
-					SelvatorAPIMsg msg = new SelvatorAPIMsg(1, 0, 0xFFFFFFFF);
+					SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DISCONNECT, 0, 0xFFFFFFFF);
 					m_ConnMngr.Send(msg);
 					m_evWaitSend.WaitOne(10000, false);
 				}
@@ -483,7 +483,7 @@ namespace DorbeNor
 		#region PING_METHODS
 		private void OnSendPing(object state)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(3, 0, 0xFFFFFFFF);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PING, 0, 0xFFFFFFFF);
 			
 			if(m_ConnMngr != null) m_ConnMngr.Send(msg);
 		}
@@ -537,25 +537,25 @@ namespace DorbeNor
 			string strDevice = "";
 			switch(e.MsgType)
 			{
-			case 16:
+			case SelvatorAPIConst.SELVATOR_AGENT_EVENT:
 				strDevice = ((SelvatorAgentState)e).strAgent;
 				break;
-			case 17:
+			case SelvatorAPIConst.SELVATOR_CALL_CONNECTION_EVENT:
 				strDevice = ((SelvatorCallConnectionEvent)e).Device;
 				break;
-			case 18:
+			case SelvatorAPIConst.SELVATOR_QUEUE_STATS_EVENT:
 				strDevice = ((SelvatorQueueStats)e).strQueue;
 				break;
-			case 19:
+			case SelvatorAPIConst.SELVATOR_PHONE_STATE_EVENT:
 				strDevice = ((SelvatorPhoneState)e).strDevice;
 				break;
-			case 21:
+			case SelvatorAPIConst.SELVATOR_CALL_MEDIA_EVENT:
 				strDevice = ((SelvatorCallMediaEvent)e).strDevice;
 				break;
-			case 22:
+			case SelvatorAPIConst.SELVATOR_CLIENT_MONITOR_EVENT:
 				strDevice = ((SelvatorClientMonitor)e).strDevice;
 				break;
-			case 23:
+			case SelvatorAPIConst.SELVATOR_DATA_INTERFACE_EVENT:
 			        strDevice = ((SelvatorInterfaceData)e).strDevice;
 				break;
 			default:
@@ -569,11 +569,11 @@ namespace DorbeNor
 			if(ev != null)
 			{
 				bool bSignal;
-				if(e.Error == 0)
+				if(e.Error == SelvatorAPIConst.SELVATOR_ERROR_NONE)
 					bSignal = true;
 				else
 				{
-					if(e.MsgType == 359 && (e.Error == 50 || e.Error == 48))
+					if(e.MsgType == SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP && (e.Error == SelvatorAPIConst.SELVATOR_ERROR_STALE_NONCE || e.Error == SelvatorAPIConst.SELVATOR_ERROR_AUTHENTICATION_REQUIRED))
 						bSignal = true;
 					else
 						bSignal = false;
@@ -587,7 +587,7 @@ namespace DorbeNor
 			Delegate[] hEvents = null;
 			switch(e.MsgType)
 			{
-			case 20:
+			case SelvatorAPIConst.SELVATOR_MEETME_CONFERENCE_EVENT:
 				if(e as SelvatorMeetmeChangedEvent != null)
 				{
 					if(OnMeetmeChangedEvent != null) hEvents = OnMeetmeChangedEvent.GetInvocationList();
@@ -597,7 +597,7 @@ namespace DorbeNor
 					if(OnMeetmeCallConnectionEvent != null) hEvents = OnMeetmeCallConnectionEvent.GetInvocationList();
 				}
 				break;
-			case 339:
+			case SelvatorAPIConst.SELVATOR_VOICE_MAIL_RSP:
 				if(e as SelvatorVoiceMailList != null)
 				{
 					if(OnVoiceMailList != null) hEvents = OnVoiceMailList.GetInvocationList();
@@ -628,12 +628,12 @@ namespace DorbeNor
 						if(m_onlySynchronized) return;						
 						switch(e.MsgType)
 						{
-						case 16:   ((AgentStateEventHandler)handler).BeginInvoke(this, (SelvatorAgentState)e, null, null); break;
-						case 17:   ((CallConnectionsEventHandler)handler).BeginInvoke(this, (SelvatorCallConnectionEvent)e, null, null); break;
-						case 18:   ((QueueStatsEventHandler)handler).BeginInvoke(this, (SelvatorQueueStats)e, null, null); break;
-						case 19:   ((PhoneStateEventHandler)handler).BeginInvoke(this, (SelvatorPhoneState)e, null, null); break;
-						case 21:   ((CallMediaEventHandler)handler).BeginInvoke(this, (SelvatorCallMediaEvent)e, null, null); break;
-						case 20:
+						case SelvatorAPIConst.SELVATOR_AGENT_EVENT:   ((AgentStateEventHandler)handler).BeginInvoke(this, (SelvatorAgentState)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_CALL_CONNECTION_EVENT:   ((CallConnectionsEventHandler)handler).BeginInvoke(this, (SelvatorCallConnectionEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_QUEUE_STATS_EVENT:   ((QueueStatsEventHandler)handler).BeginInvoke(this, (SelvatorQueueStats)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_PHONE_STATE_EVENT:   ((PhoneStateEventHandler)handler).BeginInvoke(this, (SelvatorPhoneState)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_CALL_MEDIA_EVENT:   ((CallMediaEventHandler)handler).BeginInvoke(this, (SelvatorCallMediaEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MEETME_CONFERENCE_EVENT:
 							if(e as SelvatorMeetmeChangedEvent != null)
 							{
 								((MeetmeChangedEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeChangedEvent)e, null, null);
@@ -643,26 +643,26 @@ namespace DorbeNor
 								((MeetmeCallConnectionEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeCallConnectionEvent)e, null, null);
 							}
 							break;
-						case 22:   ((ClientMonitorEventHandler)handler).BeginInvoke(this, (SelvatorClientMonitor)e, null, null); break;
-						case 23:   ((InterfaceDataEventHandler)handler).BeginInvoke(this, (SelvatorInterfaceData)e, null, null); break;
-						case 279:  ((MonitorStartEventHandler)handler).BeginInvoke(this, (SelvatorMonitorStartEvent)e, null, null); break;
-						case 359:  ((SecureMonitorStartEventHandler)handler).BeginInvoke(this, (SelvatorSecureMonitorStartEvent)e, null, null); break;
-						case 319:  ((CallForwardingEventHandler)handler).BeginInvoke(this, (SelvatorCallForwarding)e, null, null); break;
-						case 353:  ((QueryAgentListEventHandler)handler).BeginInvoke(this, (SelvatorAgentList)e, null, null); break;
-						case 347:  ((CollectDigitsEventHandler)handler).BeginInvoke(this, (SelvatorCollectDigits)e, null, null); break;
-						case 275:
-						case 307:
-						case 309:
-						case 343: 
+						case SelvatorAPIConst.SELVATOR_CLIENT_MONITOR_EVENT:   ((ClientMonitorEventHandler)handler).BeginInvoke(this, (SelvatorClientMonitor)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_DATA_INTERFACE_EVENT:   ((InterfaceDataEventHandler)handler).BeginInvoke(this, (SelvatorInterfaceData)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MONITOR_START_RSP:  ((MonitorStartEventHandler)handler).BeginInvoke(this, (SelvatorMonitorStartEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP:  ((SecureMonitorStartEventHandler)handler).BeginInvoke(this, (SelvatorSecureMonitorStartEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_RSP:  ((CallForwardingEventHandler)handler).BeginInvoke(this, (SelvatorCallForwarding)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_RSP:  ((QueryAgentListEventHandler)handler).BeginInvoke(this, (SelvatorAgentList)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_RSP:  ((CollectDigitsEventHandler)handler).BeginInvoke(this, (SelvatorCollectDigits)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MAKE_CALL_RSP:
+						case SelvatorAPIConst.SELVATOR_SETUP_TRANSFER_RSP:
+						case SelvatorAPIConst.SELVATOR_SETUP_CONFERENCE_RSP:
+						case SelvatorAPIConst.SELVATOR_MAKE_AUTODIAL_CALL_RSP: 
 							((NewCallEventHandler)handler).BeginInvoke(this, (SelvatorNewCallEvent)e, null, null); 
 							break;
-						case 269:  ((CallDataEventHandler)handler).BeginInvoke(this, (SelvatorCallData)e, null, null); break;
-						case 301:  ((CallDataEventHandler)handler).BeginInvoke(this, (SelvatorCallData)e, null, null); break;
-						case 355:  ((EventFilterEventHandler)handler).BeginInvoke(this, (SelvatorEventFilter)e, null, null); break;
-						case 335:  ((QueryPhoneConfigEventHandler)handler).BeginInvoke(this, (SelvatorPhoneConfig)e, null, null); break;
-						case 317:  ((RemoteModeEventHandler)handler).BeginInvoke(this, (SelvatorRemoteMode)e, null, null); break;
-						case 333:  ((RTPStatisticsHandler)handler).BeginInvoke(this, (SelvatorRTPStatistics)e, null, null); break;
-						case 339:
+						case SelvatorAPIConst.SELVATOR_GET_CALL_DATA_RSP:  ((CallDataEventHandler)handler).BeginInvoke(this, (SelvatorCallData)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_SET_CALL_DATA_RSP:  ((CallDataEventHandler)handler).BeginInvoke(this, (SelvatorCallData)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_GET_EVENT_FILTER_RSP:  ((EventFilterEventHandler)handler).BeginInvoke(this, (SelvatorEventFilter)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_QUERY_PHONE_CONFIG_RSP:  ((QueryPhoneConfigEventHandler)handler).BeginInvoke(this, (SelvatorPhoneConfig)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_RSP:  ((RemoteModeEventHandler)handler).BeginInvoke(this, (SelvatorRemoteMode)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_QUERY_RTP_STATISTICS_RSP:  ((RTPStatisticsHandler)handler).BeginInvoke(this, (SelvatorRTPStatistics)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_VOICE_MAIL_RSP:
 							if(e as SelvatorVoiceMailList != null)
 							{
 								((VoiceMailListEventHandler)handler).BeginInvoke(this, (SelvatorVoiceMailList)e, null, null);
@@ -672,19 +672,19 @@ namespace DorbeNor
 								((SelvatorEventHandler)handler).BeginInvoke(this, e, null, null);
 							}
 							break;
-						case 519:  ((AppDataEventHandler)handler).BeginInvoke(this, (SelvatorApplicationData)e, null, null); break;
-						case 775:  ((MeetmeLoginEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeLoginEvent)e, null, null); break;
-						case 783:  ((MeetmeQueryEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeQueryEvent)e, null, null); break;
-						case 769:
-						case 771:
-						case 773:
-						case 777:
-						case 779:
-						case 785:
-						case 787:
-						case 789:
-						case 791:
-						case 793:
+						case SelvatorAPIConst.SELVATOR_GET_APPLICATION_DATA_RSP:  ((AppDataEventHandler)handler).BeginInvoke(this, (SelvatorApplicationData)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MEETME_MONITOR_START_RSP:  ((MeetmeLoginEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeLoginEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MEETME_QUERY_RSP:  ((MeetmeQueryEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeQueryEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_MEETME_DROP_CALL_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_LOCK_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_MODIFY_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_MONITOR_STOP_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_MUTE_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_ROLL_CALL_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_SET_CALL_INFO_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_HAND_RAISE_ACK_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_DIALOUT_RSP:
+						case SelvatorAPIConst.SELVATOR_MEETME_ENABLE_JOIN_LEAVE_TONES_RSP:
 							((MeetmeEventHandler)handler).BeginInvoke(this, (SelvatorMeetmeEvent)e, null, null);
 							break;
 
@@ -699,77 +699,77 @@ namespace DorbeNor
 		{
 			switch(uEventType)
 			{
-			case 16:   if(OnAgentStateEvent != null) return OnAgentStateEvent.GetInvocationList(); break;
-			case 18:   if(OnQueueStatsEvent != null) return OnQueueStatsEvent.GetInvocationList(); break;
-			case 19:   if(OnPhoneStateEvent != null) return OnPhoneStateEvent.GetInvocationList(); break;
-			case 17:   if(OnCallConnectionEvent != null) return OnCallConnectionEvent.GetInvocationList(); break;
-			case 21:   if(OnCallMediaEvent != null) return OnCallMediaEvent.GetInvocationList(); break;
-			case 22:   if(OnClientMonitorEvent != null) return OnClientMonitorEvent.GetInvocationList(); break;
-			case 23:   if(OnInterfaceDataEvent != null) return OnInterfaceDataEvent.GetInvocationList(); break;
-			case 279:  if(OnLogin != null) return OnLogin.GetInvocationList(); break;
-			case 359:  if(OnLoginSecure != null) return OnLoginSecure.GetInvocationList(); break;
-			case 281:  if(OnLogout != null) return OnLogout.GetInvocationList(); break;
-			case 369:  if(OnQuerySecondaryPhones != null) return OnQuerySecondaryPhones.GetInvocationList(); break;
-			case 319:  if(OnGetForwarding != null) return OnGetForwarding.GetInvocationList(); break;
-			case 303:  if(OnSetForwarding != null) return OnSetForwarding.GetInvocationList(); break;
-			case 295:  if(OnRedirectCall != null) return OnRedirectCall.GetInvocationList(); break;
-			case 305:  if(OnDoNotDisturb != null) return OnDoNotDisturb.GetInvocationList(); break;
-			case 339:  if(OnVoiceMail != null) return OnVoiceMail.GetInvocationList(); break;
-			case 275:  if(OnMakeCall != null) return OnMakeCall.GetInvocationList(); break;
-			case 285:  if(OnPickupCall != null) return OnPickupCall.GetInvocationList(); break;
-			case 259:  if(OnAnswerCall != null) return OnAnswerCall.GetInvocationList(); break;
-			case 283:  if(OnParkCall != null) return OnParkCall.GetInvocationList(); break;
-			case 271:  if(OnHoldCall != null) return OnHoldCall.GetInvocationList(); break;
-			case 297:  if(OnRetrieveCall != null) return OnRetrieveCall.GetInvocationList(); break;
-			case 257:  if(OnAlternateCall != null) return OnAlternateCall.GetInvocationList(); break;
-			case 293:  if(OnReconnectCall != null) return OnReconnectCall.GetInvocationList(); break;
-			case 267:  if(OnDropCall != null) return OnDropCall.GetInvocationList(); break;
-			case 265:  if(OnDialDigits != null) return OnDialDigits.GetInvocationList(); break;
-			case 311:  if(OnSingleTransfer != null) return OnSingleTransfer.GetInvocationList(); break;
-			case 307:  if(OnSetupTransfer != null) return OnSetupTransfer.GetInvocationList(); break;
-			case 261:  if(OnCompleteTransfer != null) return OnCompleteTransfer.GetInvocationList(); break;
-			case 309:  if(OnSetupConference != null) return OnSetupConference.GetInvocationList(); break;
-			case 263:  if(OnCompleteConference != null) return OnCompleteConference.GetInvocationList(); break;
-			case 323:  if(OnConferenceCall != null) return OnConferenceCall.GetInvocationList(); break;
-			case 325:  if(OnDropConference != null) return OnDropConference.GetInvocationList(); break;
-			case 313:  if(OnSingleConference != null) return OnSingleConference.GetInvocationList(); break;
-			case 269:  if(OnCallGetData != null) return OnCallGetData.GetInvocationList(); break;
-			case 301:  if(OnCallSetData != null) return OnCallSetData.GetInvocationList(); break;
-			case 519:  if(OnApplicationGetData != null) return OnApplicationGetData.GetInvocationList(); break;
-			case 521:  if(OnApplicationSetData != null) return OnApplicationSetData.GetInvocationList(); break;
-			case 511:  if(OnFailure != null) return OnFailure.GetInvocationList(); break;
-			case 335:  if(OnQueryPhoneConfig != null) return OnQueryPhoneConfig.GetInvocationList(); break;
-			case 287:  if(OnQueryAgentState != null) return OnQueryAgentState.GetInvocationList(); break;
-			case 289:  if(OnQueryPhoneState != null) return OnQueryPhoneState.GetInvocationList(); break;
-			case 291:  if(OnQueryQueueStats != null) return OnQueryQueueStats.GetInvocationList(); break;
-			case 333:  if(OnQueryRTPStatistics != null) return OnQueryRTPStatistics.GetInvocationList(); break;
-			case 299:  if(OnSetAgentState != null) return OnSetAgentState.GetInvocationList(); break;
-			case 321:  if(OnSetCallerName != null) return OnSetCallerName.GetInvocationList(); break;
-			case 341:  if(OnSetPassword != null) return OnSetPassword.GetInvocationList(); break;
-			case 317:  if(OnGetRemoteMode != null) return OnGetRemoteMode.GetInvocationList(); break;
-			case 315:  if(OnSetRemoteMode != null) return OnSetRemoteMode.GetInvocationList(); break;
-			case 355:  if(OnGetEventFilter != null) return OnGetEventFilter.GetInvocationList(); break;
-			case 357:  if(OnSetEventFilter != null) return OnSetEventFilter.GetInvocationList(); break;
-			case 331:  if(OnSetRTPStatsMode != null) return OnSetRTPStatsMode.GetInvocationList(); break;
-			case 361:  if(OnSetMessageWaiting != null) return OnSetMessageWaiting.GetInvocationList(); break;
-			case 353:  if(OnQueryAgentList != null) return OnQueryAgentList.GetInvocationList(); break;
-			case 349:  if(OnRouteCall != null) return OnRouteCall.GetInvocationList(); break;
-			case 345:  if(OnRoutePlayPrompt != null) return OnRoutePlayPrompt.GetInvocationList(); break;
-			case 347:  if(OnRouteCollectDigits != null) return OnRouteCollectDigits.GetInvocationList(); break;
-			case 343:  if(OnRouteMakeAutodialCall != null) return OnRouteMakeAutodialCall.GetInvocationList(); break;
-			case 775:  if(OnMeetmeLogin != null) return OnMeetmeLogin.GetInvocationList(); break;
-			case 777:  if(OnMeetmeLogout != null) return OnMeetmeLogout.GetInvocationList(); break;
-			case 791:  if(OnMeetmeDialout != null) return OnMeetmeDialout.GetInvocationList(); break;
-			case 793:  if(OnMeetmeEnableJoinLeaveTones != null) return OnMeetmeEnableJoinLeaveTones.GetInvocationList(); break;
-			case 779:  if(OnMeetmeMute != null) return OnMeetmeMute.GetInvocationList(); break;
-			case 771:  if(OnMeetmeLock != null) return OnMeetmeLock.GetInvocationList(); break;
-			case 789:  if(OnMeetmeHandRaiseAck != null) return OnMeetmeHandRaiseAck.GetInvocationList(); break;
-			case 769:  if(OnMeetmeDropCall != null) return OnMeetmeDropCall.GetInvocationList(); break;
-			case 785:  if(OnMeetmeRollCall != null) return OnMeetmeRollCall.GetInvocationList(); break;
-			case 773:  if(OnMeetmeModify != null) return OnMeetmeModify.GetInvocationList(); break;
-			case 787:  if(OnMeetmeSetCallInfo != null) return OnMeetmeSetCallInfo.GetInvocationList(); break;
-			case 781:  if(OnMeetmeOperator != null) return OnMeetmeOperator.GetInvocationList(); break;
-			case 783:  if(OnMeetmeQuery != null) return OnMeetmeQuery.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_AGENT_EVENT:   if(OnAgentStateEvent != null) return OnAgentStateEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUEUE_STATS_EVENT:   if(OnQueueStatsEvent != null) return OnQueueStatsEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_PHONE_STATE_EVENT:   if(OnPhoneStateEvent != null) return OnPhoneStateEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_CALL_CONNECTION_EVENT:   if(OnCallConnectionEvent != null) return OnCallConnectionEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_CALL_MEDIA_EVENT:   if(OnCallMediaEvent != null) return OnCallMediaEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_CLIENT_MONITOR_EVENT:   if(OnClientMonitorEvent != null) return OnClientMonitorEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_DATA_INTERFACE_EVENT:   if(OnInterfaceDataEvent != null) return OnInterfaceDataEvent.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MONITOR_START_RSP:  if(OnLogin != null) return OnLogin.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP:  if(OnLoginSecure != null) return OnLoginSecure.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MONITOR_STOP_RSP:  if(OnLogout != null) return OnLogout.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_SECONDARY_PHONES_RSP:  if(OnQuerySecondaryPhones != null) return OnQuerySecondaryPhones.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_RSP:  if(OnGetForwarding != null) return OnGetForwarding.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_CALL_FORWARDING_RSP:  if(OnSetForwarding != null) return OnSetForwarding.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_REDIRECT_CALL_RSP:  if(OnRedirectCall != null) return OnRedirectCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_DO_NOT_DISTURB_RSP:  if(OnDoNotDisturb != null) return OnDoNotDisturb.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_VOICE_MAIL_RSP:  if(OnVoiceMail != null) return OnVoiceMail.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MAKE_CALL_RSP:  if(OnMakeCall != null) return OnMakeCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_PICKUP_CALL_RSP:  if(OnPickupCall != null) return OnPickupCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_ANSWER_CALL_RSP:  if(OnAnswerCall != null) return OnAnswerCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_PARK_CALL_RSP:  if(OnParkCall != null) return OnParkCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_HOLD_CALL_RSP:  if(OnHoldCall != null) return OnHoldCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_RETRIEVE_CALL_RSP:  if(OnRetrieveCall != null) return OnRetrieveCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_ALTERNATE_CALL_RSP:  if(OnAlternateCall != null) return OnAlternateCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_RECONNECT_CALL_RSP:  if(OnReconnectCall != null) return OnReconnectCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_DROP_CONNECTION_RSP:  if(OnDropCall != null) return OnDropCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_DIAL_DIGITS_RSP:  if(OnDialDigits != null) return OnDialDigits.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SINGLE_STEP_TRANSFER_RSP:  if(OnSingleTransfer != null) return OnSingleTransfer.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SETUP_TRANSFER_RSP:  if(OnSetupTransfer != null) return OnSetupTransfer.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_COMPLETE_TRANSFER_RSP:  if(OnCompleteTransfer != null) return OnCompleteTransfer.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SETUP_CONFERENCE_RSP:  if(OnSetupConference != null) return OnSetupConference.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_COMPLETE_CONFERENCE_RSP:  if(OnCompleteConference != null) return OnCompleteConference.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_CONFERENCE_CALL_RSP:  if(OnConferenceCall != null) return OnConferenceCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_DROP_CONFERENCE_CONNECTION_RSP:  if(OnDropConference != null) return OnDropConference.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SINGLE_STEP_CONFERENCE_RSP:  if(OnSingleConference != null) return OnSingleConference.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_GET_CALL_DATA_RSP:  if(OnCallGetData != null) return OnCallGetData.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_CALL_DATA_RSP:  if(OnCallSetData != null) return OnCallSetData.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_GET_APPLICATION_DATA_RSP:  if(OnApplicationGetData != null) return OnApplicationGetData.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_APPLICATION_DATA_RSP:  if(OnApplicationSetData != null) return OnApplicationSetData.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_FAILURE_RSP:  if(OnFailure != null) return OnFailure.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_PHONE_CONFIG_RSP:  if(OnQueryPhoneConfig != null) return OnQueryPhoneConfig.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_AGENT_STATE_RSP:  if(OnQueryAgentState != null) return OnQueryAgentState.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_PHONE_STATE_RSP:  if(OnQueryPhoneState != null) return OnQueryPhoneState.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_QUEUE_STATS_RSP:  if(OnQueryQueueStats != null) return OnQueryQueueStats.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_RTP_STATISTICS_RSP:  if(OnQueryRTPStatistics != null) return OnQueryRTPStatistics.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_AGENT_STATE_RSP:  if(OnSetAgentState != null) return OnSetAgentState.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_CALLER_NAME_RSP:  if(OnSetCallerName != null) return OnSetCallerName.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_PASSWORD_RSP:  if(OnSetPassword != null) return OnSetPassword.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_RSP:  if(OnGetRemoteMode != null) return OnGetRemoteMode.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_REMOTE_MODE_RSP:  if(OnSetRemoteMode != null) return OnSetRemoteMode.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_GET_EVENT_FILTER_RSP:  if(OnGetEventFilter != null) return OnGetEventFilter.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_EVENT_FILTER_RSP:  if(OnSetEventFilter != null) return OnSetEventFilter.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_RTP_STATISTICS_MODE_RSP:  if(OnSetRTPStatsMode != null) return OnSetRTPStatsMode.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_SET_MESSAGE_WAITING_RSP:  if(OnSetMessageWaiting != null) return OnSetMessageWaiting.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_RSP:  if(OnQueryAgentList != null) return OnQueryAgentList.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_ROUTE_CALL_RSP:  if(OnRouteCall != null) return OnRouteCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_PLAY_PROMPT_RSP:  if(OnRoutePlayPrompt != null) return OnRoutePlayPrompt.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_RSP:  if(OnRouteCollectDigits != null) return OnRouteCollectDigits.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MAKE_AUTODIAL_CALL_RSP:  if(OnRouteMakeAutodialCall != null) return OnRouteMakeAutodialCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_MONITOR_START_RSP:  if(OnMeetmeLogin != null) return OnMeetmeLogin.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_MONITOR_STOP_RSP:  if(OnMeetmeLogout != null) return OnMeetmeLogout.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_DIALOUT_RSP:  if(OnMeetmeDialout != null) return OnMeetmeDialout.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_ENABLE_JOIN_LEAVE_TONES_RSP:  if(OnMeetmeEnableJoinLeaveTones != null) return OnMeetmeEnableJoinLeaveTones.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_MUTE_RSP:  if(OnMeetmeMute != null) return OnMeetmeMute.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_LOCK_RSP:  if(OnMeetmeLock != null) return OnMeetmeLock.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_HAND_RAISE_ACK_RSP:  if(OnMeetmeHandRaiseAck != null) return OnMeetmeHandRaiseAck.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_DROP_CALL_RSP:  if(OnMeetmeDropCall != null) return OnMeetmeDropCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_ROLL_CALL_RSP:  if(OnMeetmeRollCall != null) return OnMeetmeRollCall.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_MODIFY_RSP:  if(OnMeetmeModify != null) return OnMeetmeModify.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_SET_CALL_INFO_RSP:  if(OnMeetmeSetCallInfo != null) return OnMeetmeSetCallInfo.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_OPERATOR_RSP:  if(OnMeetmeOperator != null) return OnMeetmeOperator.GetInvocationList(); break;
+			case SelvatorAPIConst.SELVATOR_MEETME_QUERY_RSP:  if(OnMeetmeQuery != null) return OnMeetmeQuery.GetInvocationList(); break;
 			default: if(OnCustom != null) return OnCustom.GetInvocationList();
 				break;
 			}
@@ -781,7 +781,7 @@ namespace DorbeNor
 		{
 			if(IsConnected)
 			{
-				if(msg.MsgType != 3 && msg.MsgType != 1)
+				if(msg.MsgType != SelvatorAPIConst.SELVATOR_PING && msg.MsgType != SelvatorAPIConst.SELVATOR_DISCONNECT)
 				{
 					m_tmPing.Change(m_nPingInterval, m_nPingInterval);
 				}
@@ -819,7 +819,7 @@ namespace DorbeNor
 		{
 			if(IsConnected)
 			{
-				if(msg.MsgType != 1)
+				if(msg.MsgType != SelvatorAPIConst.SELVATOR_DISCONNECT)
 				{
 					m_tmAlive.Change(m_nAliveInterval, m_nAliveInterval);
 				}
@@ -1031,13 +1031,13 @@ namespace DorbeNor
 			{
 				switch(RSPcode)
 				{
-				case 16:
-				case 17:
-				case 18:
-				case 19:
-				case 21:
-				case 22:
-				case 23:
+				case SelvatorAPIConst.SELVATOR_AGENT_EVENT:
+				case SelvatorAPIConst.SELVATOR_CALL_CONNECTION_EVENT:
+				case SelvatorAPIConst.SELVATOR_QUEUE_STATS_EVENT:
+				case SelvatorAPIConst.SELVATOR_PHONE_STATE_EVENT:
+				case SelvatorAPIConst.SELVATOR_CALL_MEDIA_EVENT:
+				case SelvatorAPIConst.SELVATOR_CLIENT_MONITOR_EVENT:
+				case SelvatorAPIConst.SELVATOR_DATA_INTERFACE_EVENT:
 					evPending = m_WaitEvents.Add(RSPcode + "." + strDevice);
 					break;
 				default:
@@ -1081,11 +1081,11 @@ namespace DorbeNor
 		#region QUEUE_METHODS
 		public bool QueryQueueStats(uint dwInvokeID, string strQueue, string strAgent)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(290, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_QUEUE_STATS_REQ, 0, dwInvokeID);
 			msg.AddString(strQueue);
 			msg.AddString(strAgent);
 			
-			return _sendSelvatorAPIMsg(strQueue, msg, 18, 0, null);	
+			return _sendSelvatorAPIMsg(strQueue, msg, SelvatorAPIConst.SELVATOR_QUEUE_STATS_EVENT, 0, null);	
 		}
 		
 		public bool QueryQueueStats(string strQueue, string strAgent, SelvatorQueueStats stats)
@@ -1097,22 +1097,22 @@ namespace DorbeNor
 		{
 			if(stats != null) stats.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(290, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_QUEUE_STATS_REQ, 0, _getNextInvokeID());
 			msg.AddString(strQueue);
 			msg.AddString(strAgent);
 			
-			return _sendSelvatorAPIMsg(strQueue, msg, 18, nWait, stats);
+			return _sendSelvatorAPIMsg(strQueue, msg, SelvatorAPIConst.SELVATOR_QUEUE_STATS_EVENT, nWait, stats);
 		}
 		#endregion
 
 		#region AGENT_METHODS
 		public bool QueryAgentState(uint dwInvokeID, string strAgent, string strQueue)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(286, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_AGENT_STATE_REQ, 0, dwInvokeID);
 			msg.AddString(strAgent);
 			msg.AddString(strQueue);
 			
-			return _sendSelvatorAPIMsg(msg, 287, 0, null);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_AGENT_STATE_RSP, 0, null);	
 		}
 		
 		public bool QueryAgentState(string strAgent, string strQueue, SelvatorAgentState state)
@@ -1124,43 +1124,43 @@ namespace DorbeNor
 		{
 			if(state != null) state.Error = 0; // reset last state ...
 
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(286, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_AGENT_STATE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strAgent);
 			msg.AddString(strQueue);
 			
-			return _sendSelvatorAPIMsg(strAgent, msg, 16, nWait, state);
+			return _sendSelvatorAPIMsg(strAgent, msg, SelvatorAPIConst.SELVATOR_AGENT_EVENT, nWait, state);
 		}
 		
 		public bool SetAgentState(uint dwInvokeID, string strAgent, string strQueue, uint dwAgentState)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(298, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_AGENT_STATE_REQ, 0, dwInvokeID);
 			msg.AddString(strAgent);
 			msg.AddString(strQueue);
 			msg.AddDword(dwAgentState);
 			
-			return _sendSelvatorAPIMsg(msg, 299, 0, null);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_AGENT_STATE_RSP, 0, null);	
 		}
 		
 		public bool SetAgentState(string strAgent, string strQueue, uint dwAgentState, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(298, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_AGENT_STATE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strAgent);
 			msg.AddString(strQueue);
 			msg.AddDword(dwAgentState);
 			
-			return _sendSelvatorAPIMsg(msg, 299, nWait, null);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_AGENT_STATE_RSP, nWait, null);	
 		}
 		#endregion
 		
 		#region PHONE_METHODS
 		public bool QueryPhoneState(uint dwInvokeID, string strDevice, string strPhone)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(288, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_PHONE_STATE_REQ, 0, dwInvokeID);
 			
 			msg.AddString(strDevice);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(strDevice, msg, 19, 0, null);	
+			return _sendSelvatorAPIMsg(strDevice, msg, SelvatorAPIConst.SELVATOR_PHONE_STATE_EVENT, 0, null);	
 		}
 		
 		public bool QueryPhoneState(uint dwInvokeID, string strDevice)
@@ -1177,12 +1177,12 @@ namespace DorbeNor
 		{
 			if(state != null) state.Error = 0; // reset last state ...
 
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(288, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_PHONE_STATE_REQ, 0, _getNextInvokeID());
 			
 			msg.AddString(strDevice);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(strDevice, msg, 19, nWait, state);
+			return _sendSelvatorAPIMsg(strDevice, msg, SelvatorAPIConst.SELVATOR_PHONE_STATE_EVENT, nWait, state);
 		}
 		
 		public bool QueryPhoneState(string strDevice, SelvatorPhoneState state, int nWait)
@@ -1192,11 +1192,11 @@ namespace DorbeNor
 		
 		public bool QueryPhoneConfig(uint dwInvokeID, string strDevice, string strPhone)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(334, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_PHONE_CONFIG_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 335, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_PHONE_CONFIG_RSP, 0, null);
 		}
 		
 		public bool QueryPhoneConfig(uint dwInvokeID, string strDevice)
@@ -1213,11 +1213,11 @@ namespace DorbeNor
 		{
 			if(config != null) config.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(334, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_PHONE_CONFIG_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 335, nWait, config);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_PHONE_CONFIG_RSP, nWait, config);
 		}
 		
 		public bool QueryPhoneConfig(string strDevice, SelvatorPhoneConfig config, int nWait)
@@ -1227,49 +1227,49 @@ namespace DorbeNor
 		
 		public bool QueryRTPStatistics(uint dwInvokeID, string strDevice, string strPhone, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(332, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_RTP_STATISTICS_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 333, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_RTP_STATISTICS_RSP, 0, null);
 		}
 		
 		public bool QueryRTPStatistics(string strDevice, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(332, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_RTP_STATISTICS_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 333, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_RTP_STATISTICS_RSP, nWait, null);
 		}
 		
 		public bool SetRTPStatisticsMode(uint dwInvokeID, string strDevice, string strPhone, bool bEnabled)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(330, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_RTP_STATISTICS_MODE_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddDword((uint)(bEnabled ? 1 : 0));
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 331, 0, null);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_RTP_STATISTICS_MODE_RSP, 0, null);	
 		}
 		
 		public bool SetRTPStatisticsMode(string strDevice, string strPhone, bool bEnabled, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(330, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_RTP_STATISTICS_MODE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddDword((uint)(bEnabled ? 1 : 0));
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 331, nWait, null);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_RTP_STATISTICS_MODE_RSP, nWait, null);	
 		}
 		
 		public bool GetCallForwarding(uint dwInvokeID, string strDevice)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(318, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 319, 0, null);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_RSP, 0, null);	
 		}
 		
 		public bool GetCallForwarding(string strDevice, SelvatorCallForwarding fwd)
@@ -1281,10 +1281,10 @@ namespace DorbeNor
 		{
 			if(fwd != null) fwd.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(318, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 319, nWait, fwd);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_RSP, nWait, fwd);	
 		}
 		
 		public bool ForwardTo(uint dwInvokeID, string strDevice, string strForwardTo)
@@ -1294,22 +1294,22 @@ namespace DorbeNor
 		
 		public bool ForwardTo(uint dwInvokeID, string strDevice, string strForwardTo, uint dwForwardMode)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(302, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_CALL_FORWARDING_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddDword(dwForwardMode);
 			msg.AddString(strForwardTo);
 			
-			return _sendSelvatorAPIMsg(msg, 303, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_CALL_FORWARDING_RSP, 0, null);
 		}
 		
 		public bool ForwardTo(string strDevice, string strForwardTo, uint dwForwardMode, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(302, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_CALL_FORWARDING_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddDword(dwForwardMode);
 			msg.AddString(strForwardTo);
 			
-			return _sendSelvatorAPIMsg(msg, 303, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_CALL_FORWARDING_RSP, nWait, null);
 		}
 		
 		public bool DoNotDisturb(uint dwInvokeID, string strDevice, string strPhone)
@@ -1319,12 +1319,12 @@ namespace DorbeNor
 		
 		public bool DoNotDisturb(uint dwInvokeID, string strDevice, string strPhone, bool bOn)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(304, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_DO_NOT_DISTURB_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddDword((uint)(bOn ? 1 : 0));
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 305, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_DO_NOT_DISTURB_RSP, 0, null);
 		}
 		
 		public bool DoNotDisturb(uint dwInvokeID, string strDevice, bool bOn)
@@ -1334,12 +1334,12 @@ namespace DorbeNor
 
 		public bool DoNotDisturb(string strDevice, string strPhone, bool bOn, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(304, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_DO_NOT_DISTURB_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddDword((uint)(bOn ? 1 : 0));
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 305, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_DO_NOT_DISTURB_RSP, nWait, null);
 		}
 		
 		public bool VoiceMail_MainMenu(uint dwInvokeID, string strDevice, string strPhone, string strPassword)
@@ -1369,7 +1369,7 @@ namespace DorbeNor
 
 		public bool VoiceMail(uint dwInvokeID, string strDevice, string strPhone, uint dwCommand, string strPassword, uint dwFolderID, uint dwMsgID, uint dwIndex)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(338, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_VOICE_MAIL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			
 			if(m_strApiVer.CompareTo("2.3") >= 0)
@@ -1386,12 +1386,12 @@ namespace DorbeNor
 				msg.AddString(strPhone);
 			}
 			
-			return _sendSelvatorAPIMsg(msg, 339, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_VOICE_MAIL_RSP, 0, null);
 		}
 
 		public bool VoiceMail(string strDevice, string strPhone, uint dwCommand, string strPassword, uint dwFolderID, uint dwMsgID, uint dwIndex, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(338, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_VOICE_MAIL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			
 			if(m_strApiVer.CompareTo("2.3") >= 0)
@@ -1408,37 +1408,37 @@ namespace DorbeNor
 				msg.AddString(strPhone);
 			}
 			
-			return _sendSelvatorAPIMsg(msg, 339, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_VOICE_MAIL_RSP, nWait, null);
 		}
 		
 		public bool SetMessageWaiting(uint dwInvokeID, string strDevice, string strPhone, uint dwNewMessages, uint dwOldMessages)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(360, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_MESSAGE_WAITING_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddDword(dwNewMessages);
 			msg.AddDword(dwOldMessages);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 361, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_MESSAGE_WAITING_RSP, 0, null);
 		}
 		
 		public bool SetMessageWaiting(string strDevice, string strPhone, uint dwNewMessages, uint dwOldMessages, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(360, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_MESSAGE_WAITING_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddDword(dwNewMessages);
 			msg.AddDword(dwOldMessages);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 361, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_MESSAGE_WAITING_RSP, nWait, null);
 		}
 
 		public bool QuerySecondaryPhones(uint dwInvokeID, string strDevice)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(368, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_SECONDARY_PHONES_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 369, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_SECONDARY_PHONES_RSP, 0, null);
 		}
 		
 		public bool QuerySecondaryPhones(string strDevice, SelvatorSecondaryPhonesQuery secondaryPhones)
@@ -1450,82 +1450,82 @@ namespace DorbeNor
 		{
 			if(secondaryPhones != null) secondaryPhones.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(368, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_SECONDARY_PHONES_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 369, nWait, secondaryPhones);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_SECONDARY_PHONES_RSP, nWait, secondaryPhones);	
 		}
 		
 		public bool QueryAgentList(uint dwInvokeID, string strQueue, uint dwIndex)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(352, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_REQ, 0, dwInvokeID);
 			msg.AddString(strQueue);
 			msg.AddDword(dwIndex);
 			
-			return _sendSelvatorAPIMsg(msg, 353, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_RSP, 0, null);
 		}
 		
 		public bool QueryAgentList(string strQueue, uint dwIndex, SelvatorAgentList agents, int nWait)
 		{
 			if(agents != null) agents.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(352, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_REQ, 0, _getNextInvokeID());
 			msg.AddString(strQueue);
 			msg.AddDword(dwIndex);
 			
-			return _sendSelvatorAPIMsg(msg, 353, nWait, agents);	
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_RSP, nWait, agents);	
 		}
 		#endregion
 		
 		#region ROUTING_METHODS
 		public bool RouteCall(uint dwInvokeID, string strDevice, string oidCall, string strNumber, uint dwTimeout)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(348, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_ROUTE_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strNumber);
 			msg.AddDword(dwTimeout);
 			
-			return _sendSelvatorAPIMsg(msg, 349, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_ROUTE_CALL_RSP, 0, null);
 		}		
 
 		public bool RouteCall(string strDevice, string oidCall, string strNumber, uint dwTimeout, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(348, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_ROUTE_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strNumber);
 			msg.AddDword(dwTimeout);
 			
-			return _sendSelvatorAPIMsg(msg, 349, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_ROUTE_CALL_RSP, nWait, null);
 		}
 		
 		public bool RoutePlayPrompt(uint dwInvokeID, string strDevice, string oidCall, string strFiles, uint dwOptions)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(344, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PLAY_PROMPT_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strFiles);
 			msg.AddDword(dwOptions);
 			
-			return _sendSelvatorAPIMsg(msg, 345, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_PLAY_PROMPT_RSP, 0, null);
 		}
 
 		public bool RoutePlayPrompt(string strDevice, string oidCall, string strFiles, uint dwOptions, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(344, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PLAY_PROMPT_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strFiles);
 			msg.AddDword(dwOptions);
 			
-			return _sendSelvatorAPIMsg(msg, 345, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_PLAY_PROMPT_RSP, nWait, null);
 		}
 
 		public bool RouteCollectDigits(uint dwInvokeID, string strDevice, string oidCall, 
 					uint dwMaxDigits, string strTerminationDigits, uint dwFirstDigitTimeout, uint dwInterDigitTimeout, uint dwOptions)
 		{					
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(346, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddDword(dwMaxDigits);
@@ -1534,7 +1534,7 @@ namespace DorbeNor
 			msg.AddDword(dwInterDigitTimeout);
 			msg.AddDword(dwOptions);
 			
-			return _sendSelvatorAPIMsg(msg, 347, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_RSP, 0, null);
 		}		
 
 		public bool RouteCollectDigits(string strDevice, string oidCall, 
@@ -1543,7 +1543,7 @@ namespace DorbeNor
 		{
 			if(digits != null) digits.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(346, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddDword(dwMaxDigits);
@@ -1552,33 +1552,33 @@ namespace DorbeNor
 			msg.AddDword(dwInterDigitTimeout);
 			msg.AddDword(dwOptions);
 			
-			return _sendSelvatorAPIMsg(msg, 347, nWait, digits);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_RSP, nWait, digits);
 		}
 
 		public bool RouteMakeAutodialCall(uint dwInvokeID, string strDevice, string strNumber, uint dwCallOptions, string strDestRoute, uint dwTimeout)
 		{									
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(342, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MAKE_AUTODIAL_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strNumber);
 			msg.AddDword(dwCallOptions);
 			msg.AddString(strDestRoute);
 			msg.AddDword(dwTimeout);
 			
-			return _sendSelvatorAPIMsg(msg, 343, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MAKE_AUTODIAL_CALL_RSP, 0, null);
 		}
 		
 		public bool RouteMakeAutodialCall(string strDevice, string strNumber, uint dwCallOptions, string strDestRoute, uint dwTimeout, SelvatorNewCallEvent result, int nWait)
 		{		
 			if(result != null) result.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(342, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MAKE_AUTODIAL_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strNumber);
 			msg.AddDword(dwCallOptions);
 			msg.AddString(strDestRoute);
 			msg.AddDword(dwTimeout);
 			
-			return _sendSelvatorAPIMsg(msg, 343, nWait, result);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MAKE_AUTODIAL_CALL_RSP, nWait, result);
 		}
 		#endregion
 		
@@ -1607,44 +1607,44 @@ namespace DorbeNor
 		
 		public bool MeetmeLogin(uint dwInvokeID, uint dwConfID)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(774, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MONITOR_START_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 775, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MONITOR_START_RSP, 0, null);
 		}
 
 		public bool MeetmeLogin(uint dwConfID, SelvatorMeetmeLoginEvent monitor, int nWait)
 		{
 			if(monitor != null) monitor.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(774, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MONITOR_START_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 775, nWait, monitor);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MONITOR_START_RSP, nWait, monitor);
 		}
 
                 public bool MeetmeLogout(uint dwInvokeID, uint dwConfID)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(776, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MONITOR_STOP_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 777, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MONITOR_STOP_RSP, 0, null);
 		}
 
 		public bool MeetmeLogout(uint dwConfID, SelvatorMeetmeEvent monitor, int nWait)
 		{
 			if(monitor != null) monitor.Error = 0; // reset last state ...
 
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(776, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MONITOR_STOP_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 777, nWait, monitor);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MONITOR_STOP_RSP, nWait, monitor);
 		}
 
 		public bool MeetmeDialout(uint dwInvokeID, uint dwConfID,
 			SelvatorMeetmeDialoutEntry[] parties)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(790, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_DIALOUT_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddDword((uint)parties.Length);
 			for( int i=0; i<parties.Length; i++ )
@@ -1655,14 +1655,14 @@ namespace DorbeNor
 				msg.AddDword(parties[i].dwMenuTimer);
 			}
 
-			return _sendSelvatorAPIMsg(msg, 791, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_DIALOUT_RSP, 0, null);
 		}
 
 		public bool MeetmeDialout(uint dwConfID,
 			SelvatorMeetmeDialoutEntry[] parties,
 			int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(790, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_DIALOUT_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddDword((uint)parties.Length);
 			for( int i=0; i<parties.Length; i++ )
@@ -1673,201 +1673,201 @@ namespace DorbeNor
 				msg.AddDword(parties[i].dwMenuTimer);
 			}
 
-			return _sendSelvatorAPIMsg(msg, 791, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_DIALOUT_RSP, nWait, null);
 		}
 
 		public bool MeetmeEnableJoinLeaveTones(uint dwInvokeID, uint dwConfID, bool bEnable)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(792, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_ENABLE_JOIN_LEAVE_TONES_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			if(bEnable) 
 				msg.AddDword(1); 
 			else 
 				msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 793, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_ENABLE_JOIN_LEAVE_TONES_RSP, 0, null);
 		}
 
 		public bool MeetmeEnableJoinLeaveTones(uint dwConfID, bool bEnable, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(792, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_ENABLE_JOIN_LEAVE_TONES_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			if(bEnable) 
 				msg.AddDword(1); 
 			else 
 				msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 793, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_ENABLE_JOIN_LEAVE_TONES_RSP, nWait, null);
 		}
 
                 public bool MeetmeMute(uint dwInvokeID, uint dwConfID, string oidCall, bool bMute)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(778, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MUTE_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			if(bMute) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 779, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MUTE_RSP, 0, null);
 		}
 		
 		public bool MeetmeMute(uint dwConfID, string oidCall, bool bMute, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(778, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MUTE_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			if(bMute) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 779, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MUTE_RSP, nWait, null);
 		}
 
                 public bool MeetmeLock(uint dwInvokeID, uint dwConfID, bool bLock)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(770, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_LOCK_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			if(bLock) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 771, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_LOCK_RSP, 0, null);
 		}
 		
 		public bool MeetmeLock(uint dwConfID, bool bLock, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(770, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_LOCK_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			if(bLock) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 771, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_LOCK_RSP, nWait, null);
 		}
 		
 		public bool MeetmeHandRaiseAck(uint dwInvokeID, uint dwConfID, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(788, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_HAND_RAISE_ACK_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 789, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_HAND_RAISE_ACK_RSP, 0, null);
 		}
 		
 		public bool MeetmeHandRaiseAck(uint dwConfID, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(788, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_HAND_RAISE_ACK_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 789, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_HAND_RAISE_ACK_RSP, nWait, null);
 		}
 		
                 public bool MeetmeDropCall(uint dwInvokeID, uint dwConfID, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(768, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_DROP_CALL_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 769, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_DROP_CALL_RSP, 0, null);
 		}
 		
 		public bool MeetmeDropCall(uint dwConfID, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(768, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_DROP_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 769, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_DROP_CALL_RSP, nWait, null);
 		}
 		
                 public bool MeetmeRollCall(uint dwInvokeID, uint dwConfID, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(784, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_ROLL_CALL_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 785, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_ROLL_CALL_RSP, 0, null);
 		}
 		
 		public bool MeetmeRollCall(uint dwConfID, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(784, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_ROLL_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 785, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_ROLL_CALL_RSP, nWait, null);
 		}
 		
                 public bool MeetmeModify(uint dwInvokeID, uint dwConfID,
 			string strTopic, uint dwDuration, uint dwPorts)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(772, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MODIFY_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddString(strTopic);
 			msg.AddDword(dwDuration);
 			msg.AddDword(dwPorts);
 			
-			return _sendSelvatorAPIMsg(msg, 773, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MODIFY_RSP, 0, null);
 		}
 		
 		public bool MeetmeModify(uint dwConfID, 
 			string strTopic, uint dwDuration, uint dwPorts, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(772, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_MODIFY_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddString(strTopic);
 			msg.AddDword(dwDuration);
 			msg.AddDword(dwPorts);
 			
-			return _sendSelvatorAPIMsg(msg, 773, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_MODIFY_RSP, nWait, null);
 		}
 		
                 public bool MeetmeOperator(uint dwInvokeID, uint dwConfID)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(780, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_OPERATOR_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 781, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_OPERATOR_RSP, 0, null);
 		}
 		
 		public bool MeetmeOperatorEx(uint dwConfID, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(780, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_OPERATOR_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 781, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_OPERATOR_RSP, nWait, null);
 		}
 		
 		public bool MeetmeSetCallInfo(uint dwInvokeID, uint dwConfID, string oidCall, string strInfo)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(786, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_SET_CALL_INFO_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			msg.AddString(strInfo);
 			
-			return _sendSelvatorAPIMsg(msg, 787, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_SET_CALL_INFO_RSP, 0, null);
 		}
 		
 		public bool MeetmeSetCallInfo(uint dwConfID, string oidCall, string strInfo, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(786, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_SET_CALL_INFO_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			msg.AddOid(oidCall);
 			msg.AddString(strInfo);
 			
-			return _sendSelvatorAPIMsg(msg, 787, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_SET_CALL_INFO_RSP, nWait, null);
 		}
 		
 		public bool MeetmeQuery(uint dwInvokeID, uint dwConfID)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(782, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_QUERY_REQ, 0, dwInvokeID);
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 783, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_QUERY_RSP, 0, null);
 		}
 		
 		public bool MeetmeQuery(uint dwConfID, SelvatorMeetmeQueryEvent query, int nWait)
 		{
 			if(query != null) query.Error = 0; // reset last state ...
 
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(782, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MEETME_QUERY_REQ, 0, _getNextInvokeID());
 			msg.AddDword(dwConfID);
 			
-			return _sendSelvatorAPIMsg(msg, 783, nWait, query);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MEETME_QUERY_RSP, nWait, query);
 		}
 		#endregion
 
@@ -1875,22 +1875,22 @@ namespace DorbeNor
 		#region SECURE_LOGIN_METHODS
 		public bool Login(uint dwInvokeID, string strDevice, string strPassword, string strNewPassword)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(278, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_START_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strPassword);
 			msg.AddString(strNewPassword);
 			
-			return _sendSelvatorAPIMsg(msg, 279, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_START_RSP, 0, null);
 		}
 		
 		public bool Login(string strDevice, string strPassword, string strNewPassword, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(278, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_START_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strPassword);
 			msg.AddString(strNewPassword);
 			
-			return _sendSelvatorAPIMsg(msg, 279, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_START_RSP, nWait, null);
 		}
 
 		public bool Login(string strDevice, string strPassword, string strNewPassword, SelvatorMonitorStartEvent monitor, 
@@ -1898,12 +1898,12 @@ namespace DorbeNor
 		{
 			if(monitor != null) monitor.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(278, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_START_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strPassword);
 			msg.AddString(strNewPassword);
 			
-			return _sendSelvatorAPIMsg(msg, 279, nWait, monitor);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_START_RSP, nWait, monitor);
 		}
 		
 		public static string MD5EncryptPassword(string strPassword, string strNonce)
@@ -1940,38 +1940,38 @@ namespace DorbeNor
 
 		public bool LoginSecure(uint dwInvokeID, string strDevice, string strNonce, string strDigest)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(358, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strNonce);
 			msg.AddString(strDigest);
 			
-			return _sendSelvatorAPIMsg(msg, 359, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP, 0, null);
 		}
 
 		public bool LoginSecure(string strDevice, ref string strNonce, string strDigest, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(358, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strNonce);
 			msg.AddString(strDigest);
 			
 			SelvatorSecureMonitorStartEvent sec = new SelvatorSecureMonitorStartEvent();
-			if(_sendSelvatorAPIMsg(msg, 359, nWait, sec))
+			if(_sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP, nWait, sec))
 			{
 				switch(sec.Error)
 				{
-					case 0:
+					case SelvatorAPIConst.SELVATOR_ERROR_NONE:
 					{
 						strNonce = sec.Nonce;
 						return true;
 					}
-					case 48:
-					case 50:
+					case SelvatorAPIConst.SELVATOR_ERROR_AUTHENTICATION_REQUIRED:
+					case SelvatorAPIConst.SELVATOR_ERROR_STALE_NONCE:
 					{
 						strNonce = sec.Nonce;
 						return false;
 					}
-					case 49:
+					case SelvatorAPIConst.SELVATOR_ERROR_INVALID_NONCE:
 					default:
 					break;
 				}
@@ -1984,148 +1984,148 @@ namespace DorbeNor
 		{
 			if(monitor != null) monitor.Error = 0; // reset last state ...
 
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(358, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strNonce);
 			msg.AddString(strDigest);
 			
-			return _sendSelvatorAPIMsg(msg, 359, nWait, monitor);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP, nWait, monitor);
 		}
 		#endregion
 		
 		#region SIMPLE_LOGIN_METHODS
 		public bool Logout(uint dwInvokeID, string strDevice)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(280, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_STOP_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 281, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_STOP_RSP, 0, null);
 		}
 		
 		public bool Logout(string strDevice, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(280, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MONITOR_STOP_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 281, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MONITOR_STOP_RSP, nWait, null);
 		}
 		#endregion
 		
 		#region CALL_METHODS
 		public bool SetCallerName(uint dwInvokeID, string strDevice, string oidCall, string strName)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(320, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_CALLER_NAME_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strName);
 			
-			return _sendSelvatorAPIMsg(msg, 321, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_CALLER_NAME_RSP, 0, null);
 		}
 
 		public bool SetCallerName(string strDevice, string oidCall, string strName, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(320, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_CALLER_NAME_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strName);
 			
-			return _sendSelvatorAPIMsg(msg, 321, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_CALLER_NAME_RSP, nWait, null);
 		}
 		
 		public bool SetPassword(uint dwInvokeID, string strDevice, string strOldPwd, string strNewPwd)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(340, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_PASSWORD_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strOldPwd);
 			msg.AddString(strNewPwd);
 			
-			return _sendSelvatorAPIMsg(msg, 341, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_PASSWORD_RSP, 0, null);
 		}
 		
 		public bool SetPassword(string strDevice, string strOldPwd, string strNewPwd, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(340, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_PASSWORD_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strOldPwd);
 			msg.AddString(strNewPwd);
 			
-			return _sendSelvatorAPIMsg(msg, 341, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_PASSWORD_RSP, nWait, null);
 		}
 		
 		public bool GetRemoteMode(uint dwInvokeID, string strDevice)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(316, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 317, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_RSP, 0, null);
 		}
 		
 		public bool GetRemoteMode(string strDevice, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(316, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 317, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_RSP, nWait, null);
 		}
 
 		public bool GetRemoteMode(string strDevice, SelvatorRemoteMode mode, int nWait)
 		{
 			if(mode != null) mode.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(316, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 
-			return _sendSelvatorAPIMsg(msg, 317, nWait, mode);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_REMOTE_MODE_RSP, nWait, mode);
 		}
 		
 		public bool SetRemoteMode(uint dwInvokeID, string strDevice, string strNumber, bool bEnabled)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(314, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_REMOTE_MODE_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strNumber);
 			if(bEnabled) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 315, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_REMOTE_MODE_RSP, 0, null);
 		}
 		
 		public bool SetRemoteMode(string strDevice, string strNumber, bool bEnabled, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(314, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_REMOTE_MODE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strNumber);
 			if(bEnabled) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 315, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_REMOTE_MODE_RSP, nWait, null);
 		}
 		
 		public bool GetEventFilter(uint dwInvokeID, string strDevice)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(354, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_EVENT_FILTER_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 355, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_EVENT_FILTER_RSP, 0, null);
 		}
 
 		public bool GetEventFilter(string strDevice, SelvatorEventFilter filter, int nWait)
 		{
 			if(filter != null) filter.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(354, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_EVENT_FILTER_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 355, nWait, filter);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_EVENT_FILTER_RSP, nWait, filter);
 		}
 
 		public bool SetEventFilter(uint dwInvokeID, string strDevice, string strPhone, uint [] Events)
 		{
 			m_strPhoneFilter = strPhone;
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(356, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_EVENT_FILTER_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddDword((uint)Events.Length);
 			for(int n = 0;n < Events.Length;n++) msg.AddDword(Events[n]);
 			
-			return _sendSelvatorAPIMsg(msg, 357, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_EVENT_FILTER_RSP, 0, null);
 		}
 		
 		public bool SetEventFilter(string strDevice, string strPhone, uint [] Events, int nWait)
@@ -2134,12 +2134,12 @@ namespace DorbeNor
 			{
 			m_strPhoneFilter = strPhone;
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(356, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_EVENT_FILTER_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddDword((uint)Events.Length);
 			for(int n = 0;n < Events.Length;n++) msg.AddDword(Events[n]);
 			
-			return _sendSelvatorAPIMsg(msg, 357, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_EVENT_FILTER_RSP, nWait, null);
 			}
 		}
 		
@@ -2166,13 +2166,13 @@ namespace DorbeNor
 
 		public bool MakeCall(uint dwInvokeID, string strDevice, string strNumber, uint dwCallOptions, string strReqPhone)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(274, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MAKE_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strNumber);
 			msg.AddDword(dwCallOptions);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 275, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MAKE_CALL_RSP, 0, null);
 		}
 		
 		public bool MakeCall(string strDevice, string strNumber, uint dwCallOptions, int nWait)
@@ -2189,13 +2189,13 @@ namespace DorbeNor
 		{
 			if(result != null) result.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(274, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_MAKE_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strNumber);
 			msg.AddDword(dwCallOptions);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 275, nWait, result);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_MAKE_CALL_RSP, nWait, result);
 		}
 
 		public bool PickupCall(uint dwInvokeID, string strDevice, string strFromDevice)
@@ -2205,12 +2205,12 @@ namespace DorbeNor
 		
 		public bool PickupCall(uint dwInvokeID, string strDevice, string strFromDevice, string strReqPhone)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(284, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PICKUP_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strFromDevice);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 285, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_PICKUP_CALL_RSP, 0, null);
 		}
 
 		public bool PickupCall(string strDevice, string strFromDevice, int nWait)
@@ -2220,12 +2220,12 @@ namespace DorbeNor
 		
 		public bool PickupCall(string strDevice, string strFromDevice, string strReqPhone, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(284, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PICKUP_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strFromDevice);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 285, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_PICKUP_CALL_RSP, nWait, null);
 		}
 		
 		public bool AnswerCall(uint dwInvokeID, string strDevice, string oidCall)
@@ -2235,12 +2235,12 @@ namespace DorbeNor
 		
 		public bool AnswerCall(uint dwInvokeID, string strDevice, string oidCall, string strReqPhone)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(258, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_ANSWER_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 259, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_ANSWER_CALL_RSP, 0, null);
 		}
 		
 		public bool AnswerCall(string strDevice, string oidCall, int nWait)
@@ -2250,96 +2250,96 @@ namespace DorbeNor
 		
 		public bool AnswerCall(string strDevice, string oidCall, string strReqPhone, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(258, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_ANSWER_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 259, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_ANSWER_CALL_RSP, nWait, null);
 		}
 		
 		public bool ReconnectCall(uint dwInvokeID, string strDevice, string oidActiveCall, string oidHeldCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(292, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_RECONNECT_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 293, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_RECONNECT_CALL_RSP, 0, null);
 		}
 		
 		public bool ReconnectCall(string strDevice, string oidActiveCall, string oidHeldCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(292, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_RECONNECT_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 293, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_RECONNECT_CALL_RSP, nWait, null);
 		}
 		
 		public bool ParkCall(uint dwInvokeID, string strDevice, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(282, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PARK_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 283, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_PARK_CALL_RSP, 0, null);
 		}
 		
 		public bool ParkCall(string strDevice, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(282, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_PARK_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 283, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_PARK_CALL_RSP, nWait, null);
 		}
 
 		public bool RedirectCall(uint dwInvokeID, string strDevice, string oidCall, string strNumber)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(294, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_REDIRECT_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddDword(1);
 			msg.AddString(strNumber);
 			msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 295, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_REDIRECT_CALL_RSP, 0, null);
 		}
 		
 		public bool RedirectCall(uint dwInvokeID, string strDevice, string oidCall, string strNumber, uint dwRedirectOptions, uint dwCallOptions)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(294, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_REDIRECT_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddDword(dwRedirectOptions);
 			msg.AddString(strNumber);
 			msg.AddDword(dwCallOptions);
 			
-			return _sendSelvatorAPIMsg(msg, 295, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_REDIRECT_CALL_RSP, 0, null);
 		}
 		
 		public bool RedirectCall(string strDevice, string oidCall, string strNumber, uint dwRedirectOptions, uint dwCallOptions, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(294, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_REDIRECT_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddDword(dwRedirectOptions);
 			msg.AddString(strNumber);
 			msg.AddDword(dwCallOptions);
 			
-			return _sendSelvatorAPIMsg(msg, 295, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_REDIRECT_CALL_RSP, nWait, null);
 		}
 		
 		public bool HoldCall(uint dwInvokeID, string strDevice, string strPhone, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(270, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_HOLD_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 271, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_HOLD_CALL_RSP, 0, null);
 		}
 		
 		public bool HoldCall(uint dwInvokeID, string strDevice, string oidCall)
@@ -2351,12 +2351,12 @@ namespace DorbeNor
 
 		public bool HoldCall(string strDevice, string strPhone, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(270, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_HOLD_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 271, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_HOLD_CALL_RSP, nWait, null);
 		}
 		
 		public bool HoldCall(string strDevice, string oidCall, int nWait)
@@ -2372,12 +2372,12 @@ namespace DorbeNor
 		
 		public bool RetrieveCall(uint dwInvokeID, string strDevice, string oidCall, string strReqPhone)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(296, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_RETRIEVE_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 297, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_RETRIEVE_CALL_RSP, 0, null);
 		}
 		
 		public bool RetrieveCall(string strDevice, string oidCall, int nWait)
@@ -2387,79 +2387,79 @@ namespace DorbeNor
 		
 		public bool RetrieveCall(string strDevice, string oidCall, string strReqPhone, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(296, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_RETRIEVE_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strReqPhone);
 			
-			return _sendSelvatorAPIMsg(msg, 297, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_RETRIEVE_CALL_RSP, nWait, null);
 		}
 
 		public bool AlternateCall(uint dwInvokeID, string strDevice, string oidActiveCall, string oidOtherCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(256, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_ALTERNATE_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidOtherCall);
 			
-			return _sendSelvatorAPIMsg(msg, 257, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_ALTERNATE_CALL_RSP, 0, null);
 		}
 		
 		public bool AlternateCall(string strDevice, string oidActiveCall, string oidOtherCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(256, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_ALTERNATE_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidOtherCall);
 			
-			return _sendSelvatorAPIMsg(msg, 257, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_ALTERNATE_CALL_RSP, nWait, null);
 		}
 
 		public bool DropCall(uint dwInvokeID, string strDevice, string oidCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(266, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DROP_CONNECTION_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 267, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DROP_CONNECTION_RSP, 0, null);
 		}
 		
 		public bool DropCall(string strDevice, string oidCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(266, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DROP_CONNECTION_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			
-			return _sendSelvatorAPIMsg(msg, 267, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DROP_CONNECTION_RSP, nWait, null);
 		}
 
 		public bool DialDigits(uint dwInvokeID, string strDevice, string oidCall, string strDigits)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(264, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DIAL_DIGITS_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strDigits);
 			
-			return _sendSelvatorAPIMsg(msg, 265, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DIAL_DIGITS_RSP, 0, null);
 		}
 		
 		public bool DialDigits(string strDevice, string oidCall, string strDigits, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(264, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DIAL_DIGITS_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strDigits);
 			
-			return _sendSelvatorAPIMsg(msg, 265, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DIAL_DIGITS_RSP, nWait, null);
 		}
 		
 		public bool SetupTransfer(uint dwInvokeID, string strDevice, string oidCall, string strNumber, uint dwCallOptions, bool bSingle)
 		{
 			SelvatorAPIMsg msg;
 			if(bSingle)
-				msg = new SelvatorAPIMsg(310, 0, dwInvokeID);
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SINGLE_STEP_TRANSFER_REQ, 0, dwInvokeID);
 			else
-				msg = new SelvatorAPIMsg(306, 0, dwInvokeID);
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SETUP_TRANSFER_REQ, 0, dwInvokeID);
 			
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
@@ -2480,9 +2480,9 @@ namespace DorbeNor
 			if(result != null) result.Error = 0; // reset last state ...
 
 			if(bSingle)
-				msg = new SelvatorAPIMsg(310, 0, _getNextInvokeID());
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SINGLE_STEP_TRANSFER_REQ, 0, _getNextInvokeID());
 			else
-				msg = new SelvatorAPIMsg(306, 0, _getNextInvokeID());
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SETUP_TRANSFER_REQ, 0, _getNextInvokeID());
 			
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
@@ -2490,38 +2490,38 @@ namespace DorbeNor
 			msg.AddDword(dwCallOptions);
 
 			if(bSingle)
-				return _sendSelvatorAPIMsg(msg, 311, nWait, null);
+				return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SINGLE_STEP_TRANSFER_RSP, nWait, null);
 			else
-				return _sendSelvatorAPIMsg(msg, 307, nWait, result);
+				return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SETUP_TRANSFER_RSP, nWait, result);
 		}
 
 		public bool CompleteTransfer(uint dwInvokeID, string strDevice, string oidActiveCall, string oidHeldCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(260, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_COMPLETE_TRANSFER_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 261, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_COMPLETE_TRANSFER_RSP, 0, null);
 		}
 		
 		public bool CompleteTransfer(string strDevice, string oidActiveCall, string oidHeldCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(260, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_COMPLETE_TRANSFER_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 261, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_COMPLETE_TRANSFER_RSP, nWait, null);
 		}
 
 		public bool SetupConference(uint dwInvokeID, string strDevice, string oidCall, string strNumber, uint dwCallOptions, bool bSingle)
 		{
 			SelvatorAPIMsg msg;
 			if(bSingle)
-				msg = new SelvatorAPIMsg(312, 0, dwInvokeID);
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SINGLE_STEP_CONFERENCE_REQ, 0, dwInvokeID);
 			else
-				msg = new SelvatorAPIMsg(308, 0, dwInvokeID);
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SETUP_CONFERENCE_REQ, 0, dwInvokeID);
 			
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
@@ -2529,9 +2529,9 @@ namespace DorbeNor
 			msg.AddDword(dwCallOptions);
 			
 			if(bSingle)
-				return _sendSelvatorAPIMsg(msg, 313, 0, null);
+				return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SINGLE_STEP_CONFERENCE_RSP, 0, null);
 			else
-				return _sendSelvatorAPIMsg(msg, 309, 0, null);
+				return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SETUP_CONFERENCE_RSP, 0, null);
 		}
 		
 		public bool SetupConference(string strDevice, string oidCall, string strNumber, uint dwCallOptions, bool bSingle, int nWait)
@@ -2545,9 +2545,9 @@ namespace DorbeNor
 			if(result != null) result.Error = 0; // reset last state ...
 
 			if(bSingle)
-				msg = new SelvatorAPIMsg(312, 0, _getNextInvokeID());
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SINGLE_STEP_CONFERENCE_REQ, 0, _getNextInvokeID());
 			else
-				msg = new SelvatorAPIMsg(308, 0, _getNextInvokeID());
+				msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SETUP_CONFERENCE_REQ, 0, _getNextInvokeID());
 			
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
@@ -2555,81 +2555,81 @@ namespace DorbeNor
 			msg.AddDword(dwCallOptions);
 			
 			if(bSingle)
-				return _sendSelvatorAPIMsg(msg, 313, nWait, null);
+				return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SINGLE_STEP_CONFERENCE_RSP, nWait, null);
 			else
-				return _sendSelvatorAPIMsg(msg, 309, nWait, result);
+				return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SETUP_CONFERENCE_RSP, nWait, result);
 		}
 		
 		public bool CompleteConference(uint dwInvokeID, string strDevice, string oidActiveCall, string oidHeldCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(262, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_COMPLETE_CONFERENCE_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 263, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_COMPLETE_CONFERENCE_RSP, 0, null);
 		}
 		
 		public bool CompleteConference(string strDevice, string oidActiveCall, string oidHeldCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(262, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_COMPLETE_CONFERENCE_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 263, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_COMPLETE_CONFERENCE_RSP, nWait, null);
 		}
 
 		public bool DropConference(uint dwInvokeID, string strDevice, string oidCall, string strDropDevice)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(324, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DROP_CONFERENCE_CONNECTION_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strDropDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 325, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DROP_CONFERENCE_CONNECTION_RSP, 0, null);
 		}
 		
 		public bool DropConference(string strDevice, string oidCall, string strDropDevice, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(324, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DROP_CONFERENCE_CONNECTION_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strDropDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 325, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DROP_CONFERENCE_CONNECTION_RSP, nWait, null);
 		}
 
 		public bool ConferenceCall(uint dwInvokeID, string strDevice, string oidActiveCall, string oidHeldCall)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(322, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_CONFERENCE_CALL_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 323, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_CONFERENCE_CALL_RSP, 0, null);
 		}
 		
 		public bool ConferenceCall(string strDevice, string oidActiveCall, string oidHeldCall, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(322, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_CONFERENCE_CALL_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidActiveCall);
 			msg.AddOid(oidHeldCall);
 			
-			return _sendSelvatorAPIMsg(msg, 323, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_CONFERENCE_CALL_RSP, nWait, null);
 		}
 
 		public bool SetCallData(uint dwInvokeID, string strDevice, string oidCall, string strKey, string strValue, bool bReadonly)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(300, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_CALL_DATA_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strKey);
 			msg.AddString(strValue);
 			if(bReadonly) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 301, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_CALL_DATA_RSP, 0, null);
 		}
 		
 		public bool SetCallData(string strDevice, string oidCall, string strKey, string strValue, bool bReadonly, SelvatorCallData data)
@@ -2641,24 +2641,24 @@ namespace DorbeNor
 		{
 			if(data != null) data.Error = 0; // reset last state ...
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(300, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_CALL_DATA_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strKey);
 			msg.AddString(strValue);
 			if(bReadonly) msg.AddDword(1); else msg.AddDword(0);
 			
-			return _sendSelvatorAPIMsg(msg, 301, nWait, data);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_CALL_DATA_RSP, nWait, data);
 		}
 		
 		public bool GetCallData(uint dwInvokeID, string strDevice, string oidCall, string strKey)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(268, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_CALL_DATA_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strKey);
 			
-			return _sendSelvatorAPIMsg(msg, 269, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_CALL_DATA_RSP, 0, null);
 		}
 		
 		public bool GetCallData(string strDevice, string oidCall, string strKey, SelvatorCallData data)
@@ -2668,21 +2668,21 @@ namespace DorbeNor
 		
 		public bool GetCallData(string strDevice, string oidCall, string strKey, SelvatorCallData data, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(268, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_CALL_DATA_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddOid(oidCall);
 			msg.AddString(strKey);
 			
-			return _sendSelvatorAPIMsg(msg, 269, nWait, data);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_CALL_DATA_RSP, nWait, data);
 		}
 		
 		public bool GetApplicationData(uint dwInvokeID, string strDevice, string strApplication)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(518, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_APPLICATION_DATA_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strApplication);
 			
-			return _sendSelvatorAPIMsg(msg, 519, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_APPLICATION_DATA_RSP, 0, null);
 		}
 		
 		public bool GetApplicationData(string strDevice, string strApplication, ref string strData)
@@ -2693,12 +2693,12 @@ namespace DorbeNor
 		public bool GetApplicationData(string strDevice, string strApplication, ref string strData, int nWait)
 		{
 			strData = "";
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(518, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_GET_APPLICATION_DATA_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strApplication);
 			
 			SelvatorApplicationData data = new SelvatorApplicationData();
-			if(_sendSelvatorAPIMsg(msg, 519, nWait, data))
+			if(_sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_GET_APPLICATION_DATA_RSP, nWait, data))
 			{
 				strData = (string)data.strData.Clone();
 				return true;
@@ -2709,70 +2709,70 @@ namespace DorbeNor
 		
 		public bool SetApplicationData(uint dwInvokeID, string strDevice, string strApplication, string strData)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(520, 0, dwInvokeID);
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_APPLICATION_DATA_REQ, 0, dwInvokeID);
 			msg.AddString(strDevice);
 			msg.AddString(strApplication);
 			msg.AddString(strData);
 			
-			return _sendSelvatorAPIMsg(msg, 521, 0, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_APPLICATION_DATA_RSP, 0, null);
 		}
 		
 		public bool SetApplicationData(string strDevice, string strApplication, string strData, int nWait)
 		{
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(520, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_SET_APPLICATION_DATA_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strApplication);
 			msg.AddString(strData);
 			
-			return _sendSelvatorAPIMsg(msg, 521, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_SET_APPLICATION_DATA_RSP, nWait, null);
 		}
 		
 		public bool InterfaceRegister(string strDevice, string strInterface, int nWait)
 		{
 			if (ApiVersion.CompareTo("2.6") < 0) return false;
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(522, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DATA_INTERFACE_REGISTER_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strInterface);
 			
-			return _sendSelvatorAPIMsg(msg, 523, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DATA_INTERFACE_REGISTER_RSP, nWait, null);
 		}
 		
 		public bool InterfaceUnRegister(string strDevice, string strInterface, int nWait)
 		{
 			if (ApiVersion.CompareTo("2.6") < 0) return false;
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(524, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DATA_INTERFACE_UNREGISTER_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strInterface);
 			
-			return _sendSelvatorAPIMsg(msg, 525, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DATA_INTERFACE_UNREGISTER_RSP, nWait, null);
 		}
 		
 		public bool InterfaceQuery(string strDevice, string strInterface, string strDstDevice, SelvatorInterfaceQuery result, int nWait)
 		{
 			if (ApiVersion.CompareTo("2.6") < 0) return false;
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(526, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DATA_INTERFACE_QUERY_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strInterface);
 			msg.AddString(strDstDevice);
 			
-			return _sendSelvatorAPIMsg(msg, 527, nWait, result);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DATA_INTERFACE_QUERY_RSP, nWait, result);
 		}
 		
 		public bool InterfaceSend(string strDevice, string strInterface, string strDstDevice, string strDstEndpoint, uint DataType, string strData, int nWait)
 		{
 			if (ApiVersion.CompareTo("2.6") < 0) return false;
 			
-			SelvatorAPIMsg msg = new SelvatorAPIMsg(528, 0, _getNextInvokeID());
+			SelvatorAPIMsg msg = new SelvatorAPIMsg(SelvatorAPIConst.SELVATOR_DATA_INTERFACE_SEND_REQ, 0, _getNextInvokeID());
 			msg.AddString(strDevice);
 			msg.AddString(strInterface);
 			msg.AddString(strDstDevice);
 			msg.AddString(strDstEndpoint);
 			msg.AddDword(DataType);
 			msg.AddString(strData);
-			return _sendSelvatorAPIMsg(msg, 529, nWait, null);
+			return _sendSelvatorAPIMsg(msg, SelvatorAPIConst.SELVATOR_DATA_INTERFACE_SEND_RSP, nWait, null);
 		}
 		#endregion
 	}
