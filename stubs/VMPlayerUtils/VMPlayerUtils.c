@@ -3,7 +3,7 @@
  * It keeps what PlayerDll hands it: the opened message buffer, the play state and the position,
  * which runs on with the clock while playing and ends at the length of the WAV data. No sound is
  * made and no window message is posted to the handle given to Create.
- * Built by 001_FrontAssistant/FrontAssistant.csproj as libVMPlayerUtils.so; FrontAssistant.exe.config maps the DLL name.
+ * Built by FrontAssistant/FrontAssistant.csproj as libVMPlayerUtils.so; FrontAssistant.exe.config maps the DLL name.
  */
 #include <stdlib.h>
 #include <string.h>
