@@ -27,10 +27,6 @@ namespace FrontAssistant
 		}
 		~TEventLog()
 		{
-			// Stop trapping messages
-			Logger.OnError -= m_errorEventHandler;
-			Logger.OnLog -= m_logEventHander;
-
 			Dispose( false );
 		}
 		public void Dispose()
