@@ -63,6 +63,17 @@ namespace FrontAssistant.Tests
 				Thread.Sleep(2000);
 				Until(() => rows().Length == 6 && run.OnUi(() => grid.DataSource == table));	// bound again once reloaded
 
+				// full-number mode when the full-number lookup fails: the reload still ends, with the plain extensions
+				object master = FormMainRun.Field(FormMainRun.Field(dir, "m_portalSDK"), "master");
+				System.Web.Services.Protocols.SoapHttpClientProtocol utilities = (System.Web.Services.Protocols.SoapHttpClientProtocol)master.GetType().GetProperty("ServiceUtilities").GetValue(master);
+				string url = utilities.Url;
+				run.OnUi(() => { dir.Options.Global.UseFullDID = true; utilities.Url = pbx.BaseUrl + "/jaxrpc/NoSuchPort"; return 0; });
+				run.OnUi(() => Call(dir, "lbDirectoryActions_OnButtonClick", (object)dir, new ButtonListEventArgs(3)));
+				Thread.Sleep(2000);
+				Until(() => rows().Length == 6 && run.OnUi(() => grid.Enabled && dir.Cursor == Cursors.Default));
+				Assert.Contains("Berg:1001:5551001:5559021", rows());
+				run.OnUi(() => { dir.Options.Global.UseFullDID = false; utilities.Url = url; return 0; });
+
 				// Find, Next, Clear in the search bar (the menu's "show search bar" when the INI keeps it hidden)
 				if (!run.OnUi(() => ((Control)FormMainRun.Field(dir, "panelSearch")).Visible))
 					run.OnUi(() => { ((MenuItem)FormMainRun.Field(dir, "mi_ShowSearchBar")).PerformClick(); return 0; });

@@ -2895,7 +2895,8 @@ using Front;
 							// Both arrays are built row by row from the table, so saFullNumbers is
 							// read by the same row index; a shorter result array than the row
 							// count would throw here and abort the rest of this status handler.
-							string[] saFullNumbers = m_portalSDK.GetFullNumbersForUsers( ref skOptions, m_primeUser, aUserOIDs, aExtensions );
+							// A failed lookup (null) keeps the plain extensions.
+							string[] saFullNumbers = m_portalSDK.GetFullNumbersForUsers( ref skOptions, m_primeUser, aUserOIDs, aExtensions ) ?? aExtensions;
 							// Redo directory table extensions
 							m_htDirectoryExt.Clear();
 							m_htDirectoryID.Clear();
