@@ -647,6 +647,7 @@ namespace DorbeNor
 						case SelvatorAPIConst.SELVATOR_DATA_INTERFACE_EVENT:   ((InterfaceDataEventHandler)handler).BeginInvoke(this, (SelvatorInterfaceData)e, null, null); break;
 						case SelvatorAPIConst.SELVATOR_MONITOR_START_RSP:  ((MonitorStartEventHandler)handler).BeginInvoke(this, (SelvatorMonitorStartEvent)e, null, null); break;
 						case SelvatorAPIConst.SELVATOR_MONITOR_START_SECURE_RSP:  ((SecureMonitorStartEventHandler)handler).BeginInvoke(this, (SelvatorSecureMonitorStartEvent)e, null, null); break;
+						case SelvatorAPIConst.SELVATOR_QUERY_SECONDARY_PHONES_RSP:  ((SecondaryPhonesQueryEventHandler)handler).BeginInvoke(this, (SelvatorSecondaryPhonesQuery)e, null, null); break;
 						case SelvatorAPIConst.SELVATOR_GET_CALL_FORWARDING_RSP:  ((CallForwardingEventHandler)handler).BeginInvoke(this, (SelvatorCallForwarding)e, null, null); break;
 						case SelvatorAPIConst.SELVATOR_QUERY_AGENT_LIST_RSP:  ((QueryAgentListEventHandler)handler).BeginInvoke(this, (SelvatorAgentList)e, null, null); break;
 						case SelvatorAPIConst.SELVATOR_COLLECT_DIGITS_RSP:  ((CollectDigitsEventHandler)handler).BeginInvoke(this, (SelvatorCollectDigits)e, null, null); break;

@@ -245,6 +245,29 @@ namespace FrontAssistant.Tests
 		}
 
 		[Fact]
+		public void SecondaryPhonesReplyReachesItsHandler()
+		{
+			using(FakeSelvatorPeer peer = new FakeSelvatorPeer())
+			{
+				peer.Reply = (req, rsp) => { rsp.AddDword(0); rsp.AddDword(2); rsp.AddString("1002"); rsp.AddString("1003"); };
+				SelvatorAPIClient vapi = ConnectClient();
+				try
+				{
+					BlockingCollection<SelvatorSecondaryPhonesQuery> replies = new BlockingCollection<SelvatorSecondaryPhonesQuery>();
+					vapi.OnQuerySecondaryPhones += (sender, e) => replies.Add(e);
+					Assert.True(vapi.QuerySecondaryPhones(5u, "1001"));
+					SelvatorSecondaryPhonesQuery reply;
+					Assert.True(replies.TryTake(out reply, 3000));
+					Assert.Equal(new[] { "1002", "1003" }, reply.Phones);
+				}
+				finally
+				{
+					vapi.Close();
+				}
+			}
+		}
+
+		[Fact]
 		public void GapInServerSequenceDisconnects()
 		{
 			using(FakeSelvatorPeer peer = new FakeSelvatorPeer())
