@@ -647,9 +647,9 @@ namespace FrontAssistant
 
 #region PRIVATE USER DEFINED DATA MEMBERS
         /// <summary>
-        /// Starts true, so only VIP rows are painted until this is switched off.
+        /// Starts false, so every row is painted until VIPs-only is switched on.
         /// </summary>
-        private bool    m_bShowVipsOnly = true;
+        private bool    m_bShowVipsOnly;
         private bool    m_bHideOOSPhones;
         private bool    m_bHideInvalidPhones;
         private bool    m_bHideName;
@@ -2141,8 +2141,6 @@ namespace FrontAssistant
                 PhoneInfo objDetails = ( PhoneInfo )this.Items[ e.Index ];
                 // Hidden entries stay in Items and keep their row; they just paint nothing.
                 // Reorder pushes them toward the end so the gaps collect at the bottom.
-                // m_bShowVipsOnly starts out true, so only VIP rows are painted until it is turned
-                // off.
                 if ( ( m_bShowVipsOnly && !objDetails.IsVip ) || ( m_bHideOOSPhones && objDetails.IsOOS() ) ||
                      ( m_bHideInvalidPhones && objDetails.IsInvalid() ) )
                 {
